@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds the item objects for the booster images.
+/// </summary>
+public class BooterItemImages : MonoBehaviour
+{
+
+
+    public GameObject[] objItems;
+}

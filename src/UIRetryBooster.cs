@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class UIRetryBooster : UIBasePanel
+{
+	public GameItems items;
+	int boosterType;
+	public override void OnEnter ()
+	{
+		base.OnEnter ();
+		// Range with integers excludes the upper bound, so the booster is one of the GameItem
+		// values 9, 10 or 11.
+		boosterType = Random.Range (9, 12);
+		items.SetItem ((GameItem)boosterType);
+	}
+
+
+	public void OnButtonOkTaped()
+	{
+		OnCloseAnimationFinshied ();
+
+		if (GameManager.openLevel != 0) {
+			LevelDataManager.Instance.CurrentLevel=GameManager.openLevel;
+		}
+		MonoSingleton<BottomViewsManager> . Instance.ChangeView(BottomViewType.ViewSolitaireMatch);
+	}
+}
