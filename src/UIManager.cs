@@ -156,7 +156,7 @@ public class UIManager : BaseSingleton<UIManager>
 
 		UIBasePanel panelToReturn = panelDict.TryGet (panelType);
 		if (panelToReturn == null) {
-			GameObject goPanelToInstance = Instantiate (Resources.Load ("LoadItems/" + panelType.ToString ())) as GameObject;
+			GameObject goPanelToInstance = UnityEngine.Object.Instantiate (Resources.Load ("LoadItems/" + panelType.ToString ())) as GameObject;
 			goPanelToInstance.transform.SetParent (RootTransform, false);
 			goPanelToInstance.name = panelType.ToString ();
 			panelDict.Add (panelType, goPanelToInstance.GetComponent <UIBasePanel>());

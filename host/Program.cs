@@ -1,0 +1,267 @@
+// The start: plays Unity's part. It loads the first scene, runs the frames on simulated time and
+// hands the game a player's actions, one a line, printing after each what the screen shows.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class GameHost
+{
+	const float ActionSettle = 1f;
+	readonly Dictionary<string, string> shownTexts = new Dictionary<string, string>();
+	int errorsShown;
+	public bool Quit { get; private set; }
+
+	public GameHost(string saveDir)
+	{
+		Directory.CreateDirectory(saveDir);
+		Engine.SetPaths(FindAssets(), Path.GetFullPath(saveDir));
+		Engine.LoadScene("scene_loading");
+		Engine.Run(8f);
+	}
+
+	static string FindAssets()
+	{
+		foreach (string start in new[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
+		{
+			for (DirectoryInfo d = new DirectoryInfo(start); d != null; d = d.Parent)
+			{
+				string assets = Path.Combine(d.FullName, "Assets");
+				if (Directory.Exists(Path.Combine(assets, "Resources")))
+				{
+					return assets;
+				}
+			}
+		}
+		throw new DirectoryNotFoundException("Assets/Resources not found");
+	}
+
+	/// <summary>Runs one command and returns what the screen then shows.</summary>
+	public string Do(string line)
+	{
+		string[] w = line.Trim().Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+		if (w.Length == 0 || w[0].StartsWith("#"))
+		{
+			return "";
+		}
+		string problem = null;
+		bool all = false;
+		switch (w[0])
+		{
+			case "wait":
+				float s;
+				if (w.Length < 2 || !float.TryParse(w[1], NumberStyles.Float, CultureInfo.InvariantCulture, out s))
+				{
+					problem = "wait needs seconds";
+					break;
+				}
+				Engine.Run(s);
+				break;
+			case "tap":
+				problem = w.Length < 3 ? "tap needs an object and a method" : Tap(w[1], w[2], w.Length > 3 ? string.Join(" ", w.Skip(3)) : null);
+				break;
+			case "click":
+				GameObject c = w.Length < 2 ? null : FindActive(w[1]);
+				if (c == null)
+				{
+					problem = "no object " + (w.Length < 2 ? "" : w[1]) + " on the screen";
+					break;
+				}
+				Engine.Click(c.transform.position);
+				Engine.Run(ActionSettle);
+				break;
+			case "drag":
+				GameObject a = w.Length < 3 ? null : FindActive(w[1]);
+				GameObject b = w.Length < 3 ? null : FindActive(w[2]);
+				if (a == null || b == null)
+				{
+					problem = "drag needs two objects on the screen";
+					break;
+				}
+				Engine.Drag(a, b);
+				Engine.Run(ActionSettle);
+				break;
+			case "key":
+				KeyCode k;
+				if (w.Length < 2 || !Enum.TryParse(w[1], true, out k))
+				{
+					problem = "no key " + (w.Length < 2 ? "" : w[1]);
+					break;
+				}
+				Engine.PressKey(k);
+				Engine.Run(ActionSettle);
+				break;
+			case "show":
+				all = true;
+				break;
+			case "quit":
+				Quit = true;
+				return "bye\n";
+			default:
+				problem = "unknown command: " + w[0];
+				break;
+		}
+		if (Engine.QuitRequested)
+		{
+			Quit = true;
+		}
+		return (problem != null ? "! " + problem + "\n" : "") + Screen(all);
+	}
+
+	string Tap(string objectName, string method, string arg)
+	{
+		GameObject go = FindActive(objectName);
+		if (go == null)
+		{
+			return "no object " + objectName + " on the screen";
+		}
+		foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
+		{
+			if (mb is SystemNotify)
+			{
+				continue;
+			}
+			foreach (MethodInfo m in mb.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance))
+			{
+				ParameterInfo[] ps = m.GetParameters();
+				if (m.Name != method || ps.Length != (arg == null ? 0 : 1))
+				{
+					continue;
+				}
+				object[] args = new object[ps.Length];
+				if (arg != null)
+				{
+					Type t = ps[0].ParameterType;
+					try
+					{
+						args[0] = t.IsEnum ? Enum.Parse(t, arg) : Convert.ChangeType(arg, t, CultureInfo.InvariantCulture);
+					}
+					catch (Exception)
+					{
+						return "cannot pass " + arg + " to " + method;
+					}
+				}
+				try
+				{
+					m.Invoke(mb, args);
+				}
+				catch (TargetInvocationException e)
+				{
+					Engine.Errors.Add(e.InnerException.GetType().Name + ": " + e.InnerException.Message + " in " + method);
+				}
+				Engine.Run(ActionSettle);
+				return null;
+			}
+		}
+		return "no button " + method + " on " + objectName;
+	}
+
+	/// <summary>An active object by name, or by a path such as UIPlay/Board/ButtonPlay.</summary>
+	static GameObject FindActive(string name)
+	{
+		GameObject found = null;
+		foreach (GameObject root in Engine.RootObjects)
+		{
+			found = Search(root.transform, name) ?? found;
+		}
+		return found;
+	}
+
+	static GameObject Search(Transform t, string name)
+	{
+		if (!t.gameObject.activeSelf)
+		{
+			return null;
+		}
+		GameObject found = null;
+		if (PathOf(t).EndsWith("/" + name) || t.name == name)
+		{
+			found = t.gameObject;
+		}
+		for (int i = 0; i < t.childCount; i++)
+		{
+			found = Search(t.GetChild(i), name) ?? found;
+		}
+		return found;
+	}
+
+	static string PathOf(Transform t)
+	{
+		return t.parent == null ? "/" + t.name : PathOf(t.parent) + "/" + t.name;
+	}
+
+	static IEnumerable<string> ActiveChildren(string rootName)
+	{
+		GameObject root = GameObject.Find(rootName);
+		if (root == null)
+		{
+			yield break;
+		}
+		for (int i = 0; i < root.transform.childCount; i++)
+		{
+			Transform c = root.transform.GetChild(i);
+			if (c.gameObject.activeSelf && c.name != "PanelMask")
+			{
+				yield return c.name;
+			}
+		}
+	}
+
+	/// <summary>The open view, the open panels (top last) and the texts that changed, or all with <paramref name="all"/>.</summary>
+	public string Screen(bool all = false)
+	{
+		StringBuilder sb = new StringBuilder();
+		sb.Append("view: ").Append(string.Join(", ", ActiveChildren("BottomViews"))).Append('\n');
+		sb.Append("panels: ").Append(string.Join(", ", ActiveChildren("UIPanelViews"))).Append('\n');
+		Dictionary<string, string> now = new Dictionary<string, string>();
+		foreach (GameObject root in Engine.RootObjects)
+		{
+			if (root.activeSelf)
+			{
+				foreach (Text t in root.GetComponentsInChildren<Text>())
+				{
+					if (!string.IsNullOrEmpty(t.text))
+					{
+						now[PathOf(t.transform).Substring(1)] = t.text.Replace("\n", " ");
+					}
+				}
+			}
+		}
+		foreach (KeyValuePair<string, string> p in now)
+		{
+			string old;
+			if (all || !shownTexts.TryGetValue(p.Key, out old) || old != p.Value)
+			{
+				sb.Append("  ").Append(p.Key).Append(": ").Append(p.Value).Append('\n');
+			}
+		}
+		shownTexts.Clear();
+		foreach (KeyValuePair<string, string> p in now)
+		{
+			shownTexts[p.Key] = p.Value;
+		}
+		for (; errorsShown < Engine.Errors.Count; errorsShown++)
+		{
+			sb.Append("error: ").Append(Engine.Errors[errorsShown]).Append('\n');
+		}
+		return sb.ToString();
+	}
+
+	public static void Main(string[] args)
+	{
+		string save = args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("GAME_SAVE_DIR") ?? "save";
+		TextReader input = args.Length > 1 ? new StreamReader(args[1]) : Console.In;
+		GameHost host = new GameHost(save);
+		Console.Write(host.Screen(true));
+		string line;
+		while (!host.Quit && (line = input.ReadLine()) != null)
+		{
+			Console.Write(host.Do(line));
+		}
+	}
+}

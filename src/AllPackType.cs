@@ -1,0 +1,2 @@
+// Same order as BeePackType.
+public enum AllPackType { Big, Mid, Small }

@@ -1,0 +1,1 @@
+public enum AnimalStatus { invalid, canGrow, growing, receiveSeed, finished }

@@ -1,0 +1,1 @@
+public enum BeePackType { Big, Mid, Small }

@@ -1,0 +1,1 @@
+public enum CardLocation { Left, Table, Reserve1, Reserve2, Matched }

@@ -1,0 +1,1 @@
+public enum CardType { normal, joker, turnover, LuckyBlack, LuckyRed, LuckySpade, LuckyHeart, LuckyClub, LuckyDiamond }

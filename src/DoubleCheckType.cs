@@ -1,0 +1,1 @@
+public enum DoubleCheckType { LoseALife, LeftFewCards }

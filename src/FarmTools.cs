@@ -1,0 +1,2 @@
+// Title string 367 + value.
+public enum FarmTools { Pick, Shovel, Sickle }

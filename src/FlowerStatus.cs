@@ -1,0 +1,1 @@
+public enum FlowerStatus { invalid, receiveSeed, blossom, growing }

@@ -1,0 +1,1 @@
+public enum JackpotType { Start, Loading, Playing, End }

@@ -1,0 +1,1 @@
+public enum LevelDifficulty { normal }

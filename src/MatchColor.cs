@@ -1,0 +1,1 @@
+public enum MatchColor { RedBlack, RedRed, BlackBlack }

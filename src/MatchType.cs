@@ -1,0 +1,2 @@
+// PerfectX = CardKind + 5; FillKind highest (hints take the max).
+public enum MatchType { Normal, Black, BlackAgain, Red, RedAgain, PerfectSpade, PerfectHeart, PerfectClub, PerfectDiamond, FillKind }

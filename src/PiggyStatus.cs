@@ -1,0 +1,1 @@
+public enum PiggyStatus { NotReady, NewPiggy, CanNotBuy, ReadyToBuy, Full }

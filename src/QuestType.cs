@@ -1,0 +1,6 @@
+public enum QuestType
+{
+	CollectCardA, CollectCardJ, CollectCardQ, CollectCardK,
+	CollectCardSpade, CollectCardHeart, CollectCardClub, CollectCardDiamond,
+	PlayGames, WinGames, EarnPoints
+}

@@ -1,0 +1,1 @@
+public enum ShelfType { flower, animal4, animal5 }

@@ -1,0 +1,1 @@
+public enum UpgradeSteps { Upgrade1, Upgrade10, UpgradeMax }

@@ -1,0 +1,87 @@
+using UnityEngine;
+using System;
+using UnityEngine.Events;
+
+/// <summary>
+/// Free spin of the win-cards wheel: the day of the last spin is kept in PlayerPrefs as DateTime
+/// ticks, and a free spin comes 24 hours after that stored midnight.
+/// </summary>
+public class WinMovesWheelModel : BaseSingleton<WinMovesWheelModel> {
+
+    public static int openLevel = 15;
+    public static UnityAction actioStatusChanged;
+
+    int lastNextTime = -1;
+
+    public bool IsValid()
+    {
+        bool isValid = false;
+
+        if (TimeManager.Instance.isNetworkTimeReady && BaseSingleton<LevelDataManager>.Instance.OpenLevelsCount >= openLevel)
+        {
+            isValid = true;
+        }
+        if (GameManager.isTestMode)
+        {
+            isValid = true;
+        }
+
+        return isValid;
+    }
+
+    public int GetNextSpinTime()//-1为不可用 单位秒
+    {
+        int time = -1;
+        long dt = long.Parse(PlayerPrefs.GetString("win_moves_wheel_spin_time", "0"));
+
+        if (IsValid())
+        {
+            if (dt == 0)
+            {
+                time = 0;
+            }
+            else if (dt > 0)
+            {
+                DateTime dateTime = new DateTime(dt);
+                DateTime now = TimeManager.Instance.dateTime;
+                if (now > dateTime)
+                {
+                    int spendTimes = (int)(now.Subtract(dateTime).TotalSeconds);
+                    if (spendTimes >= 3600*24)
+                    {
+                        time = 0;
+                    }else
+                    {
+                        time = 3600*24 - spendTimes;
+                    }
+                }
+            }
+        }
+
+        return time;
+    }
+
+    public void SaveSpinTime()
+    {
+        DateTime now = TimeManager.Instance.dateTime;
+        DateTime resetTime = new DateTime(now.Year,now.Month,now.Day,0,0,0);
+        PlayerPrefs.SetString("win_moves_wheel_spin_time", resetTime.Ticks.ToString());
+    }
+
+    public void TimePassOneSeconds()
+    {
+        if (IsValid())
+        {
+            int t = GetNextSpinTime();
+            if (t>=0 && lastNextTime != t)
+            {
+                lastNextTime = t;
+                if (actioStatusChanged != null)
+                {
+                    actioStatusChanged();
+                }
+            }
+        }
+    }
+
+}
