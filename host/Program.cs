@@ -190,9 +190,25 @@ public class GameHost
 		return found;
 	}
 
+	/// <summary>The path of an object; a card's name carries its Index, as in Table/CardMatch#3.</summary>
 	static string PathOf(Transform t)
 	{
-		return t.parent == null ? "/" + t.name : PathOf(t.parent) + "/" + t.name;
+		CardController card = t.GetComponent<CardController>();
+		string name = card == null ? t.name : t.name + "#" + card.Index;
+		return t.parent == null ? "/" + name : PathOf(t.parent) + "/" + name;
+	}
+
+	/// <summary>What a card shows: its number and suit or its back, the items on it, selection and a hint.</summary>
+	static string Face(CardController c)
+	{
+		CardModel m = c.Model;
+		string s = m.cardType == CardType.turnover ? "turnover" : Math.Cos(c.transformCardSide.localEulerAngles.y * Math.PI / 180) < 0 ? "back"
+			: m.cardType != CardType.normal ? m.cardType.ToString() : m.number + " " + m.cardKind;
+		for (int i = 0; i < c.objTopItems.Length; i++)
+		{
+			s += c.objTopItems[i].activeSelf ? " +" + (CardTop)i : "";
+		}
+		return s + (c.IsSelect ? " selected" : "") + (c.imageGuide.gameObject.activeSelf ? " hint" : "");
 	}
 
 	static IEnumerable<string> ActiveChildren(string rootName)
@@ -229,6 +245,10 @@ public class GameHost
 					{
 						now[PathOf(t.transform).Substring(1)] = t.text.Replace("\n", " ");
 					}
+				}
+				foreach (CardController c in root.GetComponentsInChildren<CardController>())
+				{
+					now[PathOf(c.transform).Substring(1)] = Face(c);
 				}
 			}
 		}

@@ -228,6 +228,10 @@ public class DataManager{
 		if (count + delta >= 0)
 		{
 			PlayerPrefs.SetInt("points_count", count + delta);
+			if (delta > 0)
+			{
+				QuestModel.Instance.NotifyQuestNewProgress(QuestType.EarnPoints, delta);
+			}
 			if (actionPointsChange != null)
 			{
 				actionPointsChange();

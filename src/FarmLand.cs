@@ -780,6 +780,14 @@ public class FarmLand : MonoBehaviour {
 
         if (collision.name == "Sickle" && model.GetCashSaved(Index) > new BigNum(0))
         {
+            if (SickleItemModel.Instance.Count <= 0)
+            {
+                UIOutOfTools.farmTools = FarmTools.Sickle;
+                BaseSingleton<UIManager>.Instance.OpenPanel(UIPanelType.UIOutOfTools);
+                return;
+            }
+            SickleItemModel.Instance.Count--;
+            MonoSingleton<FarmGuide>.Instance.FinishUseSickle = true;
             GameObject goSeed = Instantiate(Resources.Load("Seed")) as GameObject;
             goSeed.transform.SetParent(this.transform);
             goSeed.transform.localScale = Vector3.one * 1f;

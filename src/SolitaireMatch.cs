@@ -104,6 +104,7 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 		reserveCards [1] = new List<CardController> ();
 		matchedCards = new List<CardController> ();
 		SolitaireMatchUndo.Init ();
+		ScoreAddModel.Instance.Reset ();
 		for (int i = 0; i < count; i++) {
 			GameObject cardGo = Instantiate (Resources.Load ("CardSolitaireMatch")) as GameObject;
 			cardGo.transform.SetParent (rootTable, false);

@@ -22,13 +22,6 @@ public class SolitareMatchScore : MonoBehaviour
 		}
 	}
 
-	// The match view is made anew for each level, so this runs once at level start.
-	void OnEnable()
-	{
-		ScoreAddModel.Instance.Reset();
-		Score = 0;
-	}
-
 	/// <summary>
 	/// Pushes the match on the score and combo stacks (Undo pops both), then shows its score at
 	/// localPos, a position among the table cards.

@@ -52,12 +52,11 @@ public class UIAvatar : UIBasePanel {
         {
             if (i<=UserLevelModel.Instance.level)
             {
-                // Locked avatars also get no gray material; only the disabled button marks them.
                 imageAvatarItems[i].material = null;
                 buttonAvatarItems[i].interactable = true;
             }else
             {
-                imageAvatarItems[i].material = null;
+                imageAvatarItems[i].material = materialGray;
                 buttonAvatarItems[i].interactable = false;
             }
 

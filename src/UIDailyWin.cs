@@ -43,6 +43,8 @@ public class UIDailyWin : UIBasePanel
 			model.ChangeFirstWinCount(-model.GetFirsrtWinCount());
 		}
 		model.SetDailyWineTime(TimeManager.Instance.dateTime);
+		// The day's win is used up; the next day needs a new win.
+		model.SetFirstWin(false);
 		if (model.ChangeFirstWinCount(1))
 		{
 			UIRewardsOpen.panelType = UIPanelType.UIDailyWin;

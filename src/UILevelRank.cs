@@ -80,7 +80,7 @@ public class UILevelRank : UIBasePanel
             if (i > userIndex)
             {
                 rankItems[i].SetRank(i + 1);
-                rankItems[i].SetLevelCount(originalLevels[i]);
+                rankItems[i].SetLevelCount(originalLevels[i - 1]);
                 rankItems[i].SetName(list[i - 1].nameIndex);
 
                 int faceIndex = list[i - 1].frameIndex;

@@ -81,7 +81,7 @@ public class UIStore : UIBasePanel
 
             UISuccessful.type = UISuccessfullType.Coins;
             UISuccessful.title = MultiLanguageSolitaire.GetLanguageStringById(82);
-            UISuccessful.content = MultiLanguageSolitaire.GetLanguageStringById(316) + " " + CoinsCount[id] + " " + MultiLanguageSolitaire.GetLanguageStringById(87);
+            UISuccessful.content = MultiLanguageSolitaire.GetLanguageStringById(253) + " " + CoinsCount[id] + " " + MultiLanguageSolitaire.GetLanguageStringById(87);
 
             BaseSingleton<UIManager>.Instance.OpenPanel(UIPanelType.UISuccessful);
         }

@@ -297,7 +297,7 @@ namespace UnityEngine
 		{
 			obj.transform.position = onto.transform.position;
 			foreach (var a in obj.GetComponents<Collider2D>())
-				foreach (var b in onto.GetComponents<Collider2D>()) Touch(a, b);
+				foreach (var b in onto.GetComponents<Collider2D>()) { contacts.Add((a, b)); contacts.Add((b, a)); Touch(a, b); }
 		}
 
 		static void Touch(Collider2D a, Collider2D b)

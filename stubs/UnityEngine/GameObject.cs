@@ -67,6 +67,8 @@ namespace UnityEngine
 		}
 		public T GetComponentInChildren<T>()
 		{
+			var own = GetComponent<T>(); // Unity always searches the object itself, active or not
+			if (own != null) return own;
 			foreach (var g in Tree(true)) { var c = g.GetComponent<T>(); if (c != null) return c; }
 			return default;
 		}

@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Xml.Serialization;
+using Xunit;
+
+public class ProfileTests
+{
+	// The rank list's XmlSerializer cannot emit code for List<GamePlayer> of an unloadable run: it serializes by reflection.
+	static ProfileTests()
+	{
+		PropertyInfo mode = typeof(XmlSerializer).GetProperty("Mode", BindingFlags.NonPublic | BindingFlags.Static);
+		mode.SetValue(null, Enum.Parse(mode.PropertyType, "ReflectionOnly"));
+	}
+
+	const string Android = "Android solitaire.idle.farm.Game.saveParam(";
+
+	static List<string> Log(GameRun run) => (List<string>)run.Type("UnityEngine.Engine").GetField("Log").GetValue(null);
+
+	static dynamic Part(GameRun run, string obj, string type) =>
+		((dynamic)run.Type("UnityEngine.GameObject").GetMethod("Find").Invoke(null, new object[] { obj })).GetComponent(run.Type(type));
+
+	static Dictionary<string, string> Prefs(string key, string value) => new Dictionary<string, string> { { key, value } };
+
+	[Fact]
+	public void SoundAndMusicSwitchOffAndStaySo()
+	{
+		using GameRun run = new GameRun();
+		string s = run.Do("key Escape");
+		Assert.Contains("panels: UISetting", s);
+		Assert.Contains("UISetting/Sound/On: on", s);
+		Assert.Contains("UISetting/Sound/Off: off", run.Do("tap UISetting OnButtonSoundTadped"));
+		Assert.Contains("UISetting/Music/Off: off", run.Do("tap UISetting OnButtonMusicTadped"));
+		Assert.Equal("0", run.Pref("sound"));
+		Assert.Equal("0", run.Pref("music"));
+		using GameRun again = new GameRun(run.Save);
+		s = again.Do("key Escape");
+		Assert.Contains("UISetting/Sound/Off: off", s);
+		Assert.Contains("UISetting/Music/Off: off", s);
+		Assert.Contains("UISetting/Music/On: on", again.Do("tap UISetting OnButtonMusicTadped"));
+		Assert.Equal("1", again.Pref("music"));
+		Assert.Equal("1", again.Pref("music_index"));
+	}
+
+	[Fact]
+	public void ALanguageRelabelsAtOnceAndAfterARestart()
+	{
+		using GameRun run = new GameRun();
+		run.Do("key Escape", "tap UISetting OnButtonLanguageTadped", "tap toggles0 set_isOn False", "tap toggles4 set_isOn True");
+		string s = run.Do("tap UILanguage OnToggleValueChanged True");
+		Assert.Contains("UILanguage/Title: La langue", s);
+		Assert.Contains("UISetting/ButtonHelp: Aidez-moi", s);
+		Assert.Contains("UISetting/textUserName: Joueur", s);
+		Assert.Equal("5", run.Pref("lang"));
+		using GameRun again = new GameRun(run.Save);
+		s = again.Do("key Escape");
+		Assert.Contains("UISetting/ButtonShare: Partager", s);
+		Assert.Contains("UISetting/textUserName: Joueur", s);
+	}
+
+	[Fact]
+	public void ANameIsCutTo18AndAnEmptyEntryKeepsIt()
+	{
+		using GameRun run = new GameRun();
+		run.Do("key Escape", "tap UISetting OnButtonEditName", "tap NameInput/InputField set_text Abcdefghij klmnopqrstuvwxyz");
+		Assert.Contains("UISetting/textUserName: Abcdefghij klmnopq", run.Do("tap UISetting OnInputEnd"));
+		Assert.Equal("Abcdefghij klmnopq", run.Pref("user_name"));
+		run.Do("tap UISetting OnCloseButtonTaped", "key Alpha3");
+		Assert.Contains("panels: UINameInput", run.Do("tap UINameInput OnInputEnd"));
+		Assert.Equal("Abcdefghij klmnopq", run.Pref("user_name"));
+		run.Do("tap UINameInput/inputField set_text Bob", "tap UINameInput OnInputEnd");
+		Assert.Equal("Bob", run.Pref("user_name"));
+		using GameRun again = new GameRun(run.Save);
+		Assert.Contains("UserLevel/textName: Bob", again.Output);
+	}
+
+	[Fact]
+	public void AnOpenAvatarAndFrameAreKeptOnTheBadge()
+	{
+		using GameRun run = new GameRun(null, Prefs("user_level", "9"));
+		string s = run.Do("key Escape", "tap UISetting OnButtonEditAvatarTaped");
+		Assert.Contains("UIAvatar/Avatars/Selected0: ✓", s);
+		dynamic avatar = Part(run, "UIAvatar", "UIAvatar");
+		Assert.True(avatar.buttonAvatarItems[9].interactable);
+		Assert.False(avatar.buttonAvatarItems[10].interactable);
+		Assert.Same(avatar.materialGray, avatar.imageAvatarItems[10].material);
+		Assert.False(avatar.buttonFrameItems[3].interactable);
+		Assert.Contains("UIAvatar/Avatars/Selected9: ✓", run.Do("tap UIAvatar OnButtonAvatarItemTaped 9"));
+		Assert.Contains("UIAvatar/Frames/Selected2: ✓", run.Do("tap UIAvatar OnButtonFrameTaped", "tap UIAvatar OnButtonFrameItemTaped 2"));
+		Assert.Equal("9", run.Pref("avatar_index"));
+		Assert.Equal("2", run.Pref("frame_index"));
+		using GameRun again = new GameRun(run.Save);
+		dynamic badge = Part(again, "UserLevel", "UserLevel");
+		Assert.Equal("spriteAvatars9", badge.imageAvatar.sprite.name);
+		Assert.Equal("spriteFrames2", badge.imageFrame.sprite.name);
+	}
+
+	[Fact]
+	public void TheRankListShowsThePlayersPlaceAndKeepsItsPlayers()
+	{
+		using GameRun run = new GameRun(null, Prefs("user_level", "38"));
+		string s = run.Do("tap UserLevel OnButtonTaped");
+		Assert.Contains("UserLevel/textLevel: 39", run.Output);
+		Assert.Contains("rankItems7/userItemInScroll/textRank: 8", s);
+		Assert.Contains("rankItems7/userItemInScroll/textLevelCount: 39", s);
+		Assert.Contains("rankItems6/textLevelCount: 39", s);
+		Assert.Contains("rankItems8/textLevelCount: 34", s);
+		string file = Path.Combine(run.Save, "level_rank_list");
+		File.WriteAllText(file, Regex.Replace(File.ReadAllText(file), "<nameIndex>\\d+<", "<nameIndex>0<"));
+		using GameRun again = new GameRun(run.Save);
+		s = again.Do("tap UserLevel OnButtonTaped");
+		Assert.Contains("rankItems0/texName: John\u00A0Paredes", s);
+		Assert.Contains("rankItems48/texName: John\u00A0Paredes", s);
+	}
+
+	[Fact]
+	public void RatingAndTheJokerGiftTellAndroidAndPayOnce()
+	{
+		using (GameRun run = new GameRun())
+		{
+			run.Do("key Escape", "tap UISetting OnButtonRateUsTadped");
+			Assert.Contains("panels: UISetting\n", run.Do("tap UIRateUs OnButton12Taped"));
+			Assert.Equal("1", run.Pref("rate_bad"));
+			Assert.DoesNotContain(Android + "30)", Log(run));
+			run.Do("tap UISetting OnButtonRateUsTadped", "tap UIRateUs OnButton35Taedp");
+			Assert.Equal("1", run.Pref("rate_good"));
+			Assert.Contains(Android + "30)", Log(run));
+		}
+		using GameRun gift = new GameRun(null, Prefs("open_level_count", "33"));
+		Assert.Contains("panels: UIBoosterReceived", gift.Output);
+		Assert.Equal("3", gift.Pref("booster_count_AddJoker"));
+		Assert.DoesNotContain("UIBoosterReceived", gift.Do("tap UIBoosterReceived OnButtonRateTaped"));
+		Assert.Contains(Android + "30)", Log(gift));
+		using GameRun again = new GameRun(gift.Save);
+		Assert.DoesNotContain("UIBoosterReceived", again.Output);
+		Assert.Equal("3", again.Pref("booster_count_AddJoker"));
+	}
+
+	[Fact]
+	public void SharePaysItsGemsOnceALevel()
+	{
+		using GameRun run = new GameRun();
+		Assert.Contains("UISetting/ButtonShare/Gems/Count: 10", run.Do("key Escape"));
+		Assert.Contains("TopGemsItem/text: 110", run.Do("tap ButtonShare OnButtonShareTaped"));
+		Assert.Contains(Android + "1)", Log(run));
+		run.Do("tap ButtonShare OnButtonShareTaped", "tap UISetting OnButtonShareTadped");
+		Assert.Equal(2, Log(run).FindAll(l => l == Android + "1)").Count);
+		Assert.Equal("110", run.Pref("gems_count"));
+		Assert.Equal("1", run.Pref("share_reward_1"));
+		using GameRun again = new GameRun(run.Save);
+		Assert.DoesNotContain("Gems/Count", again.Do("key Escape"));
+		Assert.Contains("TopGemsItem/text: 110", again.Output);
+	}
+
+	[Fact]
+	public void WithNoAdServerTheCrossPromotionStaysHidden()
+	{
+		using GameRun run = new GameRun(null, Prefs("open_level_count", "11"));
+		Assert.Contains("! no object MoreGamesItem", run.Do("wait 4", "tap MoreGamesItem OnButtonMoreGamesTaped"));
+		string s = run.Do("tap MapUIController OnButtonSettingTaped", "tap LeftAd OnButtonPlayGameTadped");
+		Assert.Contains("UISetting/textTips: 0", s);
+		Assert.Contains("! no object LeftAd", s);
+		s = run.Do("tap UISetting OnButtonMoreGamesTadped", "tap UISetting OnButtonExitTadped");
+		Assert.DoesNotContain("UIMoreGames", s);
+		Assert.DoesNotContain("UIBigAd", s);
+		Assert.DoesNotContain("error:", run.Output);
+		Assert.Contains(Android + "7)", Log(run));
+		Assert.Contains(Android + "2)", Log(run));
+		Assert.Equal("", run.Pref("more_ad_string"));
+		Assert.Equal("", run.Pref("left_ad_string"));
+		Assert.Equal("", run.Pref("big_ad_string"));
+	}
+
+	[Fact]
+	public void HelpIsAPanelAndExitDependsOnTheView()
+	{
+		using GameRun run = new GameRun();
+		string s = run.Do("key Escape", "tap UISetting OnButtonHelpTadped");
+		Assert.Contains("panels: UISetting, UIHelp", s);
+		Assert.Contains("UIHelp/Title: Help", s);
+		Assert.Contains("UIHelp/Line5: 5, Any Other question", s);
+		Assert.Contains("panels: \n", run.Do("tap UIHelp OnCloseButtonTaped", "tap UISetting OnButtonExitTadped"));
+		Assert.Contains(Android + "2)", Log(run));
+		s = run.Do("tap MapUIController OnButtonPlayTaped", "tap UIPlay OnButtonPlayTaped", "wait 2", "key Escape", "tap UISetting OnButtonExitTadped");
+		Assert.Contains("view: ViewSolitaireMatch\npanels: UIQuitLevel", s);
+		Assert.Single(Log(run).FindAll(l => l == Android + "2)"));
+	}
+}
