@@ -773,7 +773,7 @@ public class FarmLand : MonoBehaviour {
     }
 
     /// <summary>
-    /// A sickle passing over a plot with stored seeds harvests it. Empty plots ignore the sickle.
+    /// A sickle passing over a plot with stored seeds harvests it for one sickle. Empty plots ignore the sickle.
     /// </summary>
     void OnTriggerEnter2D(Collider2D collision)
     {

@@ -17,6 +17,7 @@ public class UIRetryBooster : UIBasePanel
 	public void OnButtonOkTaped()
 	{
 		OnCloseAnimationFinshied ();
+		BoosterModel.Instance.ChangeCount ((BoosterType)(boosterType - (int)GameItem.Booster4), 1);
 
 		if (GameManager.openLevel != 0) {
 			LevelDataManager.Instance.CurrentLevel=GameManager.openLevel;
