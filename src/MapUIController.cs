@@ -5,11 +5,6 @@ using UnityEngine;
 /// </summary>
 public class MapUIController : BottomViewController, IMapUIInterface
 {
-    protected override void Awake()
-    {
-        base.Awake();
-        if (LevelMap.Instance != null) LevelMap.Instance.mapUIInterface = this;
-    }
 
     public void OnButtonSettingTaped()
     {

@@ -12,7 +12,7 @@ public sealed class GameRun : IDisposable
 {
 	sealed class Context : AssemblyLoadContext
 	{
-		public Context() : base(true) { }
+		public Context() : base(false) { }
 
 		protected override Assembly Load(AssemblyName name)
 		{
@@ -88,6 +88,5 @@ public sealed class GameRun : IDisposable
 
 	public void Dispose()
 	{
-		context.Unload();
 	}
 }

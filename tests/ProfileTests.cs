@@ -1,20 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Text.RegularExpressions;
-using System.Xml.Serialization;
 using Xunit;
 
 public class ProfileTests
 {
-	// The rank list's XmlSerializer cannot emit code for List<GamePlayer> of an unloadable run: it serializes by reflection.
-	static ProfileTests()
-	{
-		PropertyInfo mode = typeof(XmlSerializer).GetProperty("Mode", BindingFlags.NonPublic | BindingFlags.Static);
-		mode.SetValue(null, Enum.Parse(mode.PropertyType, "ReflectionOnly"));
-	}
-
 	const string Android = "Android solitaire.idle.farm.Game.saveParam(";
 
 	static List<string> Log(GameRun run) => (List<string>)run.Type("UnityEngine.Engine").GetField("Log").GetValue(null);
