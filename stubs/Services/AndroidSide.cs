@@ -24,7 +24,7 @@ namespace UnityEngine
 				watchedAt = Engine.time + 0.5f;
 		}
 
-		// A video loads about 0.5 s after SystemNotify exists (again for a new one after Engine.Reset).
+		// A video loads about 0.5 s after SystemNotify exists.
 		static void Update(float dt)
 		{
 			if (told == null)

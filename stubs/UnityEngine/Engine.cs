@@ -46,16 +46,6 @@ namespace UnityEngine
 		}
 
 		// Clears every object and all pending work (updaters stay registered).
-		public static void Reset()
-		{
-			foreach (var t in roots) foreach (var g in t.gameObject.Tree(false)) { g.destroyed = true; g.components.ForEach(c => c.destroyed = true); }
-			roots.Clear(); behaviours.Clear(); bodies.Clear(); routines.Clear(); invokes.Clear(); doomed.Clear();
-			sceneOps.Clear(); animEvents.Clear(); contacts.Clear(); Log.Clear(); Errors.Clear();
-			now = 0; frame = 0; fixedAcc = 0; QuitRequested = false; SceneName = null;
-			Random.rnd = new System.Random(12345); push = new System.Random(1);
-			Input.End(); Input.pending.Clear(); Input.click = 0;
-		}
-
 		public static void Run(float seconds)
 		{
 			double end = now + seconds - Eps;
