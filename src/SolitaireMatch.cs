@@ -616,7 +616,7 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 		cardController.transform.SetParent (rootLeft, false);
 		cardController.transform.SetSiblingIndex (leftCards.Count - 1- startIndex);
 		for (int i = 0; i < leftCards.Count; i++) {
-			leftCards [i].canvas.sortingOrder =200-  i ;
+			leftCards [i].Index = 200 - i;
 		}
 		cardController.transform.DOLocalRotate (new Vector3 (0, 0, 0), 0.2f).OnComplete (() => {
 			cardController.Model.location = CardLocation.Left;
@@ -632,7 +632,7 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 
 	private void LeftCardsGobackToTable (CardController cardController)
 	{
-		cardController.transform.SetParent (rootLeft, false);
+		cardController.transform.SetParent (rootTable, false);
 
 		cardController.transform.DOLocalMove (cardController.Model.pos, 0.33333334f);
 
@@ -657,6 +657,8 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 		yield return new WaitForSeconds (0.5f);
 		tableCards.Remove (cardController);
 		RefreshFaceUpRightNow ();
+		bool letter = cardController.Model.isTopsValid [(int)CardTop.Letter];
+		bool letterRed = cardController.Model.isTopsValid [(int)CardTop.LetterRed];
 		//播放动画,删除 Model 和Ui ,移动 Model 和 UI
 		if (cardController.Model.isTopsValid [(int)CardTop.Bandage]) {
 			cardController.RemoveBandage ();//清空绷带             
@@ -699,13 +701,11 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 		solitareMatchScore.AddScore (cardController.Model.cardKind, 
 			(CardKind)(((int)cardController.Model.cardKind + 6) % 4), cardController.transform.localPosition);
 
-		// These flags were cleared above, so the letter removal here only runs if RefreshContent
-		// or TableCardToToLeftCards sets them again.
-		if (cardController.Model.isTopsValid [(int)CardTop.Letter]) {
+		if (letter) {
 			RemoveOneLetterFromTable ();
 		}
 
-		if (cardController.Model.isTopsValid [(int)CardTop.LetterRed]) {
+		if (letterRed) {
 			RemoveOneLetterRedFromTable ();
 		}
 		CheckVineRemove ();
@@ -1336,7 +1336,7 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 				first.gameObject.SetActive (true);
 				first.transform.DOLocalRotate (new Vector3 (0, 0, -first.Model.angle), 0.2f);
 				// The merged card is restored to the reserve pile or to the table depending on its
-				// stored location. Only then does the chained Undo run.
+				// stored location.
 				first.transform.DOLocalMove (first.Model.pos, 0.2f).SetEase (Ease.Linear).OnComplete (() => {
 					if(first.Model.location == CardLocation.Reserve1){
 						reserveCards[0].Add(first);
@@ -1347,7 +1347,6 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 					}
 					SolitaireMatchUndo.CanDoUndo = true;
 					StartCoroutine (RefreshTableFaceUp (0f));
-					Undo();
 				});
 				break;
 			case UserAction.BandageRemove:
@@ -1402,7 +1401,7 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 				first.Model.number = second.Model.number;
 				first.Model.isTopsValid [(int)top] = false;
 				first.RefreshContent ();//更新显示 这里更新了width
-				if (first.Model.location == CardLocation.Reserve1) {
+				if (second.Model.location == CardLocation.Reserve1) {
 					reserveCards [0].Remove (second);
 				} else {
 					tableCards.Remove (second);
@@ -1519,11 +1518,6 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 		return matchable;
 	}
 
-	private IEnumerator DelayPushUndo(SolitaireMatchUndo undo,float time){
-		yield return new WaitForSeconds(time);
-		SolitaireMatchUndo.Push (undo);
-	}
-		
 
 	private void DoSelect (CardController cardController)
 	{
@@ -1589,9 +1583,8 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 				undo.listCards.Add (targetCard);
 				undo.param = param1;
 				undo.paramSecond = param2;
-				// The undo record is pushed after 0.8 seconds so it lands after the letter and
-				// vine records created below. Undo pops the match last.
-				StartCoroutine(DelayPushUndo(undo,0.8f));
+				// Pushed before the triangle, letter and vine records below, which chain back to it.
+				SolitaireMatchUndo.Push (undo);
 
 				//检查底牌
 				if (targetCard.Model.location == CardLocation.Table || currentSelectCard.Model.location == CardLocation.Table) {

@@ -152,6 +152,139 @@ public class CardGameTests
 	}
 
 	[Fact]
+	public void Job13_ACrownCardTakesACardOfItsSuit()
+	{
+		using GameRun run = Level(41);
+		Assert.Contains("Table/CardMatch#23: -1 invalid +Spade\n", run.Screen());
+		Assert.Contains("Table/CardMatch#6: back +Diamond\n", run.Screen());
+		run.Do("click CardMatch#23");
+		Assert.Contains("Table/CardMatch#23: 3 spade\n", run.Do("click CardMatch#26"));
+		Assert.DoesNotContain("CardMatch#26:", run.Screen());
+	}
+
+	[Fact]
+	public void UndoingACrownMergeKeepsTheMoveBeforeIt()
+	{
+		using GameRun run = Level(41);
+		run.Do("click Left/CardSolitaireMatch#200", "click CardMatch#23", "click CardMatch#26");
+		string undone = run.Do("tap BoosterUndo OnButtonBoosterTyped", "wait 1");
+		Assert.Matches("Table/CardMatch#23: .* \\+Spade\n", undone);
+		Assert.Contains("Table/CardMatch#26: 3 spade\n", undone);
+		Assert.Contains("Reserve0/CardSolitaireMatch#200: 3 heart\n", run.Screen());
+	}
+
+	[Fact]
+	public void ACrownCardTakingTheReserveTopLeavesTheCardBelowInPlay()
+	{
+		using GameRun run = Level(41);
+		run.Do("click Left/CardSolitaireMatch#200", "click Left/CardSolitaireMatch#199", "click CardMatch#29");
+		Assert.Contains("Table/CardMatch#29: 8 heart\n", run.Do("click Reserve0/CardSolitaireMatch#199"));
+		Assert.Contains("Reserve0/CardSolitaireMatch#200: 3 heart selected", run.Do("click Reserve0/CardSolitaireMatch#200"));
+	}
+
+	[Fact]
+	public void UndoingAWildMatchPutsTheCardBackOnTheTable()
+	{
+		using GameRun run = Level(41);
+		run.Do("tap BoosterWild OnButtonBoosterTyped", "wait 1", "click Reserve0/CardSolitaireMatch#200", "click CardMatch#25", "wait 1");
+		Assert.Contains("Table/CardMatch#200: 13 diamond\n", run.Do("tap BoosterUndo OnButtonBoosterTyped", "wait 1"));
+		Assert.Contains("Table/CardMatch#200: 13 diamond selected", run.Do("click Table/CardMatch#200"));
+	}
+
+	[Fact]
+	public void Job13_TriangleHalvesJoinIntoOneCard()
+	{
+		using GameRun run = Level(43);
+		Assert.Contains("Table/CardMatch#28: 9 club +TriangleLeft\n", run.Screen());
+		Assert.Contains("Table/CardMatch#29: -1 invalid +TriangleRight\n", run.Screen());
+		Assert.DoesNotContain("selected", run.Do("click CardMatch#28"));
+		Assert.Contains("Table/CardMatch#28: 9 club\n", run.Do("click CardMatch#26", "click CardMatch#27"));
+		Assert.DoesNotContain("CardMatch#29:", run.Screen());
+		Assert.Contains("Table/CardMatch#28: 9 club selected", run.Do("click CardMatch#28"));
+	}
+
+	[Fact]
+	public void UndoingTheMatchThatJoinedTrianglesSplitsThemAgain()
+	{
+		using GameRun run = Level(43);
+		run.Do("click CardMatch#26", "click CardMatch#27");
+		string undone = run.Do("tap BoosterUndo OnButtonBoosterTyped", "wait 1");
+		Assert.Contains("Table/CardMatch#28: 9 club +TriangleLeft\n", undone);
+		Assert.Contains("Table/CardMatch#29: -1 invalid +TriangleRight\n", undone);
+		Assert.Contains("Table/CardMatch#27: 7 diamond\n", undone);
+	}
+
+	[Fact]
+	public void Job13_MatchingLetterCardsOpensTheirLocks()
+	{
+		using GameRun run = Level(45);
+		string deal = run.Screen();
+		Assert.Contains("Table/CardMatch#12: 7 spade +LetterOpen\n", deal);
+		Assert.Contains("Table/CardMatch#19: 4 spade +LetterRedOpen\n", deal);
+		Assert.DoesNotContain("selected", run.Do("click CardMatch#33"));
+		run.Do("click CardMatch#26");
+		string opened = run.Do("click CardMatch#29");
+		Assert.Contains("Matched/CardMatch#26", opened);
+		Assert.Contains("Table/CardMatch#12: back\n", opened);
+		Assert.Contains("Table/CardMatch#19: back\n", opened);
+		Assert.Contains("Table/CardMatch#33: 3 heart +LetterOpen\n", run.Screen());
+	}
+
+	[Fact]
+	public void FireworksOnALetterCardOpenItsLock()
+	{
+		using GameRun run = Level(45, "booster_count_Fireworks", "1");
+		run.Do("tap BoosterFireworks OnButtonBoosterTyped", "wait 4");
+		Assert.DoesNotContain("Table/CardMatch#29", run.Screen());
+		Assert.Contains("Table/CardMatch#19: back\n", run.Screen());
+	}
+
+	[Fact]
+	public void Job13_MatchingTheCrownClearsItsVines()
+	{
+		using GameRun run = Level(47);
+		Assert.Contains("Table/CardMatch#33: 5 heart +VineGreen\n", run.Screen());
+		Assert.DoesNotContain("selected", run.Do("click CardMatch#33"));
+		run.Do("click CardMatch#30");
+		string cleared = run.Do("click CardMatch#32");
+		Assert.Contains("Table/CardMatch#33: 5 heart\n", cleared);
+		Assert.Contains("Table/CardMatch#34: 8 club\n", cleared);
+		Assert.Contains("Table/CardMatch#0: back +VineRed\n", run.Screen());
+		Assert.Contains("Table/CardMatch#33: 5 heart selected", run.Do("click CardMatch#33"));
+	}
+
+	[Fact]
+	public void Job13_LeavesFallOneAMatchAndGrowBackOnADraw()
+	{
+		using GameRun run = Level(49);
+		Assert.DoesNotContain("selected", run.Do("click CardMatch#35"));
+		run.Do("click CardMatch#29", "click CardMatch#33", "click CardMatch#19", "click CardMatch#37", "click Left/CardSolitaireMatch#200");
+		run.Do("click CardMatch#9", "click CardMatch#36");
+		Assert.Contains("Table/CardMatch#35: 3 spade +Leaves\n", run.Screen());
+		run.Do("click CardMatch#28", "click CardMatch#34");
+		Assert.Contains("Table/CardMatch#35: 3 spade\n", run.Screen());
+		run.Do("click CardMatch#35");
+		Assert.Contains("Matched/CardMatch#35", run.Do("click Reserve0/CardSolitaireMatch#200"));
+	}
+
+	[Fact]
+	public void Job13_ALuckyCardSendsItsColourBackToThePile()
+	{
+		using GameRun run = Level(51);
+		run.Do("click Left/CardSolitaireMatch#200");
+		string lucky = run.Do("click Left/CardSolitaireMatch#199");
+		Assert.Contains("panels: UITipsLucky\n", lucky);
+		Assert.Contains("UITipsLucky/textContent: Black!!!", lucky);
+		Assert.Contains("panels: \n", run.Do("wait 2"));
+		string s = run.Screen();
+		Assert.DoesNotContain("Reserve0/CardSolitaireMatch#199", s);
+		Assert.DoesNotContain("Table/CardMatch#36", s);
+		Assert.Equal(2, Regex.Matches(s, "/Left/CardMatch#").Count);
+		// The pile still draws: its cards were renumbered when the table cards joined it.
+		Assert.Contains("Reserve0/CardMatch#200: 7 club", run.Do("click Left/CardMatch#200"));
+	}
+
+	[Fact]
 	public void Job14_WildUndoAndFireworks()
 	{
 		using (GameRun run = Level(2))
