@@ -232,7 +232,7 @@ public class DailyTests
 		// The device reports a watched free-gems video; nothing in the game asks for the first one.
 		Type notify = run.Type("SystemNotify");
 		notify.GetField("videoBonusType").SetValue(null, Enum.Parse(run.Type("VideoResquet"), "free_gems"));
-		notify.GetMethod("NotifyVideoWatched").Invoke(notify.GetProperty("Instance").GetValue(null), new object[] { "" });
+		run.AndroidSays("NotifyVideoWatched", "");
 		string shown = run.Do("wait 1");
 		Assert.Contains("panels: UIVideoBonus", shown);
 		Assert.Contains("TopGemsItem/text: 105", shown);

@@ -18,11 +18,10 @@ public class EconomyTests
 	// What the Android side would report once a purchase is paid.
 	static void Paid(GameRun run, int item)
 	{
-		Type notify = run.Type("SystemNotify");
-		notify.GetMethod("NotifyItemBought").Invoke(notify.GetProperty("Instance").GetValue(null), new object[] { item.ToString() });
+		run.AndroidSays("NotifyItemBought", item.ToString());
 	}
 
-	static string AndroidLog(GameRun run) => string.Join("\n", (List<string>)run.Type("UnityEngine.Engine").GetField("Log").GetValue(null));
+	static string AndroidLog(GameRun run) => string.Join("\n", run.Log);
 
 	[Fact]
 	public void GemCounterFollowsASpendAndASpendTheWalletCannotCoverOpensTheStore()

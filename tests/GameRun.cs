@@ -72,6 +72,16 @@ public sealed class GameRun : IDisposable
 		return null;
 	}
 
+	/// <summary>The messages the game sent to the outside services in this run (Android side, OpenURL).</summary>
+	public List<string> Log => (List<string>)Type("UnityEngine.Engine").GetField("Log").GetValue(null);
+
+	/// <summary>What the Android side reports to the game, as UnitySendMessage to SystemNotify would.</summary>
+	public void AndroidSays(string method, string arg)
+	{
+		Type t = Type("SystemNotify");
+		t.GetMethod(method).Invoke(t.GetProperty("Instance").GetValue(null), new object[] { arg });
+	}
+
 	/// <summary>The saved value of a key, as the game wrote it to its save file.</summary>
 	public string Pref(string key)
 	{

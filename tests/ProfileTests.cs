@@ -8,8 +8,6 @@ public class ProfileTests
 {
 	const string Android = "Android solitaire.idle.farm.Game.saveParam(";
 
-	static List<string> Log(GameRun run) => (List<string>)run.Type("UnityEngine.Engine").GetField("Log").GetValue(null);
-
 	static dynamic Part(GameRun run, string obj, string type) =>
 		((dynamic)run.Type("UnityEngine.GameObject").GetMethod("Find").Invoke(null, new object[] { obj })).GetComponent(run.Type(type));
 
@@ -114,16 +112,16 @@ public class ProfileTests
 			run.Do("key Escape", "tap UISetting OnButtonRateUsTadped");
 			Assert.Contains("panels: UISetting\n", run.Do("tap UIRateUs OnButton12Taped"));
 			Assert.Equal("1", run.Pref("rate_bad"));
-			Assert.DoesNotContain(Android + "30)", Log(run));
+			Assert.DoesNotContain(Android + "30)", run.Log);
 			run.Do("tap UISetting OnButtonRateUsTadped", "tap UIRateUs OnButton35Taedp");
 			Assert.Equal("1", run.Pref("rate_good"));
-			Assert.Contains(Android + "30)", Log(run));
+			Assert.Contains(Android + "30)", run.Log);
 		}
 		using GameRun gift = new GameRun(null, Prefs("open_level_count", "33"));
 		Assert.Contains("panels: UIBoosterReceived", gift.Output);
 		Assert.Equal("3", gift.Pref("booster_count_AddJoker"));
 		Assert.DoesNotContain("UIBoosterReceived", gift.Do("tap UIBoosterReceived OnButtonRateTaped"));
-		Assert.Contains(Android + "30)", Log(gift));
+		Assert.Contains(Android + "30)", gift.Log);
 		using GameRun again = new GameRun(gift.Save);
 		Assert.DoesNotContain("UIBoosterReceived", again.Output);
 		Assert.Equal("3", again.Pref("booster_count_AddJoker"));
@@ -135,9 +133,9 @@ public class ProfileTests
 		using GameRun run = new GameRun();
 		Assert.Contains("UISetting/ButtonShare/Gems/Count: 10", run.Do("key Escape"));
 		Assert.Contains("TopGemsItem/text: 110", run.Do("tap ButtonShare OnButtonShareTaped"));
-		Assert.Contains(Android + "1)", Log(run));
+		Assert.Contains(Android + "1)", run.Log);
 		run.Do("tap ButtonShare OnButtonShareTaped", "tap UISetting OnButtonShareTadped");
-		Assert.Equal(2, Log(run).FindAll(l => l == Android + "1)").Count);
+		Assert.Equal(2, run.Log.FindAll(l => l == Android + "1)").Count);
 		Assert.Equal("110", run.Pref("gems_count"));
 		Assert.Equal("1", run.Pref("share_reward_1"));
 		using GameRun again = new GameRun(run.Save);
@@ -157,8 +155,8 @@ public class ProfileTests
 		Assert.DoesNotContain("UIMoreGames", s);
 		Assert.DoesNotContain("UIBigAd", s);
 		Assert.DoesNotContain("error:", run.Output);
-		Assert.Contains(Android + "7)", Log(run));
-		Assert.Contains(Android + "2)", Log(run));
+		Assert.Contains(Android + "7)", run.Log);
+		Assert.Contains(Android + "2)", run.Log);
 		Assert.Equal("", run.Pref("more_ad_string"));
 		Assert.Equal("", run.Pref("left_ad_string"));
 		Assert.Equal("", run.Pref("big_ad_string"));
@@ -173,9 +171,9 @@ public class ProfileTests
 		Assert.Contains("UIHelp/Title: Help", s);
 		Assert.Contains("UIHelp/Line5: 5, Any Other question", s);
 		Assert.Contains("panels: \n", run.Do("tap UIHelp OnCloseButtonTaped", "tap UISetting OnButtonExitTadped"));
-		Assert.Contains(Android + "2)", Log(run));
+		Assert.Contains(Android + "2)", run.Log);
 		s = run.Do("tap MapUIController OnButtonPlayTaped", "tap UIPlay OnButtonPlayTaped", "wait 2", "key Escape", "tap UISetting OnButtonExitTadped");
 		Assert.Contains("view: ViewSolitaireMatch\npanels: UIQuitLevel", s);
-		Assert.Single(Log(run).FindAll(l => l == Android + "2)"));
+		Assert.Single(run.Log.FindAll(l => l == Android + "2)"));
 	}
 }

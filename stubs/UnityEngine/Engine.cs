@@ -45,7 +45,6 @@ namespace UnityEngine
 			PlayerPrefs.Load();
 		}
 
-		// Clears every object and all pending work (updaters stay registered).
 		public static void Run(float seconds)
 		{
 			double end = now + seconds - Eps;
