@@ -64,6 +64,18 @@ public class GameHost
 				break;
 			case "tap":
 				problem = w.Length < 3 ? "tap needs an object and a method" : Tap(w[1], w[2], w.Length > 3 ? string.Join(" ", w.Skip(3)) : null);
+				if (problem == null)
+				{
+					Engine.Run(ActionSettle);
+				}
+				break;
+			case "type":
+				GameObject field = w.Length < 2 ? null : OnTop(w[1], out problem);
+				problem = field == null ? problem ?? "type needs a field and a text" : Engine.EndEdit(field, string.Join(" ", w.Skip(2)));
+				if (problem == null)
+				{
+					Engine.Run(ActionSettle);
+				}
 				break;
 			case "click":
 				GameObject c = w.Length < 2 ? null : FindActive(w[1]);
@@ -113,53 +125,23 @@ public class GameHost
 		return (problem != null ? "! " + problem + "\n" : "") + Screen(all);
 	}
 
-	string Tap(string objectName, string method, string arg)
+	/// <summary>A press on a button wired to the method in that object, on the top open panel, or on the view when none is open.</summary>
+	static string Tap(string objectName, string method, string arg)
 	{
-		GameObject go = FindActive(objectName);
-		if (go == null)
-		{
-			return "no object " + objectName + " on the screen";
-		}
-		foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
-		{
-			if (mb is SystemNotify)
-			{
-				continue;
-			}
-			foreach (MethodInfo m in mb.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance))
-			{
-				ParameterInfo[] ps = m.GetParameters();
-				if (m.Name != method || ps.Length != (arg == null ? 0 : 1))
-				{
-					continue;
-				}
-				object[] args = new object[ps.Length];
-				if (arg != null)
-				{
-					Type t = ps[0].ParameterType;
-					try
-					{
-						args[0] = t.IsEnum ? Enum.Parse(t, arg) : Convert.ChangeType(arg, t, CultureInfo.InvariantCulture);
-					}
-					catch (Exception)
-					{
-						return "cannot pass " + arg + " to " + method;
-					}
-				}
-				try
-				{
-					m.Invoke(mb, args);
-				}
-				catch (TargetInvocationException e)
-				{
-					Engine.Errors.Add(e.InnerException.GetType().Name + ": " + e.InnerException.Message + " in " + method);
-				}
-				Engine.Run(ActionSettle);
-				return null;
-			}
-		}
-		return "no button " + method + " on " + objectName;
+		GameObject go = OnTop(objectName, out string problem);
+		return go == null ? problem : Engine.Press(go, method, arg);
 	}
+
+	/// <summary>An object by name on the top open panel, or on the open bottom view when no panel is open.</summary>
+	static GameObject OnTop(string objectName, out string problem)
+	{
+		GameObject top = Last(ActiveChildren("UIPanelViews").ToList(), "UIPanelViews") ?? Last(ActiveChildren("BottomViews").ToList(), "BottomViews");
+		GameObject go = top == null ? null : Search(top.transform, objectName);
+		problem = go != null ? null : FindActive(objectName) == null ? "no object " + objectName + " on the screen" : objectName + " is under " + top.name;
+		return go;
+	}
+
+	static GameObject Last(List<string> names, string root) => names.Count == 0 ? null : GameObject.Find(root).transform.Find(names[names.Count - 1]).gameObject;
 
 	/// <summary>An active object by name, or by a path such as UIPlay/Board/ButtonPlay.</summary>
 	static GameObject FindActive(string name)

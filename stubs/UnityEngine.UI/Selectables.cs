@@ -1,5 +1,7 @@
-// Stand-in for UnityEngine.UI's controls: Selectable, Button, Toggle, Slider, InputField, ScrollRect (Unity cannot run here).
+// Stand-in for UnityEngine.UI's controls: Selectable, Button, Toggle, ToggleGroup, Slider, InputField, ScrollRect (Unity cannot run here).
+// A player's press (Engine.Press) calls the listeners that the description wires, as a prefab's persistent listeners.
 using System;
+using System.Linq;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 
@@ -8,18 +10,48 @@ namespace UnityEngine.UI
 	public class Selectable : UIBehaviour
 	{
 		public bool interactable { get; set; } = true;
+		internal virtual UnityEventBase pressed => null;
+		internal virtual void Press() { }
 	}
 
 	public class Button : Selectable
 	{
 		public class ButtonClickedEvent : UnityEvent { }
 		public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
+		internal override UnityEventBase pressed => onClick;
+		internal override void Press()
+		{
+			onClick.Fire(this, null);
+			onClick.Invoke();
+		}
 	}
 
 	public class Toggle : Selectable
 	{
-		public bool isOn { get; set; }
+		public class ToggleEvent : UnityEventBase { }
+		[SerializeField] bool m_IsOn;
+		public ToggleGroup group;
+		public ToggleEvent onValueChanged { get; set; } = new ToggleEvent();
+		internal override UnityEventBase pressed => onValueChanged;
+		internal override void Press() => isOn = group != null || !isOn;
+
+		// Turning on turns the group's others off; each change calls the toggle's listeners with its value.
+		public bool isOn
+		{
+			get { return m_IsOn; }
+			set
+			{
+				if (m_IsOn == value) return;
+				m_IsOn = value;
+				if (value && group != null)
+					foreach (var t in group.gameObject.Tree(false).SelectMany(g => g.GetComponents<Toggle>()))
+						if (t != this && t.group == group) t.isOn = false;
+				onValueChanged.Fire(this, value);
+			}
+		}
 	}
+
+	public class ToggleGroup : UIBehaviour { }
 
 	public class Slider : Selectable
 	{
@@ -30,8 +62,10 @@ namespace UnityEngine.UI
 	public class InputField : Selectable
 	{
 		public enum ContentType { Standard, Autocorrected, IntegerNumber, DecimalNumber, Alphanumeric, Name, EmailAddress, Password, Pin, Custom }
+		public class SubmitEvent : UnityEventBase { }
 		public string text { get; set; } = "";
 		public ContentType contentType { get; set; }
+		public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
 	}
 
 	public class ScrollRect : UIBehaviour

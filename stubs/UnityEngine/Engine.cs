@@ -280,6 +280,26 @@ namespace UnityEngine
 
 		// ---- input and 2D physics ----
 		public static void PressKey(KeyCode k) => Input.pending.Add(k);
+		// A player's press on the first shown, enabled, interactable control in the tree whose listeners call the method (with arg): null when pressed, else why not.
+		public static string Press(GameObject tree, string method, string arg)
+		{
+			var wired = tree.Tree(true).SelectMany(g => g.GetComponents<UI.Selectable>()).Where(s => s.pressed != null && s.pressed.Calls(method, arg)).ToList();
+			var ready = wired.Find(s => s.isActiveAndEnabled && s.interactable);
+			if (ready == null) return wired.Count == 0 ? "no button " + method + (arg == null ? "" : " " + arg) + " on " + tree.name : "the button " + method + " on " + tree.name + " is not interactable";
+			ready.Press();
+			return null;
+		}
+
+		// A player's typing into the first shown, interactable field in the tree, then the end of the edit.
+		public static string EndEdit(GameObject tree, string text)
+		{
+			var field = tree.Tree(true).SelectMany(g => g.GetComponents<UI.InputField>()).FirstOrDefault(f => f.isActiveAndEnabled && f.interactable);
+			if (field == null) return "no input field on " + tree.name;
+			field.text = text;
+			field.onEndEdit.Fire(field, text);
+			return null;
+		}
+
 		public static void Click(Vector3 screenPos) { Input.mousePosition = screenPos; Input.click = 1; }
 
 		public static void Drag(GameObject obj, GameObject onto)

@@ -158,6 +158,12 @@ namespace UnityEngine
 					if (t == typeof(Vector3)) return new Vector3(F(0), F(1), F(2));
 					if (t == typeof(Vector2)) return new Vector2(F(0), F(1));
 					if (t == typeof(Color)) return new Color(F(0), F(1), F(2), F(3, 1));
+					if (typeof(Events.UnityEventBase).IsAssignableFrom(t))
+					{
+						var ev = (Events.UnityEventBase)Activator.CreateInstance(t);
+						ev.persistent = items.Select(i => i.GetString()).ToArray();
+						return ev;
+					}
 					var et = Elem(t) ?? throw new Exception("an array given for " + t.Name);
 					var a = Array.CreateInstance(et, items.Count);
 					for (int i = 0; i < items.Count; i++) a.SetValue(Value(items[i], et, find), i);
@@ -240,6 +246,10 @@ namespace UnityEngine
 			switch (v)
 			{
 				case Object o: return map.TryGetValue(o, out var m) ? m : o;
+				case Events.UnityEventBase e:
+					var copy = (Events.UnityEventBase)Activator.CreateInstance(e.GetType());
+					copy.persistent = e.persistent;
+					return copy;
 				case Array a:
 					var r = (Array)a.Clone();
 					for (int i = 0; i < a.Length; i++) r.SetValue(Dup(a.GetValue(i), map), i);
@@ -268,7 +278,7 @@ namespace UnityEngine
 		}
 		static bool Serialized(FieldInfo f) => f.IsPublic || f.IsDefined(typeof(SerializeField), true);
 		static bool Plain(Type t) => t.IsValueType || t == typeof(string) || typeof(Object).IsAssignableFrom(t);
-		static bool Copyable(Type t) => Plain(t) || Elem(t) is Type e && Plain(e);
+		static bool Copyable(Type t) => Plain(t) || Elem(t) is Type e && Plain(e) || typeof(Events.UnityEventBase).IsAssignableFrom(t);
 
 		// ---- auto-fill ----
 		// Arrays and Lists that a description sized with {"length": N}: only their empty elements are filled.

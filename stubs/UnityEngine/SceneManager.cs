@@ -1,5 +1,7 @@
 // Stand-in for UnityEngine.SceneManagement, UnityEngine.Events and the UnityEngine.Rendering enums (Unity cannot run here).
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace UnityEngine.SceneManagement
 {
@@ -19,7 +21,36 @@ namespace UnityEngine.Events
 {
 	public delegate void UnityAction();
 
-	public abstract class UnityEventBase { }
+	public abstract class UnityEventBase
+	{
+		// The listeners a prefab keeps, as the inspector wires them: "Method" or "Method arg", a public method of a
+		// component on the control's object or above it; a one-parameter method wired with no arg gets the event's value.
+		internal string[] persistent = new string[0];
+		internal virtual bool Listens(string method) => false;
+		internal bool Calls(string method, string arg) => Array.IndexOf(persistent, arg == null ? method : method + " " + arg) >= 0 || arg == null && Listens(method);
+
+		internal void Fire(Component control, object value)
+		{
+			foreach (var call in persistent)
+			{
+				string[] p = call.Split(' ', 2);
+				bool done = false;
+				for (var t = control.transform; t != null && !done; t = t.parent)
+					foreach (var c in t.gameObject.GetComponents<MonoBehaviour>())
+					{
+						var m = Array.Find(c.GetType().GetMethods(), i => i.Name == p[0] && i.GetParameters().Length == (p.Length > 1 || value != null ? 1 : 0))
+							?? Array.Find(c.GetType().GetMethods(), i => i.Name == p[0] && i.GetParameters().Length == 0);
+						if (m == null) continue;
+						var ps = m.GetParameters();
+						object arg = ps.Length == 0 ? null : p.Length == 1 ? value : ps[0].ParameterType.IsEnum ? Enum.Parse(ps[0].ParameterType, p[1]) : Convert.ChangeType(p[1], ps[0].ParameterType, CultureInfo.InvariantCulture);
+						try { m.Invoke(c, ps.Length == 0 ? null : new[] { arg }); } catch (Exception e) { Engine.Report(e); }
+						done = true;
+						break;
+					}
+				if (!done) Engine.Errors.Add("No method " + call + " for " + control.name);
+			}
+		}
+	}
 
 	public class UnityEvent : UnityEventBase
 	{
@@ -27,6 +58,7 @@ namespace UnityEngine.Events
 		public void AddListener(UnityAction call) => calls.Add(call);
 		public void RemoveListener(UnityAction call) => calls.Remove(call);
 		public void RemoveAllListeners() => calls.Clear();
+		internal override bool Listens(string method) => calls.Exists(c => c.Method.Name == method);
 		public void Invoke()
 		{
 			foreach (var c in calls.ToArray())
