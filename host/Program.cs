@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
@@ -137,7 +136,7 @@ public class GameHost
 	{
 		GameObject top = Last(ActiveChildren("UIPanelViews").ToList(), "UIPanelViews") ?? Last(ActiveChildren("BottomViews").ToList(), "BottomViews");
 		GameObject go = top == null ? null : Search(top.transform, objectName);
-		problem = go != null ? null : FindActive(objectName) == null ? "no object " + objectName + " on the screen" : objectName + " is under " + top.name;
+		problem = go != null ? null : top == null || FindActive(objectName) == null ? "no object " + objectName + " on the screen" : objectName + " is under " + top.name;
 		return go;
 	}
 
