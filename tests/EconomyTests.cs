@@ -114,14 +114,14 @@ public class EconomyTests
 		string shown = run.Do("tap UIBooster OnButtonBoosterBuyTaped 0");
 		Assert.Contains("UIBooster/Inventory/2x1h/Text: 1", shown);
 		Assert.DoesNotContain("TopGemsItem", shown);
-		shown = run.Do("tap UIBooster OnButtonUseTaped 1");
+		shown = run.Do("wait 2", "tap UIBooster OnButtonUseTaped 1");
 		Assert.Contains("UIBooster/Total/Row/Text: x2", shown);
 		Assert.Contains("ActiveBoosterItem/textTime: 1h", shown);
 		Assert.Contains("WareHouseBoosters/textTotalTimes: x2", shown);
 		Assert.Contains("TopGemsItem/text: 140", run.Do("tap UIBooster OnButtonBoosterBuyTaped 3"));
-		Assert.Contains("WareHouseBoosters/textTotalTimes: x12", run.Do("tap UIBooster OnButtonUseTaped 22"));
+		Assert.Contains("WareHouseBoosters/textTotalTimes: x12", run.Do("wait 2", "tap UIBooster OnButtonUseTaped 22"));
 		Assert.Contains("UIBooster/Inventory/Cash1d/Text: 1", run.Do("tap UIBooster OnButtonBoosterBuyTaped 6"));
-		Assert.Contains("ItemSeed/textCount: 346K", run.Do("tap UIBooster OnButtonUseTaped 101"));
+		Assert.Contains("ItemSeed/textCount: 346K", run.Do("wait 2", "tap UIBooster OnButtonUseTaped 101"));
 		Assert.Equal("40", run.Pref("gems_count"));
 		Assert.Equal("1", run.Pref("use_free_boost"));
 	}
@@ -145,8 +145,11 @@ public class EconomyTests
 	public void WonStarsFillThePiggyBankWhichOpensPastItsMarkAndStaysUnpaid()
 	{
 		using GameRun run = Run("gems_count", "5", "open_level_count", "8", "piggy_gems", "230");
-		run.Do("tap PlayCurrentItem OnButtonPlayTaped", "tap UIPlay OnButtonPlayTaped", "wait 2", "key B", "wait 5",
-			"tap UIPassedFirst OnCloseButtonTaped", "tap UIBoosterUnlock OnCloseButtonTaped");
+		run.Do("tap PiggyItem OnButtonPiggyTaped");
+		Assert.Contains("! the button OnButtonCollectTaped on UIPiggyBank is not interactable", run.Do("tap UIPiggyBank OnButtonCollectTaped"));
+		Assert.DoesNotContain("saveParam(62)", AndroidLog(run));
+		run.Do("tap UIPiggyBank OnCloseButtonTaped", "wait 1", "tap PlayCurrentItem OnButtonPlayTaped", "tap UIPlay OnButtonPlayTaped", "wait 2",
+			"key B", "wait 5", "tap UIPassedFirst OnCloseButtonTaped", "tap UIBoosterUnlock OnCloseButtonTaped");
 		string shown = run.Do("wait 3");
 		Assert.Contains("panels: UIGameEnd, UIPiggyBank\n", shown);
 		Assert.Contains("UIPiggyBank/textGemsCount: 260", shown);

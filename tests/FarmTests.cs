@@ -100,7 +100,7 @@ public class FarmTests
 	public void UpgradeWithoutAShovelSpendsNothing()
 	{
 		using GameRun run = new GameRun(null, Save("shovel_count", "0"));
-		run.Do("tap ShovelItem OnButtonTaped");
+		run.Do("tap UIPlay OnCloseButtonTaped", "tap ShovelItem OnButtonTaped");
 		Assert.Contains("UIOutOfTools/textTitle: Out of shovel", run.Do("tap P1/FarmLand OnButtonUpgradeTaped"));
 		Assert.Equal("100.5", run.Pref("cash_count"));
 		Assert.Equal("0", run.Pref("shovel_count"));
@@ -125,6 +125,7 @@ public class FarmTests
 		Assert.Contains("panels: UIIdleSeeds", run.Output);
 		Assert.Contains("UIIdleSeeds/textSeeds: 360", run.Output);
 		Assert.Contains("UIIdleSeeds/textTime: 1h ", run.Output);
+		Assert.Contains("! no button VideoFinished on UIIdleSeeds", run.Do("tap UIIdleSeeds VideoFinished"));
 		run.Do("tap UIIdleSeeds OnButtonWatchTaped", "wait 1");
 		Assert.Equal("820.5", run.Pref("cash_count"));
 	}
@@ -132,7 +133,7 @@ public class FarmTests
 	[Fact]
 	public void Job47_RainVideoDoublesTheFarmOutputWithACountdown()
 	{
-		using GameRun run = new GameRun(null, Save("open_level_count", "7", "guide_use_sickle", "1", "guide_use_shovel", "1"));
+		using GameRun run = new GameRun(null, Save("open_level_count", "7", "guide_use_sickle", "1", "guide_use_shovel", "1", "daily_login_day", "1", "daily_login_time", DateTime.Now.Date.Ticks.ToString()));
 		Assert.Contains("UIMakeItRain/textTitle: Make it rain!", run.Do("tap RainItem OnButtonTaped"));
 		string shown = run.Do("tap UIMakeItRain OnButtonWatchTaped", "wait 2");
 		Assert.Contains("UIMakeItRain/textTitle: It's raining!", shown);
@@ -148,13 +149,13 @@ public class FarmTests
 		using (GameRun run = new GameRun(null, Save("shelf_exp", "1000")))
 		{
 			Assert.DoesNotContain("Shelf1/Flower/FlowerItem1/Per", run.Output);
-			Assert.Contains("Shelf1/Flower/FlowerItem1/Per: 0%", run.Do("tap Shelf1/Flower/FlowerItem1 OnButtonDoneTaped", "wait 1"));
+			Assert.Contains("Shelf1/Flower/FlowerItem1/Per: 0%", run.Do("tap UIPlay OnCloseButtonTaped", "tap Shelf1/Flower/FlowerItem1 OnButtonDoneTaped", "wait 1"));
 			Assert.Equal("1", run.Pref("shelf_item_level"));
 			Assert.Equal("0", run.Pref("shelf_exp"));
 		}
 		using (GameRun run = new GameRun(null, Save("shelf_index", "1", "shelf_exp", "4000")))
 		{
-			Assert.Contains("Shelf2/Animal4/ShelfItem2/Per: 0%", run.Do("tap Shelf2/Animal4/ShelfItem1 OnButtonDoneTaped", "wait 1"));
+			Assert.Contains("Shelf2/Animal4/ShelfItem2/Per: 0%", run.Do("tap UIPlay OnCloseButtonTaped", "tap Shelf2/Animal4/ShelfItem1 OnButtonDoneTaped", "wait 1"));
 			Assert.Equal("1", run.Pref("shelf_item_index"));
 		}
 	}
