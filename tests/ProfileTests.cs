@@ -37,8 +37,8 @@ public class ProfileTests
 	public void ALanguageRelabelsAtOnceAndAfterARestart()
 	{
 		using GameRun run = new GameRun();
-		run.Do("key Escape", "tap UISetting OnButtonLanguageTadped", "tap toggles0 set_isOn False", "tap toggles4 set_isOn True");
-		string s = run.Do("tap UILanguage OnToggleValueChanged True");
+		run.Do("key Escape", "tap UISetting OnButtonLanguageTadped");
+		string s = run.Do("tap Toggle4 OnToggleValueChanged");
 		Assert.Contains("UILanguage/Title: La langue", s);
 		Assert.Contains("UISetting/ButtonHelp: Aidez-moi", s);
 		Assert.Contains("UISetting/textUserName: Joueur", s);
@@ -47,19 +47,22 @@ public class ProfileTests
 		s = again.Do("key Escape");
 		Assert.Contains("UISetting/ButtonShare: Partager", s);
 		Assert.Contains("UISetting/textUserName: Joueur", s);
+		again.Do("tap UISetting OnButtonLanguageTadped", "tap Toggle1 OnToggleValueChanged");
+		Assert.Equal("2", again.Pref("lang"));
 	}
 
 	[Fact]
 	public void ANameIsCutTo18AndAnEmptyEntryKeepsIt()
 	{
 		using GameRun run = new GameRun();
-		run.Do("key Escape", "tap UISetting OnButtonEditName", "tap NameInput/InputField set_text Abcdefghij klmnopqrstuvwxyz");
-		Assert.Contains("UISetting/textUserName: Abcdefghij klmnopq", run.Do("tap UISetting OnInputEnd"));
+		Assert.Contains("! no input field", run.Do("key Escape", "type UISetting Bob"));
+		run.Do("tap UISetting OnButtonEditName");
+		Assert.Contains("UISetting/textUserName: Abcdefghij klmnopq", run.Do("type UISetting Abcdefghij klmnopqrstuvwxyz"));
 		Assert.Equal("Abcdefghij klmnopq", run.Pref("user_name"));
 		run.Do("tap UISetting OnCloseButtonTaped", "key Alpha3");
-		Assert.Contains("panels: UINameInput", run.Do("tap UINameInput OnInputEnd"));
+		Assert.Contains("panels: UINameInput", run.Do("type UINameInput"));
 		Assert.Equal("Abcdefghij klmnopq", run.Pref("user_name"));
-		run.Do("tap UINameInput/inputField set_text Bob", "tap UINameInput OnInputEnd");
+		run.Do("type UINameInput Bob");
 		Assert.Equal("Bob", run.Pref("user_name"));
 		using GameRun again = new GameRun(run.Save);
 		Assert.Contains("UserLevel/textName: Bob", again.Output);
@@ -72,12 +75,11 @@ public class ProfileTests
 		string s = run.Do("key Escape", "tap UISetting OnButtonEditAvatarTaped");
 		Assert.Contains("UIAvatar/Avatars/Selected0: ✓", s);
 		dynamic avatar = Part(run, "UIAvatar", "UIAvatar");
-		Assert.True(avatar.buttonAvatarItems[9].interactable);
-		Assert.False(avatar.buttonAvatarItems[10].interactable);
 		Assert.Same(avatar.materialGray, avatar.imageAvatarItems[10].material);
-		Assert.False(avatar.buttonFrameItems[3].interactable);
+		Assert.Contains("! the button OnButtonAvatarItemTaped on UIAvatar is not interactable", run.Do("tap UIAvatar OnButtonAvatarItemTaped 10"));
 		Assert.Contains("UIAvatar/Avatars/Selected9: ✓", run.Do("tap UIAvatar OnButtonAvatarItemTaped 9"));
-		Assert.Contains("UIAvatar/Frames/Selected2: ✓", run.Do("tap UIAvatar OnButtonFrameTaped", "tap UIAvatar OnButtonFrameItemTaped 2"));
+		Assert.Contains("not interactable", run.Do("tap UIAvatar OnButtonFrameTaped", "tap UIAvatar OnButtonFrameItemTaped 3"));
+		Assert.Contains("UIAvatar/Frames/Selected2: ✓", run.Do("tap UIAvatar OnButtonFrameItemTaped 2"));
 		Assert.Equal("9", run.Pref("avatar_index"));
 		Assert.Equal("2", run.Pref("frame_index"));
 		using GameRun again = new GameRun(run.Save);
@@ -134,8 +136,9 @@ public class ProfileTests
 		Assert.Contains("UISetting/ButtonShare/Gems/Count: 10", run.Do("key Escape"));
 		Assert.Contains("TopGemsItem/text: 110", run.Do("tap ButtonShare OnButtonShareTaped"));
 		Assert.Contains(Android + "1)", run.Log);
-		run.Do("tap ButtonShare OnButtonShareTaped", "tap UISetting OnButtonShareTadped");
-		Assert.Equal(2, run.Log.FindAll(l => l == Android + "1)").Count);
+		int shared = run.Log.FindAll(l => l == Android + "1)").Count;
+		run.Do("tap ButtonShare OnButtonShareTaped");
+		Assert.Equal(shared + 1, run.Log.FindAll(l => l == Android + "1)").Count);
 		Assert.Equal("110", run.Pref("gems_count"));
 		Assert.Equal("1", run.Pref("share_reward_1"));
 		using GameRun again = new GameRun(run.Save);
@@ -146,7 +149,7 @@ public class ProfileTests
 	[Fact]
 	public void WithNoAdServerTheCrossPromotionStaysHidden()
 	{
-		using GameRun run = new GameRun(null, Prefs("open_level_count", "11"));
+		using GameRun run = new GameRun(null, new Dictionary<string, string> { { "open_level_count", "11" }, { "daily_login_day", "1" }, { "daily_login_time", DateTime.Now.Date.Ticks.ToString() } });
 		Assert.Contains("! no object MoreGamesItem", run.Do("wait 4", "tap MoreGamesItem OnButtonMoreGamesTaped"));
 		string s = run.Do("tap MapUIController OnButtonSettingTaped", "tap LeftAd OnButtonPlayGameTadped");
 		Assert.Contains("UISetting/textTips: 0", s);
