@@ -10,7 +10,7 @@ namespace DG.Tweening
 	public delegate void TweenCallback();
 	public enum Ease { Linear, OutSine, InOutSine, InQuad, OutCubic, InOutQuint, InBack, OutBack, InOutBack, OutBounce, InOutBounce, InOutFlash }
 	public enum LoopType { Restart, Yoyo, Incremental }
-	public enum PathMode { Ignore, Full3D, TopDown2D, Sidescroller2D }
+	public enum PathMode { Full3D }
 	public enum PathType { Linear, CatmullRom }
 	public enum RotateMode { Fast, FastBeyond360, WorldAxisAdd, LocalAxisAdd }
 

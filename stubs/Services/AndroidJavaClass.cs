@@ -1,8 +1,18 @@
-// Stand-in for UnityEngine's AndroidJavaClass (see AndroidJavaObject).
+// Stand-in for UnityEngine's AndroidJavaClass: messages go to AndroidSide (there is no Android here).
 namespace UnityEngine
 {
-	public class AndroidJavaClass : AndroidJavaObject
+	public class AndroidJavaClass
 	{
-		public AndroidJavaClass(string className) : base(className) { }
+		readonly string className;
+
+		public AndroidJavaClass(string className)
+		{
+			this.className = className;
+		}
+
+		public void CallStatic(string methodName, params object[] args)
+		{
+			AndroidSide.Receive(className, methodName, args);
+		}
 	}
 }

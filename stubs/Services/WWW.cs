@@ -19,7 +19,6 @@ namespace UnityEngine
 		}
 
 		public override bool keepWaiting { get { return Engine.time < doneAt; } }
-		public bool isDone { get { return !keepWaiting; } }
 		public string text { get { return _text; } }
 		public string error { get { return _error; } }
 		public Texture2D texture { get { return _texture ?? (_texture = new Texture2D(8, 8)); } }

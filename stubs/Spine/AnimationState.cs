@@ -7,11 +7,9 @@ namespace Spine
 {
 	public class TrackEntry
 	{
-		internal string name;
 		internal bool loop;
 		internal float delay, time, startAt;
 		internal double born = Engine.now;
-		public override string ToString() { return name; }
 	}
 
 	public class AnimationState
@@ -54,7 +52,7 @@ namespace Spine
 		{
 			var t = Track(trackIndex);
 			t.Clear();
-			var e = new TrackEntry { name = animationName, loop = loop };
+			var e = new TrackEntry { loop = loop };
 			t.Add(e);
 			return e;
 		}
@@ -63,7 +61,7 @@ namespace Spine
 		public TrackEntry AddAnimation(int trackIndex, string animationName, bool loop, float delay)
 		{
 			var t = Track(trackIndex);
-			var e = new TrackEntry { name = animationName, loop = loop };
+			var e = new TrackEntry { loop = loop };
 			if (t.Count == 0) e.delay = Math.Max(delay, 0);
 			else
 			{

@@ -29,7 +29,7 @@ namespace UnityEngine.UI
 
 	public class InputField : Selectable
 	{
-		public enum ContentType { Standard, Autocorrected, IntegerNumber, DecimalNumber, Alphanumeric, Name, EmailAddress, Password, Pin, Custom }
+		public enum ContentType { Standard }
 		public string text { get; set; } = "";
 		public ContentType contentType { get; set; }
 	}

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Animator (Unity cannot run here): keeps its parameters; the animation events of its clips come from
+// Stand-in for UnityEngine.Animator (Unity cannot run here): the animation events of its clips come from
 // Assets/Resources/AnimationEvents.json ({"controller": [{"on": "trigger" or "param=value", "at": seconds, "call": "Method"}]}).
 using System.Collections.Generic;
 using System.IO;
@@ -9,7 +9,6 @@ namespace UnityEngine
 	public class Animator : Behaviour
 	{
 		internal static Dictionary<string, List<(string on, float at, string call)>> table;
-		internal readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
 		public string controller;
 		RuntimeAnimatorController placeholder;
 
@@ -18,8 +17,7 @@ namespace UnityEngine
 			string.IsNullOrEmpty(controller) ? null : placeholder != null && placeholder.name == controller ? placeholder : placeholder = new RuntimeAnimatorController { name = controller };
 
 		public void SetTrigger(string name) => Play(name);
-		public void SetInteger(string name, int value) { parameters[name] = value; Play(name + "=" + value); }
-		public void SetBool(string name, bool value) { parameters[name] = value; Play(name + "=" + (value ? "true" : "false")); }
+		public void SetInteger(string name, int value) => Play(name + "=" + value);
 
 		void Play(string on)
 		{

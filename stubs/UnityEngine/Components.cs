@@ -11,12 +11,10 @@ namespace UnityEngine
 		public Transform transform => go.transform;
 		public override string name { get => go.name; set => go.name = value; }
 		public T GetComponent<T>() => go.GetComponent<T>();
-		public Component GetComponent(System.Type type) => go.GetComponent(type);
 		public T[] GetComponents<T>() => go.GetComponents<T>();
 		public T GetComponentInChildren<T>() => go.GetComponentInChildren<T>();
 		public T[] GetComponentsInChildren<T>() => go.GetComponentsInChildren<T>();
 		public T GetComponentInParent<T>() => go.GetComponentInParent<T>();
-		public void SendMessage(string methodName, object value = null) => Engine.SendMessage(go, methodName, value);
 	}
 
 	public class Behaviour : Component
@@ -54,26 +52,23 @@ namespace UnityEngine
 		public bool playOnAwake { get; set; } = true;
 		public bool loop { get; set; }
 		public float volume { get; set; } = 1;
-		public bool isPlaying { get; private set; }
-		public void Play() => isPlaying = clip != null;
-		public void Stop() => isPlaying = false;
+		public void Play() { }
+		public void Stop() { }
 		public void PlayOneShot(AudioClip clip) { }
 	}
 
 	public sealed class ParticleSystem : Component
 	{
 		float duration = 1;
-		double started = double.MinValue;
 		public struct MainModule
 		{
 			internal ParticleSystem ps;
 			public float duration => ps.duration;
 		}
 		public MainModule main => new MainModule { ps = this };
-		public bool isPlaying => Engine.now < started + duration;
 		public void Play() => Play(true);
-		public void Play(bool withChildren) => started = Engine.now;
-		public void Stop(bool withChildren = true) => started = double.MinValue;
+		public void Play(bool withChildren) { }
+		public void Stop(bool withChildren = true) { }
 	}
 
 	public sealed class Camera : Behaviour
@@ -105,7 +100,6 @@ namespace UnityEngine
 	{
 		public Collider collider { get; internal set; }
 		public Transform transform => collider?.transform;
-		public Vector3 point { get; internal set; }
 	}
 
 	public class Collider : Behaviour
@@ -168,7 +162,7 @@ namespace UnityEngine
 			foreach (var r in Engine.RootObjects)
 				foreach (var c in r.GetComponentsInChildren<Collider>())
 					if (c.enabled && Overlap(Box(c, c.Size), (ray.origin, Vector2.zero)))
-						hits.Add(new RaycastHit { collider = c, point = new Vector3(ray.origin.x, ray.origin.y, c.transform.position.z) });
+						hits.Add(new RaycastHit { collider = c });
 			return hits.ToArray();
 		}
 	}

@@ -18,7 +18,6 @@ namespace UnityEngine
 		public static float time => (float)now;
 		public static readonly List<string> Log = new List<string>(), Errors = new List<string>();
 		public static bool QuitRequested;
-		public static string SceneName { get; private set; }
 
 		internal static readonly List<Transform> roots = new List<Transform>();
 		internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
@@ -271,7 +270,6 @@ namespace UnityEngine
 		{
 			foreach (var t in roots.ToArray()) if (!t.gameObject.keep) DestroyNow(t.gameObject);
 			Sweep();
-			SceneName = name;
 			var built = Prefab.BuildScene(name);
 			foreach (var g in built) Prefab.AutoFill(g);
 			foreach (var g in built) Enliven(g);

@@ -10,7 +10,6 @@ namespace UnityEngine
 		internal bool live, keep, active = true;
 		public Transform transform { get; }
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) : this(name, true) { }
 		internal GameObject(string name, bool live)
 		{
@@ -83,8 +82,6 @@ namespace UnityEngine
 			for (var t = transform; t != null; t = t.parent) { var c = t.gameObject.GetComponent<T>(); if (c != null) return c; }
 			return default;
 		}
-
-		public void SendMessage(string methodName, object value = null) => Engine.SendMessage(this, methodName, value);
 
 		public static GameObject Find(string name)
 		{

@@ -36,7 +36,6 @@ namespace UnityEngine
 
 		public void Invoke(string methodName, float time) => Engine.AddInvoke(this, methodName, time, -1);
 		public void InvokeRepeating(string methodName, float time, float repeatRate) => Engine.AddInvoke(this, methodName, time, repeatRate);
-		public void CancelInvoke() => Engine.invokes.ForEach(i => i.dead |= ReferenceEquals(i.owner, this));
 		public void CancelInvoke(string methodName) => Engine.invokes.ForEach(i => i.dead |= ReferenceEquals(i.owner, this) && i.method == methodName);
 	}
 

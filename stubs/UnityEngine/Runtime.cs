@@ -8,7 +8,6 @@ namespace UnityEngine
 	{
 		public static float deltaTime { get; internal set; } = 1 / 30f;
 		public static float fixedDeltaTime => 0.02f;
-		public static float time => Engine.time;
 	}
 
 	public static class Debug
@@ -57,14 +56,12 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		Escape = 27, Alpha1 = 49, Alpha2 = 50, Alpha3 = 51, Alpha5 = 53, Alpha6 = 54,
-		A = 97, B = 98, D = 100, F = 102, S = 115, F10 = 291
+		Escape, Alpha1, Alpha2, Alpha3, Alpha5, Alpha6, A, B, D, F, S, F10
 	}
 
 	public enum SystemLanguage
 	{
-		Arabic = 1, Belarusian = 3, Bulgarian = 4, Chinese = 6, Czech = 7, Dutch = 9, English = 10, French = 14, Greek = 16,
-		Hungarian = 18, Italian = 21, Japanese = 22, Korean = 23, Lithuanian = 25, Polish = 27, Portuguese = 28, Romanian = 29,
-		Russian = 30, Spanish = 34, Thai = 36, Turkish = 37, Ukrainian = 38, Vietnamese = 39, ChineseTraditional = 41
+		Arabic, Belarusian, Bulgarian, Chinese, Czech, Dutch, English, French, Greek, Hungarian, Italian, Japanese, Korean,
+		Lithuanian, Polish, Portuguese, Romanian, Russian, Spanish, Thai, Turkish, Ukrainian, Vietnamese, ChineseTraditional
 	}
 }

@@ -14,7 +14,6 @@ namespace UnityEngine
 		public Quaternion localRotation { get; set; }
 		public Quaternion rotation { get => localRotation; set => localRotation = value; }
 		public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
-		public Vector3 eulerAngles { get => localEulerAngles; set => localEulerAngles = value; }
 
 		public Vector3 lossyScale => _parent == null ? localScale : Vector3.Scale(_parent.lossyScale, localScale);
 		public Vector3 position
@@ -66,7 +65,6 @@ namespace UnityEngine
 		}
 		List<Transform> Siblings() => _parent != null ? _parent.children : gameObject.live ? Engine.roots : null;
 
-		public int GetSiblingIndex() => Siblings()?.IndexOf(this) ?? 0;
 		public void SetSiblingIndex(int index)
 		{
 			var s = Siblings();
