@@ -6,80 +6,134 @@ using System.Globalization;
 /// </summary>
 public class BigNum
 {
-	double value;
+    const string shortUnits = "KMBT";
 
-	public BigNum(string s)
-	{
-		int i = s.Length;
-		while (i > 0 && char.IsLetter(s[i - 1])) i--;
-		string u = s.Substring(i);
-		int n = u.Length == 0 ? 0 : u.Length == 1 ? "KMBT".IndexOf(u) + 1 : 5 + (u[0] - 'a') * 26 + (u[1] - 'a');
-		value = double.Parse(n == 0 ? s : s.Substring(0, i) + "E" + (n * 3), NumberStyles.Float, CultureInfo.InvariantCulture);
-	}
+    double value;
 
-	public BigNum(int v)
-	{
-		value = v;
-	}
+    public BigNum(string text)
+    {
+        int unitStart = text.Length;
+        while (unitStart > 0 && char.IsLetter(text[unitStart - 1]))
+        {
+            unitStart--;
+        }
+        int unitIndex = UnitIndex(text.Substring(unitStart));
+        string number = text;
+        if (unitIndex != 0)
+        {
+            number = text.Substring(0, unitStart) + "E" + (unitIndex * 3);
+        }
+        value = double.Parse(number, NumberStyles.Float, CultureInfo.InvariantCulture);
+    }
 
-	public BigNum(float v)
-	{
-		value = v;
-	}
+    public BigNum(int number)
+    {
+        value = number;
+    }
 
-	BigNum(double v)
-	{
-		value = v;
-	}
+    public BigNum(float number)
+    {
+        value = number;
+    }
 
-	public float bigNumValue
-	{
-		get { return (float)value; }
-	}
+    BigNum(double number)
+    {
+        value = number;
+    }
 
-	public static implicit operator BigNum(int v) { return new BigNum(v); }
+    public float bigNumValue
+    {
+        get { return (float)value; }
+    }
 
-	public static BigNum operator +(BigNum a, BigNum b) { return new BigNum(a.value + b.value); }
-	public static BigNum operator -(BigNum a, BigNum b) { return new BigNum(a.value - b.value); }
-	public static BigNum operator *(BigNum a, BigNum b) { return new BigNum(a.value * b.value); }
-	public static BigNum operator *(BigNum a, float b) { return new BigNum(a.value * b); }
-	public static BigNum operator *(BigNum a, int b) { return new BigNum(a.value * b); }
-	public static BigNum operator /(BigNum a, BigNum b) { return new BigNum(a.value / b.value); }
-	public static BigNum operator /(BigNum a, float b) { return new BigNum(a.value / b); }
-	public static bool operator <(BigNum a, BigNum b) { return a.value < b.value; }
-	public static bool operator >(BigNum a, BigNum b) { return a.value > b.value; }
-	public static bool operator <=(BigNum a, BigNum b) { return a.value <= b.value; }
-	public static bool operator >=(BigNum a, BigNum b) { return a.value >= b.value; }
+    public static implicit operator BigNum(int number) { return new BigNum(number); }
 
-	// 3 significant digits, e.g. "8.51aa", "121aa"
-	public string GetStringForShow()
-	{
-		return Format(3);
-	}
+    public static BigNum operator +(BigNum left, BigNum right) { return new BigNum(left.value + right.value); }
+    public static BigNum operator -(BigNum left, BigNum right) { return new BigNum(left.value - right.value); }
+    public static BigNum operator *(BigNum left, BigNum right) { return new BigNum(left.value * right.value); }
+    public static BigNum operator *(BigNum left, float right) { return new BigNum(left.value * right); }
+    public static BigNum operator *(BigNum left, int right) { return new BigNum(left.value * right); }
+    public static BigNum operator /(BigNum left, BigNum right) { return new BigNum(left.value / right.value); }
+    public static BigNum operator /(BigNum left, float right) { return new BigNum(left.value / right); }
+    public static bool operator <(BigNum left, BigNum right) { return left.value < right.value; }
+    public static bool operator >(BigNum left, BigNum right) { return left.value > right.value; }
+    public static bool operator <=(BigNum left, BigNum right) { return left.value <= right.value; }
+    public static bool operator >=(BigNum left, BigNum right) { return left.value >= right.value; }
 
-	public string GetString()
-	{
-		return Format(5);
-	}
+    // 3 significant digits, e.g. "8.51aa", "121aa"
+    public string GetStringForShow()
+    {
+        return Format(3);
+    }
 
-	// Shortest form that parses back to the same value
-	public string GetRealString()
-	{
-		int d = 1;
-		while (d < 17 && double.Parse(value.ToString("E" + (d - 1), CultureInfo.InvariantCulture), CultureInfo.InvariantCulture) != value) d++;
-		return Format(d);
-	}
+    public string GetString()
+    {
+        return Format(5);
+    }
 
-	string Format(int digits)
-	{
-		if (value < 0) return "-" + new BigNum(-value).Format(digits);
-		string s = value.ToString("E" + (digits - 1), CultureInfo.InvariantCulture);
-		int e = int.Parse(s.Substring(s.IndexOf('E') + 1), CultureInfo.InvariantCulture);
-		if (e < 3) return double.Parse(s, CultureInfo.InvariantCulture).ToString("R", CultureInfo.InvariantCulture);
-		string d = (s.Substring(0, 1) + s.Substring(2, digits - 1)).PadRight(3, '0');
-		int n = e / 3, k = e % 3 + 1;
-		string f = d.Substring(k).TrimEnd('0');
-		string u = n < 5 ? "KMBT"[n - 1].ToString() : "" + (char)('a' + (n - 5) / 26) + (char)('a' + (n - 5) % 26);
-		return d.Substring(0, k) + (f.Length > 0 ? "." + f : "") + u;
-	}
+    // Shortest form that parses back to the same value
+    public string GetRealString()
+    {
+        int digits = 1;
+        while (digits < 17 && Rounded(digits) != value)
+        {
+            digits++;
+        }
+        return Format(digits);
+    }
+
+    double Rounded(int digits)
+    {
+        string scientific = value.ToString("E" + (digits - 1), CultureInfo.InvariantCulture);
+        return double.Parse(scientific, CultureInfo.InvariantCulture);
+    }
+
+    string Format(int digits)
+    {
+        if (value < 0)
+        {
+            return "-" + new BigNum(-value).Format(digits);
+        }
+        string scientific = value.ToString("E" + (digits - 1), CultureInfo.InvariantCulture);
+        int exponent = int.Parse(scientific.Substring(scientific.IndexOf('E') + 1), CultureInfo.InvariantCulture);
+        if (exponent < 3)
+        {
+            double plain = double.Parse(scientific, CultureInfo.InvariantCulture);
+            return plain.ToString("R", CultureInfo.InvariantCulture);
+        }
+        string significant = (scientific.Substring(0, 1) + scientific.Substring(2, digits - 1)).PadRight(3, '0');
+        int wholeDigits = exponent % 3 + 1;
+        string text = significant.Substring(0, wholeDigits);
+        string fraction = significant.Substring(wholeDigits).TrimEnd('0');
+        if (fraction.Length > 0)
+        {
+            text += "." + fraction;
+        }
+        return text + UnitName(exponent / 3);
+    }
+
+    // 0 for no unit (an unknown single letter too), 1 to 4 for K, M, B, T, 5 on for aa, ab, ...
+    static int UnitIndex(string unit)
+    {
+        if (unit.Length == 0)
+        {
+            return 0;
+        }
+        if (unit.Length == 1)
+        {
+            return shortUnits.IndexOf(unit) + 1;
+        }
+        return 5 + (unit[0] - 'a') * 26 + (unit[1] - 'a');
+    }
+
+    static string UnitName(int unitIndex)
+    {
+        if (unitIndex < 5)
+        {
+            return shortUnits[unitIndex - 1].ToString();
+        }
+        char first = (char)('a' + (unitIndex - 5) / 26);
+        char second = (char)('a' + (unitIndex - 5) % 26);
+        return first.ToString() + second;
+    }
 }

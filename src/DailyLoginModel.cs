@@ -34,10 +34,6 @@ public class DailyLoginModel : BaseSingleton<DailyLoginModel>
         {
             isValid = true;
         }
-        if (GameManager.isTestMode)
-        {
-            isValid = true;
-        }
         return isValid;
     }
 

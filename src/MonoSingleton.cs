@@ -5,18 +5,26 @@ using UnityEngine;
 /// </summary>
 public abstract class MonoSingleton<T> : MonoBehaviour where T : MonoBehaviour
 {
-	public static T Instance;
+	private static T m_instance;
+
+	public static T Instance
+	{
+		get
+		{
+			return m_instance;
+		}
+	}
 
 	protected virtual void Awake()
 	{
-		Instance = this as T;
+		m_instance = this as T;
 	}
 
 	void OnDestroy()
 	{
-		if (Instance == this)
+		if (m_instance == this)
 		{
-			Instance = null;
+			m_instance = null;
 		}
 	}
 }

@@ -17,7 +17,7 @@ public class SolitareMatchScore : MonoBehaviour
 		set
 		{
 			LevelDataManager data = LevelDataManager.Instance;
-			data.CurrentPoints += value - data.CurrentScore;
+			GameUIController.Instance.AddPoint(value - data.CurrentScore);
 			data.CurrentScore = value;
 		}
 	}

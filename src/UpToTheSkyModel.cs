@@ -14,7 +14,7 @@ public class UpToTheSkyModel : BaseSingleton<UpToTheSkyModel>
     public int GetLeftTime()
     {
         bool isValid = TimeManager.Instance.isNetworkTimeReady && BaseSingleton<LevelDataManager>.Instance.OpenLevelsCount >= openLevel;
-        if (!isValid && !GameManager.isTestMode)
+        if (!isValid)
         {
             return -1;
         }

@@ -16,10 +16,6 @@ public class WeeklyRaceModel : BaseSingleton<WeeklyRaceModel>
         {
             isValid = true;
         }
-        if (GameManager.isTestMode)
-        {
-            isValid = true;
-        }
         return isValid;
     }
 

@@ -21,10 +21,6 @@ public class WinMovesWheelModel : BaseSingleton<WinMovesWheelModel> {
         {
             isValid = true;
         }
-        if (GameManager.isTestMode)
-        {
-            isValid = true;
-        }
 
         return isValid;
     }
