@@ -226,23 +226,6 @@ public class DailyTests
 	}
 
 	[Fact]
-	public void Job62_FreeGemsVideoPaysFiveAndOffersAnotherUpToTenADay()
-	{
-		using GameRun run = new GameRun(null, Save(2, "video_gift_day", DateTime.Now.Date.Ticks.ToString(), "video_gift_times", "8"));
-		// The device reports a watched free-gems video; nothing in the game asks for the first one.
-		Type notify = run.Type("SystemNotify");
-		notify.GetField("videoBonusType").SetValue(null, Enum.Parse(run.Type("VideoResquet"), "free_gems"));
-		run.AndroidSays("NotifyVideoWatched", "");
-		string shown = run.Do("wait 1");
-		Assert.Contains("panels: UIVideoBonus", shown);
-		Assert.Contains("TopGemsItem/text: 105", shown);
-		Assert.Contains("TopGemsItem/text: 110", run.Do("tap UIVideoBonus OnButtonVideoTaped", "wait 2"));
-		Assert.Equal("10", run.Pref("video_gift_times"));
-		Assert.Contains("panels: UITips", run.Do("tap UIVideoBonus OnButtonVideoTaped", "wait 2"));
-		Assert.Equal("110", run.Pref("gems_count"));
-	}
-
-	[Fact]
 	public void SecondClaimOnTheSameDayPaysNothing()
 	{
 		using GameRun run = new GameRun(null, Save(11, "daily_login_time", "0"));

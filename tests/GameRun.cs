@@ -98,5 +98,9 @@ public sealed class GameRun : IDisposable
 
 	public void Dispose()
 	{
+		if (Directory.Exists(Save))
+		{
+			Directory.Delete(Save, true);
+		}
 	}
 }
