@@ -5,14 +5,15 @@ using Xunit;
 public class DailyTests
 {
 	// A save past the farm tutorial at the given level: the 7-day login taken today, the bee's event
-	// resting, the last level's stars and the booster unlocks shown, unless a key is given again.
+	// resting, the last level's stars and the booster unlocks shown and the shelf far from growing,
+	// unless a key is given again.
 	static Dictionary<string, string> Save(int level, params string[] more)
 	{
 		Dictionary<string, string> p = new Dictionary<string, string>
 		{
 			{ "has_run", "1200" }, { "gems_count", "100" }, { "guide_first_open", "1" }, { "guide_play_first_game", "1" },
 			{ "open_level_count", level.ToString() }, { "daily_login_day", "1" }, { "daily_login_time", DateTime.Now.Date.Ticks.ToString() },
-			{ "up_to_the_sky_start", DateTime.Now.AddDays(-4).Ticks.ToString() }, { "level_star_collected_" + (level - 1), "1" }
+			{ "up_to_the_sky_start", DateTime.Now.AddDays(-4).Ticks.ToString() }, { "level_star_collected_" + (level - 1), "1" }, { "shelf_index", "1" }
 		};
 		foreach (string b in new[] { "Turnover", "Add3Cards", "AddJoker", "Wild", "Fireworks" })
 		{
@@ -56,6 +57,8 @@ public class DailyTests
 		Assert.Contains("UISuccessful/textBottom: 2x income for 10M", shown);
 		Assert.Contains("DailyLoginFarmItem/Time/Text: ", shown);
 		Assert.Equal("1", run.Pref("booster_count_0_0"));
+		Assert.Contains("! the button OnButtonCollectTaped on UIDailyLoginFarm is not interactable", run.Do("wait 2", "tap UIDailyLoginFarm OnButtonCollectTaped"));
+		Assert.Equal("1", run.Pref("daily_login_bonus_index"));
 		Assert.Contains("UIDailyLoginFarm/textNextRewardTime: Next reward in 0s", run.Do("key F10", "wait 1"));
 		Assert.Contains("UISuccessful/textBottom: 4x income for 10M", run.Do("tap UIDailyLoginFarm OnButtonCollectTaped"));
 		Assert.Equal("1", run.Pref("booster_count_1_0"));
@@ -82,8 +85,9 @@ public class DailyTests
 		Assert.Contains("UISuccessful/textBottom: You have got 1 ", shown);
 		Assert.Contains("DailyBoosterWheel/textDescription: Come back later for another spin!", shown);
 		Assert.Equal(1, Boosters(run));
-		Assert.Contains("DailyBoosterWheel/textButton: Spin!", run.Do("wait 2", "key F10", "wait 1"));
-		run.Do("tap UIDailyBoosterWheel OnButtonSpinTaped", "wait 6");
+		Assert.Contains("! no button OnButtonSpinTaped", run.Do("wait 2", "tap UIDailyBoosterWheel OnButtonSpinTaped"));
+		Assert.Contains("DailyBoosterWheel/textButton: Spin!", run.Do("key F10", "wait 1"));
+		run.Do("tap UIDailyBoosterWheel OnCloseButtonTaped", "tap DailyBoosterWheel OnButtonOpenTaped", "tap UIDailyBoosterWheel OnButtonSpinTaped", "wait 6");
 		Assert.Equal(2, Boosters(run));
 		Assert.Equal(DateTime.Now.Date.AddDays(1).Ticks.ToString(), run.Pref("booster_wheel_spin_time"));
 	}
@@ -96,7 +100,7 @@ public class DailyTests
 		run.Do(Win);
 		Assert.Equal("1", run.Pref("DailydayFirstWin"));
 		Assert.Contains("panels: UIDailyWinEnd", run.Do("tap UIPassedFirst OnCloseButtonTaped"));
-		run.Do("tap UIDailyWinEnd OnCloseButtonTaped", "tap UIGameEnd OnButtonNextTaped");
+		run.Do("tap UIDailyWinEnd OnCloseButtonTaped", "wait 4", "tap WinPoints OnButtonOKTaped", "wait 3", "tap UIGameEnd OnButtonNextTaped");
 		Assert.Contains("UIDailyWin/textContent: Collect a sticker for each day you win to get a reward!", run.Do("wait 2"));
 		string shown = run.Do("tap UIDailyWin OnButtonClaimTaped", "wait 2");
 		Assert.Contains("panels: UIDailyWin, UIRewardsOpen", shown);
@@ -120,13 +124,13 @@ public class DailyTests
 		Assert.Contains("UIJackpot/freeCount: 1", run.Do("tap UIJackpot ButtonDrop"));
 		Assert.Contains("UISuccessful/textBottom: You have got ", run.Do("wait 6"));
 		Assert.NotEqual("0", run.Pref("JackpotBonusType"));
-		run.Do("tap UIJackpot ButtonDrop", "wait 6");
+		run.Do("wait 2", "tap UIJackpot ButtonDrop", "wait 6");
 		Assert.Equal("0", run.Pref("JackpotFreeTimes"));
 		int gems = int.Parse(run.Pref("gems_count"));
-		run.Do("tap UIJackpot ButtonDrop");
+		run.Do("wait 2", "tap UIJackpot ButtonDrop");
 		Assert.Equal((gems - 35).ToString(), run.Pref("gems_count"));
 		Assert.Equal("3", run.Pref("JackpotDropCount"));
-		run.Do("wait 6", "tap UIJackpot OnExitButton", "key F10", "key F10", "wait 1");
+		run.Do("wait 8", "tap UIJackpot OnExitButton", "key F10", "key F10", "wait 1");
 		Assert.Equal("1", run.Pref("JackpotFreeTimes"));
 	}
 
@@ -143,7 +147,7 @@ public class DailyTests
 		Assert.Contains("UIPowerUps/dailyWinText: Collect a sticker for each day you win to get a reward!", shown);
 		Assert.Contains("panels: UIPowerUps, UIDailyWin", run.Do("tap UIPowerUps OpenDailyWinPenal"));
 		Assert.Contains("panels: UIPowerUps, UIDailyLogin", run.Do("tap UIDailyWin OnCloseButtonTaped", "tap UIPowerUps OpenDailyLoginPanel"));
-		Assert.Contains("panels: UIPowerUps, UIJackpot", run.Do("tap UIDailyLogin OnCloseButtonTaped", "tap UIPowerUps OpenJackpot"));
+		Assert.Contains("panels: UIPowerUps, UIJackpot", run.Do("tap UIDailyLogin OnCloseButtonTaped", "tap Jackpot OnButtonOpenJackpotTaped"));
 		Assert.Contains("panels: UIPowerUps, UIDailyBoosterWheel", run.Do("tap UIJackpot OnExitButton", "tap DailyBoosterWheel OnButtonOpenTaped"));
 		Assert.Contains("panels: UIPowerUps, UIUpToTheSky", run.Do("tap UIDailyBoosterWheel OnCloseButtonTaped", "tap UpToTheSky OnButtonOpenTaped"));
 	}
@@ -153,7 +157,7 @@ public class DailyTests
 	{
 		using GameRun run = new GameRun(null, Save(10, "current_quest_index", "8", "current_quest_progress8", "2000"));
 		run.Do(Win);
-		run.Do("tap UIPassedFirst OnCloseButtonTaped", "wait 3", "tap UIGameEnd OnButtonNextTaped", "wait 2");
+		run.Do("tap UIPassedFirst OnCloseButtonTaped", "wait 4", "tap WinPoints OnButtonOKTaped", "wait 3", "tap UIGameEnd OnButtonNextTaped", "wait 2");
 		Assert.True(int.Parse(run.Pref("current_quest_progress8")) > 2000);
 		string shown = run.Do("tap ItemQuestMap OnButtonTaped");
 		Assert.Contains("UIQuest/QuestItem/TextGoal: Earn 3000 points", shown);
@@ -163,7 +167,7 @@ public class DailyTests
 		Assert.Contains("TopGemsItem/text: 120", shown);
 		Assert.Equal("9", run.Pref("current_quest_index"));
 		Assert.Contains("UIQuest/QuestItem/textProgress: 0/", shown);
-		run.Do("tap QuestItem OnButtonDismissTaped");
+		run.Do("wait 2", "tap QuestItem OnButtonDismissTaped");
 		Assert.Equal("10", run.Pref("current_quest_index"));
 		Assert.Equal("120", run.Pref("gems_count"));
 	}
@@ -251,11 +255,7 @@ public class DailyTests
 		string shown = run.Do("tap UIPowerUps OpenDailyLoginPanel", "wait 1");
 		Assert.Contains("UIDailyLogin/daysText0: Today", shown);
 		Assert.DoesNotContain("Gift(Clone)", shown);
+		Assert.Contains("! no button CollectBonus on UIDailyLogin", run.Do("tap UIDailyLogin CollectBonus"));
 		Assert.Equal("1", run.Pref("booster_count_Turnover"));
-		run.Do("tap UIDailyLogin OnCloseButtonTaped", "tap UIPowerUps OnCloseButtonTaped", "tap DailyLoginFarmItem OnButtonOpenTaped", "tap UIDailyLoginFarm OnButtonCollectTaped");
-		shown = run.Do("tap UIDailyLoginFarm OnCloseButtonTaped", "tap DailyLoginFarmItem OnButtonOpenTaped");
-		Assert.Contains("UIDailyLoginFarm/textNextRewardTime: Next reward in ", shown);
-		Assert.DoesNotContain("Next reward in 0s", shown);
-		Assert.Equal("1", run.Pref("daily_login_bonus_index"));
 	}
 }
