@@ -9,10 +9,11 @@ public class CardGameTests
 {
 	const string Match = "BottomViews/ViewSolitaireMatch/";
 
-	// A save with that many open levels (and more prefs), past the map pop-ups, in the match of the newest level.
+	// A save with that many open levels, today's login reward taken (and more prefs), past the map pop-ups, in the match of the newest level.
 	static GameRun Level(int open, params string[] more)
 	{
-		Dictionary<string, string> p = new Dictionary<string, string> { { "open_level_count", open.ToString() } };
+		Dictionary<string, string> p = new Dictionary<string, string> { { "open_level_count", open.ToString() }, { "daily_login_day", "1" },
+			{ "daily_login_time", DateTime.Now.Date.Ticks.ToString() } };
 		for (int i = 0; i < more.Length; i += 2)
 		{
 			p[more[i]] = more[i + 1];
@@ -56,9 +57,9 @@ public class CardGameTests
 	}
 
 	// Out of cards: table pairs are matched and the pile drawn, the reserve never used, until the game is stuck.
-	static GameRun Stuck(int open)
+	static GameRun Stuck(int open, params string[] more)
 	{
-		GameRun run = Level(open);
+		GameRun run = Level(open, more);
 		Assert.Contains("panels: UIAddMoves", Play(run, false, s => s.Contains("UIAddMoves")));
 		run.Do("wait 3");
 		return run;
@@ -338,11 +339,19 @@ public class CardGameTests
 			Assert.Equal("10", run.Pref("gems_count"));
 			Assert.Equal("1", run.Pref("add_moves_price_index"));
 		}
-		using (GameRun run = Stuck(3))
+		// The video is offered three times a day: the third adds 3 cards, then its button is gone.
+		string videos = "add_by_video" + DateTime.Now.Year + DateTime.Now.DayOfYear;
+		using (GameRun run = Stuck(3, videos, "2"))
 		{
+			Assert.Contains("! no button Add3CardsAndClose on UIAddMoves", run.Do("tap UIAddMoves Add3CardsAndClose"));
 			string added = run.Do("tap UIAddMoves OnButtonWatchTaped");
 			Assert.Equal(3, Regex.Matches(added, "/Left/CardSolitaireMatch#\\d+: back").Count);
-			Assert.Equal("1", run.Pref("add_by_video" + DateTime.Now.Year + DateTime.Now.DayOfYear));
+			Assert.Equal("3", run.Pref(videos));
+		}
+		using (GameRun run = Stuck(3, videos, "3"))
+		{
+			Assert.Contains("! no button OnButtonWatchTaped on UIAddMoves", run.Do("tap UIAddMoves OnButtonWatchTaped"));
+			Assert.Equal("3", run.Pref(videos));
 		}
 		using (GameRun run = Stuck(15))
 		{

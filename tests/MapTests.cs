@@ -167,6 +167,7 @@ public class MapTests
 		run.Do("tap WinPoints OnButtonOKTaped", "wait 4");
 		Assert.Equal("0", run.Pref("points_count"));
 		run.Do("tap UIGameEnd OnButtonWinDoublePointsTaped", "wait 4");
+		Assert.Contains("is not interactable", run.Do("tap UIGameEnd OnButtonWinDoublePointsTaped"));
 		Assert.Equal("720", run.Pref("cash_count"));
 		Assert.Equal(2 * WinPoints(run), int.Parse(run.Pref("shelf_exp")) + int.Parse(run.Pref("points_count")));
 	}
@@ -175,7 +176,7 @@ public class MapTests
 	public void RetryVideoGrantsTheBoosterItShows()
 	{
 		using GameRun run = Run("open_level_count", "13", "level_star_collected_12", "1", "booster_showed_Turnover", "1", "booster_showed_Add3Cards", "1",
-			"booster_showed_Wild", "1");
+			"booster_showed_Wild", "1", "shelf_index", "1");
 		Win(run);
 		run.Do("tap UIPassedFirst OnCloseButtonTaped", "tap UIDailyWinEnd OnCloseButtonTaped", "wait 4", "tap WinPoints OnButtonOKTaped", "wait 4");
 		run.Do("tap UIGameEnd OnButtonRetryTaped", "wait 1", "tap UIDailyWin OnButtonClaimTaped", "tap UIDailyWin OnCloseButtonTaped");
