@@ -17,18 +17,16 @@ public class BigAd : BaseSingleton<BigAd>
     private List<Sprite> spriteBigAd;
 	private List<string> listMarketUrl;
 
-	private int showIndex = 0;
+	private int showIndex = -1;
 
     /// <summary>
-    /// Returns the sprites in rotation. It advances showIndex, so OpenMarket then uses the entry
-    /// after the one just shown. For example, after showing entry 0 with two entries, it opens
-    /// entry 1.
+    /// Returns the sprites in rotation. It advances showIndex to the entry shown, so OpenMarket
+    /// opens that one.
     /// </summary>
     public Sprite GetAdSprite ()
     {
-        Sprite s = spriteBigAd[showIndex % spriteBigAd.Count];
 			showIndex++;
-			return s;
+			return spriteBigAd[showIndex % spriteBigAd.Count];
     }
 
 

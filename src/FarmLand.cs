@@ -121,7 +121,8 @@ public class FarmLand : MonoBehaviour {
         lastTicks = long.Parse(PlayerPrefs.GetString("farmland_last_save_time" + DataManager.Instance.GetPrefsAddString(), "0"));
         if(TimeManager.Instance != null && TimeManager.Instance.isNetworkTimeReady)
         {
-            CheckIdleCash();
+            // Next frame: a new plot has its Index by then, and every plot has read the time away.
+            Invoke("CheckIdleCash", 0);
         }
 
     }

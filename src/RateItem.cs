@@ -20,9 +20,7 @@ public class RateItem : MonoBehaviour
     {
         int good_times = ItemRateModel.Instance.GetUserGoodTimes();
         int bad_times = ItemRateModel.Instance.GetUserBadTimes();
-        // A single rating of either kind keeps the button visible. It hides only once either count
-        // exceeds one.
-        if (good_times > 1 || bad_times > 1)   // 如果已经评价过，就隐藏该按钮
+        if (good_times > 0 || bad_times > 0)   // 如果已经评价过，就隐藏该按钮
         {
             gameObject.SetActive(false);
         } 

@@ -1332,6 +1332,8 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 				CardController second = undo.listCards [1];
 				CardTop top = (CardTop)undo.param;
 				second.Model.isTopsValid [(int)top] = true;
+				second.Model.cardKind = CardKind.invalid;
+				second.Model.number = -1;
 				second.RefreshContent ();
 				first.gameObject.SetActive (true);
 				first.transform.DOLocalRotate (new Vector3 (0, 0, -first.Model.angle), 0.2f);

@@ -265,7 +265,7 @@ public class UIJackpot : UIBasePanel
                 BaseSingleton<JackpotModle>.Instance.SetJackpotGoodCount(0);
                 UISuccessful.type = UISuccessfullType.JackpotFreeCount;
                 BaseSingleton<JackpotModle>.Instance.ChangeFreeCount(1);
-                UISuccessful.content = MultiLanguageSolitaire.GetLanguageStringById(316) + " " + 1 + " " + MultiLanguageSolitaire.GetLanguageStringById(225);
+                UISuccessful.content = MultiLanguageSolitaire.GetLanguageStringById(253) + " " + 1 + " " + MultiLanguageSolitaire.GetLanguageStringById(225);
                 BaseSingleton<UIManager>.Instance.OpenPanel(UIPanelType.UISuccessful);
             }
             ShowSlider();

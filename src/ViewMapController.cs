@@ -31,8 +31,9 @@ public class ViewMapController : BottomViewController {
 
         EnterMapTimes++;
 
-        // Reset so the big ad can show once per map visit.
+        // Reset so the big ad and the daily win can show once per map visit.
         hasShowBigAd = false;
+        hasShowDailyWin = false;
         // check pop
         Invoke("DelayCheckPopUp", 0.55f);
 
@@ -105,8 +106,9 @@ public class ViewMapController : BottomViewController {
             isCheckPopUp = true;
         }
         // daily win
-        else if(BaseSingleton<DailyWinModel>.Instance.IsValid() && BaseSingleton<DailyWinModel>.Instance.IsDailyFirstWin())
+        else if(!hasShowDailyWin && BaseSingleton<DailyWinModel>.Instance.IsValid() && BaseSingleton<DailyWinModel>.Instance.IsDailyFirstWin())
         {
+            hasShowDailyWin = true;
             UIDailyWin.isGetDailyWin = BaseSingleton<DailyWinModel>.Instance.IsFirstWin();
             BaseSingleton<UIManager>.Instance.OpenPanel(UIPanelType.UIDailyWin);
             BaseSingleton<UIManager>.Instance.GetPanel(UIPanelType.UIDailyWin).shouldCheckPopUp = true;
@@ -206,6 +208,7 @@ public class ViewMapController : BottomViewController {
     public GameObject buttonBlocking;
 
     public static bool hasShowBigAd = false;
+    public static bool hasShowDailyWin = false;
 
 
     // show setting

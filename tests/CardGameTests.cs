@@ -168,9 +168,10 @@ public class CardGameTests
 		using GameRun run = Level(41);
 		run.Do("click Left/CardSolitaireMatch#200", "click CardMatch#23", "click CardMatch#26");
 		string undone = run.Do("tap BoosterUndo OnButtonBoosterTyped", "wait 1");
-		Assert.Matches("Table/CardMatch#23: .* \\+Spade\n", undone);
+		Assert.Contains("Table/CardMatch#23: -1 invalid +Spade\n", undone);
 		Assert.Contains("Table/CardMatch#26: 3 spade\n", undone);
 		Assert.Contains("Reserve0/CardSolitaireMatch#200: 3 heart\n", run.Screen());
+		Assert.Contains("Table/CardMatch#23: -1 invalid +Spade selected", run.Do("click Reserve0/CardSolitaireMatch#200", "click CardMatch#23"));
 	}
 
 	[Fact]

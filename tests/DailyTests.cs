@@ -114,19 +114,24 @@ public class DailyTests
 	[Fact]
 	public void Job55_JackpotDropsFreeThenForGemsAndPaysThePrize()
 	{
-		using GameRun run = new GameRun(null, Save(11));
+		using GameRun run = new GameRun(null, Save(11, "JackpotGoodCount", "4", "gems_count", "400"));
 		Assert.Contains("Jackpot/Time/Text: 48:00:00", run.Do("tap PowerUpsItem OnButtonRowerUpsTaped"));
 		Assert.Contains("UIJackpot/freeCount: 2", run.Do("tap Jackpot OnButtonOpenJackpotTaped"));
-		Assert.Contains("UIJackpot/freeCount: 1", run.Do("tap UIJackpot ButtonDrop"));
+		Assert.Contains("UISuccessful/textBottom: You have got 1 Jackpot free drop", run.Do("tap UIJackpot ButtonGood"));
+		Assert.Contains("UIJackpot/freeCount: 2", run.Do("wait 3", "tap UIJackpot ButtonDrop"));
 		Assert.Contains("UISuccessful/textBottom: You have got ", run.Do("wait 6"));
 		Assert.NotEqual("0", run.Pref("JackpotBonusType"));
-		run.Do("tap UIJackpot ButtonDrop", "wait 6");
+		// Each drop ends in a slot and pays it before the next is taken: free ones (and those won) first, then for gems.
+		for (int i = 0; i < 8; i++)
+		{
+			run.Do("wait 4", "tap UIJackpot ButtonDrop", "wait 6");
+		}
+		Assert.Equal("9", run.Pref("JackpotDropCount"));
 		Assert.Equal("0", run.Pref("JackpotFreeTimes"));
 		int gems = int.Parse(run.Pref("gems_count"));
 		run.Do("tap UIJackpot ButtonDrop");
 		Assert.Equal((gems - 35).ToString(), run.Pref("gems_count"));
-		Assert.Equal("3", run.Pref("JackpotDropCount"));
-		run.Do("wait 6", "tap UIJackpot OnExitButton", "key F10", "key F10", "wait 1");
+		Assert.Contains("panels: UIPowerUps\n", run.Do("wait 10", "tap UIJackpot OnExitButton", "key F10", "key F10", "wait 1"));
 		Assert.Equal("1", run.Pref("JackpotFreeTimes"));
 	}
 

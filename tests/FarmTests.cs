@@ -121,12 +121,13 @@ public class FarmTests
 	public void Job46_SeedsGrownWhileAwayAreShownAndDoubledByAVideo()
 	{
 		string away = DateTime.Now.AddSeconds(-3601.5).Ticks.ToString();
-		using GameRun run = new GameRun(null, Save("farmland_last_save_time0_0_0", away));
+		using GameRun run = new GameRun(null, Save("farmland_last_save_time0_0_0", away, "farm_land_opened_10_0_0", "1", "farm_land_unlock_count0_0_0", "3"));
 		Assert.Contains("panels: UIIdleSeeds", run.Output);
-		Assert.Contains("UIIdleSeeds/textSeeds: 360", run.Output);
+		Assert.Contains("P2/FarmLand/Content/Speed: 200", run.Output);
+		Assert.Contains("UIIdleSeeds/textSeeds: 18.4K", run.Output);
 		Assert.Contains("UIIdleSeeds/textTime: 1h ", run.Output);
 		run.Do("tap UIIdleSeeds OnButtonWatchTaped", "wait 1");
-		Assert.Equal("820.5", run.Pref("cash_count"));
+		Assert.Equal("36.8205K", run.Pref("cash_count"));
 	}
 
 	[Fact]

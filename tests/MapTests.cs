@@ -54,6 +54,19 @@ public class MapTests
 	}
 
 	[Fact]
+	public void ADailyWinClosedUnclaimedHandsTheChainOnToPlay()
+	{
+		DateTime yesterday = DateTime.Now.AddDays(-1);
+		using GameRun run = Run("open_level_count", "12", "level_star_collected_11", "1", "booster_showed_Turnover", "1", "booster_showed_Add3Cards", "1",
+			"booster_showed_Wild", "1", "DailyWinTimeYear", yesterday.Year.ToString(), "DailyWinTimeDayofYear", yesterday.DayOfYear.ToString());
+		Win(run);
+		run.Do("wait 2", "tap UIPassedFirst OnCloseButtonTaped", "tap UIDailyWinEnd OnCloseButtonTaped", "tap UIGameEnd OnButtonNextTaped");
+		Assert.Contains("panels: UIDailyWin\n", run.Do("wait 2"));
+		Assert.Contains("panels: UIBigAd\n", run.Do("tap UIDailyWin OnCloseButtonTaped", "wait 2"));
+		Assert.Contains("panels: UIPlay\n", run.Do("tap UIBigAd OnCloseButtonTaped", "wait 4"));
+	}
+
+	[Fact]
 	public void MapAndFarmButtonsSwitchViewsAndKeepTheChoice()
 	{
 		using GameRun run = new GameRun();
@@ -149,7 +162,8 @@ public class MapTests
 	{
 		using (GameRun run = WinLevel9())
 		{
-			string shown = run.Do("tap WinPoints OnButtonOKTaped", "wait 4", "tap UIGameEnd OnButtonNextTaped", "wait 4");
+			Assert.Contains("view: ViewMapFarm\npanels: UIBigAd\n", run.Do("tap WinPoints OnButtonOKTaped", "wait 4", "tap UIGameEnd OnButtonNextTaped", "wait 4"));
+			string shown = run.Do("tap UIBigAd OnCloseButtonTaped", "wait 4");
 			Assert.Contains("view: ViewMapFarm\npanels: UIPlay\n", shown);
 			Assert.Contains("UIPlay/textTitle: Level 10", shown);
 		}
@@ -179,7 +193,7 @@ public class MapTests
 		Win(run);
 		run.Do("tap UIPassedFirst OnCloseButtonTaped", "tap UIDailyWinEnd OnCloseButtonTaped", "wait 4", "tap WinPoints OnButtonOKTaped", "wait 4");
 		run.Do("tap UIGameEnd OnButtonRetryTaped", "wait 1", "tap UIDailyWin OnButtonClaimTaped", "tap UIDailyWin OnCloseButtonTaped");
-		Assert.Contains("panels: UIPlay\n", run.Do("wait 4"));
+		Assert.Contains("panels: UIPlay\n", run.Do("wait 2", "tap UIBigAd OnCloseButtonTaped", "wait 4"));
 		Assert.Contains("panels: UIRetryBooster\n", run.Do("tap UIPlay OnButtonRetryTaped", "wait 1"));
 		Assert.Contains("view: ViewSolitaireMatch\npanels: \n", run.Do("tap UIRetryBooster OnButtonOkTaped", "wait 1"));
 		int granted = 0;

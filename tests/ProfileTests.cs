@@ -128,6 +128,16 @@ public class ProfileTests
 	}
 
 	[Fact]
+	public void TheRateButtonGoesOnceRated()
+	{
+		using GameRun run = new GameRun(null, Prefs("open_level_count", "11"));
+		run.Do("wait 1", "tap UIDailyLogin CollectBonus", "tap UIDailyLogin OnCloseButtonTaped", "tap PlayCurrentItem OnButtonPlayTaped", "tap UIPlay OnCloseButtonTaped");
+		run.Do("key Escape", "tap UISetting OnButtonRateUsTadped", "tap UIRateUs OnButton35Taedp", "tap UISetting OnCloseButtonTaped");
+		Assert.Contains("! no object RateItem", run.Do("tap RateItem OnButtonRateTaped", "tap UIRateUs OnButton35Taedp"));
+		Assert.Single(run.Log.FindAll(l => l == Android + "30)"));
+	}
+
+	[Fact]
 	public void SharePaysItsGemsOnceALevel()
 	{
 		using GameRun run = new GameRun();
@@ -144,22 +154,23 @@ public class ProfileTests
 	}
 
 	[Fact]
-	public void WithNoAdServerTheCrossPromotionStaysHidden()
+	public void MoreGamesTheLeftAdAndTheBigAdOpenTheStorePageAndCountIt()
 	{
+		const string Garden = "market://details?id=example.garden.match";
 		using GameRun run = new GameRun(null, Prefs("open_level_count", "11"));
-		Assert.Contains("! no object MoreGamesItem", run.Do("wait 4", "tap MoreGamesItem OnButtonMoreGamesTaped"));
-		string s = run.Do("tap MapUIController OnButtonSettingTaped", "tap LeftAd OnButtonPlayGameTadped");
-		Assert.Contains("UISetting/textTips: 0", s);
-		Assert.Contains("! no object LeftAd", s);
-		s = run.Do("tap UISetting OnButtonMoreGamesTadped", "tap UISetting OnButtonExitTadped");
-		Assert.DoesNotContain("UIMoreGames", s);
-		Assert.DoesNotContain("UIBigAd", s);
+		Assert.Contains("MoreGamesItem/Count/Text: 5", run.Do("wait 12", "tap UIDailyLogin CollectBonus", "tap UIDailyLogin OnCloseButtonTaped"));
+		Assert.Contains("UIMoreGames/Count/Text: 5", run.Do("tap MoreGamesItem OnButtonMoreGamesTaped"));
+		// The big slot's game fills three of the five counted slots.
+		Assert.Contains("UIMoreGames/Count/Text: 2", run.Do("tap UIMoreGames OnButtonMoreGamesTaped 0"));
+		Assert.Equal("1", run.Pref(Garden));
+		run.Do("tap UIMoreGames OnCloseButtonTaped", "tap MapUIController OnButtonSettingTaped", "tap UISetting OnButtonPlayGameTadped");
+		Assert.Equal(2, run.Log.FindAll(l => l == "OpenURL " + Garden).Count);
+		Assert.Contains("panels: UIBigAd", run.Do("tap UISetting OnButtonExitTadped"));
+		Assert.Contains("example.garden.match", (string)Part(run, "UIBigAd", "UIBigAd").imageAd.sprite.name);
+		run.Do("tap UIBigAd OnButtonDownloadTaped");
+		Assert.Equal(3, run.Log.FindAll(l => l == "OpenURL " + Garden).Count);
+		Assert.Equal("2", run.Pref(Garden));
 		Assert.DoesNotContain("error:", run.Output);
-		Assert.Contains(Android + "7)", run.Log);
-		Assert.Contains(Android + "2)", run.Log);
-		Assert.Equal("", run.Pref("more_ad_string"));
-		Assert.Equal("", run.Pref("left_ad_string"));
-		Assert.Equal("", run.Pref("big_ad_string"));
 	}
 
 	[Fact]

@@ -303,12 +303,15 @@ namespace UnityEngine
 			}
 		}
 
-		// Plain gravity fall in UI units; overlaps raise the enter messages once per contact.
+		// Plain gravity fall in UI units; overlaps raise the enter messages once per contact. A body is put
+		// out of a solid collider it overlaps along the axis of least overlap and bounces off at half speed,
+		// pushed a little sideways off a top or bottom.
 		static void Physics2D(float dt)
 		{
 			List<Collider2D> all = null;
 			foreach (var rb in bodies.ToArray())
 			{
+				if (!rb.simulated) rb.velocity = Vector2.zero;
 				if (rb.destroyed || !rb.simulated || !rb.go.activeInHierarchy) continue;
 				rb.velocity.y -= 980 * rb.gravityScale * dt;
 				rb.transform.position += (Vector3)(rb.velocity * dt);
@@ -318,14 +321,22 @@ namespace UnityEngine
 					{
 						if (!own.enabled || !other.enabled || ReferenceEquals(other.go, rb.go)) continue;
 						var key = (own, other);
-						if (!Physics.Overlap(Physics.Box(own, own.Size), Physics.Box(other, other.Size))) { contacts.Remove(key); continue; }
-						if (!contacts.Add(key)) continue;
-						Touch(own, other);
-						if (!own.isTrigger && !other.isTrigger)
+						var a = Physics.Box(own, own.Size);
+						var b = Physics.Box(other, other.Size);
+						if (!Physics.Overlap(a, b)) { contacts.Remove(key); continue; }
+						bool solid = !own.isTrigger && !other.isTrigger;
+						float dx = a.c.x - b.c.x, dy = a.c.y - b.c.y, ox = a.h.x + b.h.x - Mathf.Abs(dx), oy = a.h.y + b.h.y - Mathf.Abs(dy);
+						if (solid && ox < oy)
 						{
-							rb.velocity.y = -rb.velocity.y / 2;
-							rb.velocity.x += (float)(push.NextDouble() * 100 - 50);
+							rb.transform.position += new Vector3(dx < 0 ? -ox : ox, 0);
+							if (rb.velocity.x * dx < 0) rb.velocity.x = -rb.velocity.x / 2;
 						}
+						else if (solid)
+						{
+							rb.transform.position += new Vector3(0, dy < 0 ? -oy : oy);
+							if (rb.velocity.y * dy < 0) rb.velocity = new Vector2(rb.velocity.x + (float)(push.NextDouble() * 100 - 50), -rb.velocity.y / 2);
+						}
+						if (contacts.Add(key)) Touch(own, other);
 					}
 			}
 		}
