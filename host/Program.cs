@@ -134,13 +134,11 @@ public class GameHost
 	/// <summary>An object by name on the top open panel, or on the open bottom view when no panel is open.</summary>
 	static GameObject OnTop(string objectName, out string problem)
 	{
-		GameObject top = Last(ActiveChildren("UIPanelViews").ToList(), "UIPanelViews") ?? Last(ActiveChildren("BottomViews").ToList(), "BottomViews");
+		GameObject top = ActiveChildren("UIPanelViews").LastOrDefault() ?? ActiveChildren("BottomViews").LastOrDefault();
 		GameObject go = top == null ? null : Search(top.transform, objectName);
 		problem = go != null ? null : top == null || FindActive(objectName) == null ? "no object " + objectName + " on the screen" : objectName + " is under " + top.name;
 		return go;
 	}
-
-	static GameObject Last(List<string> names, string root) => names.Count == 0 ? null : GameObject.Find(root).transform.Find(names[names.Count - 1]).gameObject;
 
 	/// <summary>An active object by name, or by a path such as UIPlay/Board/ButtonPlay.</summary>
 	static GameObject FindActive(string name)
@@ -192,7 +190,7 @@ public class GameHost
 		return s + (c.IsSelect ? " selected" : "") + (c.imageGuide.gameObject.activeSelf ? " hint" : "");
 	}
 
-	static IEnumerable<string> ActiveChildren(string rootName)
+	static IEnumerable<GameObject> ActiveChildren(string rootName)
 	{
 		GameObject root = GameObject.Find(rootName);
 		if (root == null)
@@ -204,7 +202,7 @@ public class GameHost
 			Transform c = root.transform.GetChild(i);
 			if (c.gameObject.activeSelf && c.name != "PanelMask")
 			{
-				yield return c.name;
+				yield return c.gameObject;
 			}
 		}
 	}
@@ -213,8 +211,8 @@ public class GameHost
 	public string Screen(bool all = false)
 	{
 		StringBuilder sb = new StringBuilder();
-		sb.Append("view: ").Append(string.Join(", ", ActiveChildren("BottomViews"))).Append('\n');
-		sb.Append("panels: ").Append(string.Join(", ", ActiveChildren("UIPanelViews"))).Append('\n');
+		sb.Append("view: ").Append(string.Join(", ", ActiveChildren("BottomViews").Select(g => g.name))).Append('\n');
+		sb.Append("panels: ").Append(string.Join(", ", ActiveChildren("UIPanelViews").Select(g => g.name))).Append('\n');
 		Dictionary<string, string> now = new Dictionary<string, string>();
 		foreach (GameObject root in Engine.RootObjects)
 		{

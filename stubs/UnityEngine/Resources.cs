@@ -151,7 +151,7 @@ namespace UnityEngine
 						}
 						if (s.StartsWith("@")) return Resources.Load(s.Substring(1), t) ?? throw new Exception("no resource " + s);
 					}
-					return t.IsEnum ? Enum.Parse(t, s, true) : Convert.ChangeType(s, t, CultureInfo.InvariantCulture);
+					return Parse(s, t);
 				case JsonValueKind.Array:
 					var items = v.EnumerateArray().ToList();
 					float F(int i, float d = 0) => i < items.Count ? items[i].GetSingle() : d;
@@ -176,6 +176,8 @@ namespace UnityEngine
 					return made;
 			}
 		}
+
+		internal static object Parse(string s, Type t) => t.IsEnum ? Enum.Parse(t, s, true) : Convert.ChangeType(s, t, CultureInfo.InvariantCulture);
 
 		static Type Elem(Type t) => t.IsArray ? t.GetElementType() : t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) ? t.GetGenericArguments()[0] : null;
 

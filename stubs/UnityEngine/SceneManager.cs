@@ -1,7 +1,6 @@
 // Stand-in for UnityEngine.SceneManagement, UnityEngine.Events and the UnityEngine.Rendering enums (Unity cannot run here).
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 
 namespace UnityEngine.SceneManagement
 {
@@ -32,23 +31,24 @@ namespace UnityEngine.Events
 		internal void Fire(Component control, object value)
 		{
 			foreach (var call in persistent)
-			{
-				string[] p = call.Split(' ', 2);
-				bool done = false;
-				for (var t = control.transform; t != null && !done; t = t.parent)
-					foreach (var c in t.gameObject.GetComponents<MonoBehaviour>())
-					{
-						var m = Array.Find(c.GetType().GetMethods(), i => i.Name == p[0] && i.GetParameters().Length == (p.Length > 1 || value != null ? 1 : 0))
-							?? Array.Find(c.GetType().GetMethods(), i => i.Name == p[0] && i.GetParameters().Length == 0);
-						if (m == null) continue;
-						var ps = m.GetParameters();
-						object arg = ps.Length == 0 ? null : p.Length == 1 ? value : ps[0].ParameterType.IsEnum ? Enum.Parse(ps[0].ParameterType, p[1]) : Convert.ChangeType(p[1], ps[0].ParameterType, CultureInfo.InvariantCulture);
-						try { m.Invoke(c, ps.Length == 0 ? null : new[] { arg }); } catch (Exception e) { Engine.Report(e); }
-						done = true;
-						break;
-					}
-				if (!done) Engine.Errors.Add("No method " + call + " for " + control.name);
-			}
+				if (!Call(control.transform, call.Split(' ', 2), value)) Engine.Errors.Add("No method " + call + " for " + control.name);
+		}
+
+		// Calls the method on the first component that has it, from the control's object upward.
+		static bool Call(Transform t, string[] p, object value)
+		{
+			for (; t != null; t = t.parent)
+				foreach (var c in t.gameObject.GetComponents<MonoBehaviour>())
+				{
+					var m = Array.Find(c.GetType().GetMethods(), i => i.Name == p[0] && i.GetParameters().Length == (p.Length > 1 || value != null ? 1 : 0))
+						?? Array.Find(c.GetType().GetMethods(), i => i.Name == p[0] && i.GetParameters().Length == 0);
+					if (m == null) continue;
+					var ps = m.GetParameters();
+					object arg = ps.Length == 0 ? null : p.Length == 1 ? value : Prefab.Parse(p[1], ps[0].ParameterType);
+					try { m.Invoke(c, ps.Length == 0 ? null : new[] { arg }); } catch (Exception e) { Engine.Report(e); }
+					return true;
+				}
+			return false;
 		}
 	}
 
