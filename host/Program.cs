@@ -13,7 +13,7 @@ public class GameHost
 {
 	const float ActionSettle = 1f;
 	readonly Dictionary<string, string> shownTexts = new Dictionary<string, string>();
-	int errorsShown;
+	int errorsShown, logShown;
 	public bool Quit { get; private set; }
 
 	public GameHost(string saveDir)
@@ -87,11 +87,11 @@ public class GameHost
 				Engine.Run(ActionSettle);
 				break;
 			case "drag":
-				GameObject a = w.Length < 3 ? null : FindActive(w[1]);
-				GameObject b = w.Length < 3 ? null : FindActive(w[2]);
-				if (a == null || b == null)
+				GameObject a = w.Length < 3 ? null : OnTop(w[1], out problem);
+				GameObject b = a == null ? null : OnTop(w[2], out problem);
+				if (b == null)
 				{
-					problem = "drag needs two objects on the screen";
+					problem = problem ?? "drag needs two objects";
 					break;
 				}
 				Engine.Drag(a, b);
@@ -243,6 +243,10 @@ public class GameHost
 		foreach (KeyValuePair<string, string> p in now)
 		{
 			shownTexts[p.Key] = p.Value;
+		}
+		for (; logShown < Engine.Log.Count; logShown++)
+		{
+			sb.Append("log: ").Append(Engine.Log[logShown]).Append('\n');
 		}
 		for (; errorsShown < Engine.Errors.Count; errorsShown++)
 		{

@@ -49,6 +49,11 @@ public class UISetting : UIBasePanel
 	{
 		textTips.text = "" + AdManager.moreGameCount;
 
+		leftAd.SetActive (AdManager.Instance.isLeftLoaded);
+		if (AdManager.Instance.isLeftLoaded) {
+			leftAdImage.sprite = AdManager.Instance.leftAdSprite [adIndex % AdManager.Instance.leftAdSprite.Count];
+		}
+
 		// Language ids start at 1, so id n maps to sprite n - 1.
 		languageImage.sprite = languageSprites [Language.currentLanguage - 1];
 
@@ -158,8 +163,7 @@ public class UISetting : UIBasePanel
 		AudioManager.Instance.PlayEffect ("button_taped");
         
         int count= AdManager.Instance.leftAdSprite.Count;
-		// Wraps the index with the sprite count; the URL list must be at least that long, and a
-		// count of 0 throws.
+		// The left ad shows only once loaded, so the count is above 0; each sprite has its URL.
 		Application.OpenURL (AdManager.Instance.leftAdUrl[adIndex % count]);
 		
 	}

@@ -66,7 +66,9 @@ public class FarmTests
 		using GameRun run = new GameRun(null, Save("guide_use_sickle_ready", "1", "sickle_count", "1", "store_cash_saved0_0_0_0", "12.5"));
 		Assert.Contains("FarmGuide/textContent: Great work! you have got a sickle, Use it to harvest!", run.Output);
 		Assert.DoesNotContain("UIPlay", run.Do("tap PlayCurrentItem OnButtonPlayTaped"));
-		string shown = run.Do("drag Sickle P1/FarmLand", "wait 1");
+		Assert.Contains("! Sickle is under UISetting", run.Do("key Escape", "drag Sickle P1/FarmLand"));
+		Assert.Equal("1", run.Pref("sickle_count"));
+		string shown = run.Do("tap UISetting OnCloseButtonTaped", "drag Sickle P1/FarmLand", "wait 1");
 		Assert.Contains(Plot1 + "Content/Total: 0", shown);
 		Assert.Contains("FarmGuide/textContent: Wow! there are shovels, use them to upgrade your farmland!", shown);
 		Assert.True(float.Parse(run.Pref("cash_count"), CultureInfo.InvariantCulture) > 112);
@@ -149,15 +151,16 @@ public class FarmTests
 	{
 		using (GameRun run = new GameRun(null, Save("shelf_exp", "1000")))
 		{
-			Assert.DoesNotContain("Shelf1/Flower/FlowerItem1/Per", run.Output);
-			Assert.Contains("Shelf1/Flower/FlowerItem1/Per: 0%", run.Do("tap UIPlay OnCloseButtonTaped", "tap Shelf1/Flower/FlowerItem1 OnButtonDoneTaped", "wait 1"));
+			Assert.DoesNotContain("/Per:", run.Output);
+			Assert.Contains("Shelf1/Flower/FlowerItem1/Slider/Per: 0%", run.Do("tap UIPlay OnCloseButtonTaped", "tap Shelf1/Flower/FlowerItem1 OnButtonDoneTaped", "wait 1"));
 			Assert.Equal("1", run.Pref("shelf_item_level"));
 			Assert.Equal("0", run.Pref("shelf_exp"));
 		}
 		using (GameRun run = new GameRun(null, Save("shelf_index", "1", "shelf_exp", "4000")))
 		{
-			Assert.Contains("Shelf2/Animal4/ShelfItem2/Per: 0%", run.Do("tap UIPlay OnCloseButtonTaped", "tap Shelf2/Animal4/ShelfItem1 OnButtonDoneTaped", "wait 1"));
+			Assert.Contains("Shelf2/Animal4/ShelfItem2/Slider/Per: 0%", run.Do("tap UIPlay OnCloseButtonTaped", "tap Shelf2/Animal4/ShelfItem1 OnButtonDoneTaped", "wait 1"));
 			Assert.Equal("1", run.Pref("shelf_item_index"));
+			Assert.Single(run.Screen().Split('\n'), l => l.Contains("/Per:"));
 		}
 	}
 }

@@ -166,7 +166,9 @@ public class ProfileTests
 		// The big slot's game fills three of the five counted slots.
 		Assert.Contains("UIMoreGames/Count/Text: 2", run.Do("tap UIMoreGames OnButtonMoreGamesTaped 0"));
 		Assert.Equal("1", run.Pref(Garden));
-		run.Do("tap UIMoreGames OnCloseButtonTaped", "tap MapUIController OnButtonSettingTaped", "tap UISetting OnButtonPlayGameTadped");
+		run.Do("tap UIMoreGames OnCloseButtonTaped", "tap MapUIController OnButtonSettingTaped");
+		Assert.Contains("example.garden.match", (string)Part(run, "UISetting", "UISetting").leftAdImage.sprite.name);
+		Assert.Contains("log: OpenURL " + Garden, run.Do("tap UISetting OnButtonPlayGameTadped"));
 		Assert.Equal(2, run.Log.FindAll(l => l == "OpenURL " + Garden).Count);
 		Assert.Contains("panels: UIBigAd", run.Do("tap UISetting OnButtonExitTadped"));
 		Assert.Contains("example.garden.match", (string)Part(run, "UIBigAd", "UIBigAd").imageAd.sprite.name);
@@ -174,6 +176,11 @@ public class ProfileTests
 		Assert.Equal(3, run.Log.FindAll(l => l == "OpenURL " + Garden).Count);
 		Assert.Equal("2", run.Pref(Garden));
 		Assert.DoesNotContain("error:", run.Output);
+		// Below 11 open levels no left ad is loaded, and the settings show none.
+		using GameRun early = new GameRun(null, Prefs("open_level_count", "3"));
+		early.Do("wait 12", "tap UIDailyLogin CollectBonus", "tap UIDailyLogin OnCloseButtonTaped", "tap MapUIController OnButtonSettingTaped");
+		Assert.Contains("! no button OnButtonPlayGameTadped on UISetting", early.Do("tap UISetting OnButtonPlayGameTadped"));
+		Assert.DoesNotContain("error:", early.Output);
 	}
 
 	[Fact]
@@ -184,8 +191,9 @@ public class ProfileTests
 		Assert.Contains("panels: UISetting, UIHelp", s);
 		Assert.Contains("UIHelp/Title: Help", s);
 		Assert.Contains("UIHelp/Line5: 5, Any Other question", s);
-		Assert.Contains("panels: \n", run.Do("tap UIHelp OnCloseButtonTaped", "tap UISetting OnButtonExitTadped"));
-		Assert.Contains(Android + "2)", run.Log);
+		s = run.Do("tap UIHelp OnCloseButtonTaped", "tap UISetting OnButtonExitTadped");
+		Assert.Contains("panels: \n", s);
+		Assert.Contains("log: " + Android + "2)", s);
 		s = run.Do("tap MapUIController OnButtonPlayTaped", "tap UIPlay OnButtonPlayTaped", "wait 2", "key Escape", "tap UISetting OnButtonExitTadped");
 		Assert.Contains("view: ViewSolitaireMatch\npanels: UIQuitLevel", s);
 		Assert.Single(run.Log.FindAll(l => l == Android + "2)"));
