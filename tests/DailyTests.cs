@@ -149,7 +149,7 @@ public class DailyTests
 		Assert.Contains("DailyBoosterWheel/textDescription: Spin the wheel and get boosters!", shown);
 		Assert.Contains("Jackpot/Time/Text: 48:00:00", shown);
 		Assert.Contains("UpToTheSky/Time/Text: 71:59:", shown);
-		Assert.Contains("UIPowerUps/dailyWinText: Collect a sticker for each day you win to get a reward!", shown);
+		Assert.Contains("UIPowerUps/Slot1/Text: Collect a sticker for each day you win to get a reward!", shown);
 		Assert.Contains("! no button OpenBoosterWheel on UIPowerUps", run.Do("tap UIPowerUps OpenBoosterWheel"));
 		Assert.Contains("panels: UIPowerUps, UIDailyWin", run.Do("tap UIPowerUps OpenDailyWinPenal"));
 		Assert.Contains("panels: UIPowerUps, UIDailyLogin", run.Do("tap UIDailyWin OnCloseButtonTaped", "tap UIPowerUps OpenDailyLoginPanel"));
