@@ -1,12 +1,9 @@
 using UnityEngine;
-using UnityEngine.Events;
 /// <summary>
-/// Sickle count persisted in PlayerPrefs; setting it always fires actionChanged, even if unchanged.
+/// Sickle count persisted in PlayerPrefs.
 /// </summary>
 public class SickleItemModel : BaseSingleton<SickleItemModel>
 {
-    public UnityAction actionChanged;
-
     public int Count
     {
         get
@@ -16,10 +13,6 @@ public class SickleItemModel : BaseSingleton<SickleItemModel>
         set
         {
             PlayerPrefs.SetInt("sickle_count", value);
-            if (actionChanged != null)
-            {
-                actionChanged();
-            }
         }
     }
 }
