@@ -88,7 +88,8 @@ public class CardGameTests
 	{
 		using GameRun run = new GameRun(null, new Dictionary<string, string> { { "open_level_count", "4" } });
 		run.Do("tap PlayCurrentItem OnButtonPlayTaped");
-		Assert.Contains("UIPlay/Boosters/BoosterTurnover/textHaveCount: 1", run.Do("tap BoosterTurnover OnButtonBoosterTyped"));
+		Assert.Contains("UIPlay/Boosters/BoosterTurnover/Have/Count: 1", run.Do("tap BoosterTurnover OnButtonBoosterTyped"));
+		Assert.DoesNotContain("BoosterTurnover/No/Price", run.Screen());
 		Assert.Equal("50", run.Pref("gems_count"));
 		Assert.Equal("1", run.Pref("booster_checked_Turnover"));
 		run.Do("tap UIPlay OnButtonPlayTaped");
