@@ -220,7 +220,7 @@ public class GameHost
 			{
 				foreach (Text t in root.GetComponentsInChildren<Text>())
 				{
-					if (!string.IsNullOrEmpty(t.text))
+					if (t.enabled && !string.IsNullOrEmpty(t.text))
 					{
 						now[PathOf(t.transform).Substring(1)] = t.text.Replace("\n", " ");
 					}

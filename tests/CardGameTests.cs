@@ -123,7 +123,7 @@ public class CardGameTests
 		Assert.Contains(Match + "PointsItem/text: 5", run.Do("click CardMatch#3"));
 		string second = run.Do("click CardMatch#4");
 		Assert.Contains(Match + "textScore: 30", second);
-		Assert.Contains(Match + "Combo/textBlackCount: x1", second);
+		Assert.Contains(Match + "Combo/Black/Count: x1", second);
 		Assert.Contains(Match + "coinBonus/textCombo: x2", second);
 		Assert.Contains(Match + "PointsItem/text: 35", run.Do("wait 1"));
 	}
@@ -298,7 +298,7 @@ public class CardGameTests
 			Assert.Contains("Table/CardMatch#4: 13 spade", undone);
 			Assert.Contains("Table/CardMatch#6: 13 spade", undone);
 			Assert.Contains(Match + "PointsItem/text: 0", undone);
-			Assert.Contains("BoosterUndo/textHaveCount: X2", undone);
+			Assert.Contains("BoosterUndo/Have/Count: X2", undone);
 			Assert.Equal("2", run.Pref("booster_count_Undo"));
 		}
 		using (GameRun run = Level(17, "booster_count_Fireworks", "1"))

@@ -120,9 +120,9 @@ public class DailyTests
 	{
 		using GameRun run = new GameRun(null, Save(11, "JackpotGoodCount", "4", "gems_count", "400"));
 		Assert.Contains("Jackpot/Time/Text: 48:00:00", run.Do("tap PowerUpsItem OnButtonRowerUpsTaped"));
-		Assert.Contains("UIJackpot/freeCount: 2", run.Do("tap Jackpot OnButtonOpenJackpotTaped"));
+		Assert.Contains("UIJackpot/Drop/Free/Count: 2", run.Do("tap Jackpot OnButtonOpenJackpotTaped"));
 		Assert.Contains("UISuccessful/textBottom: You have got 1 Jackpot free drop", run.Do("tap UIJackpot ButtonGood"));
-		Assert.Contains("UIJackpot/freeCount: 2", run.Do("wait 3", "tap UIJackpot ButtonDrop"));
+		Assert.Contains("UIJackpot/Drop/Free/Count: 2", run.Do("wait 3", "tap UIJackpot ButtonDrop"));
 		Assert.Contains("UISuccessful/textBottom: You have got ", run.Do("wait 6"));
 		Assert.NotEqual("0", run.Pref("JackpotBonusType"));
 		// Each drop ends in a slot and pays it before the next is taken: free ones (and those won) first, then for gems.
@@ -144,7 +144,7 @@ public class DailyTests
 	{
 		using GameRun run = new GameRun(null, Save(20, "up_to_the_sky_start", "0"));
 		run.Do("tap UIUpToTheSky OnCloseButtonTaped");
-		Assert.Contains("PowerUpsItem/tipCount: 3", run.Output);
+		Assert.Contains("PowerUpsItem/Tip/Count: 3", run.Output);
 		string shown = run.Do("tap PowerUpsItem OnButtonRowerUpsTaped");
 		Assert.Contains("DailyBoosterWheel/textDescription: Spin the wheel and get boosters!", shown);
 		Assert.Contains("Jackpot/Time/Text: 48:00:00", shown);
@@ -167,12 +167,12 @@ public class DailyTests
 		Assert.True(int.Parse(run.Pref("current_quest_progress8")) > 2000);
 		string shown = run.Do("tap ItemQuestMap OnButtonTaped");
 		Assert.Contains("UIQuest/QuestItem/TextGoal: Earn 3000 points", shown);
-		Assert.Contains("UIQuest/QuestItem/textProgress: 3000/3000", shown);
+		Assert.Contains("UIQuest/QuestItem/Slider/Progress: 3000/3000", shown);
 		shown = run.Do("tap QuestItem OnButtonClaimTaped");
 		Assert.Contains("UISuccessful/textBottom: 20 gems", shown);
 		Assert.Contains("TopGemsItem/text: 120", shown);
 		Assert.Equal("9", run.Pref("current_quest_index"));
-		Assert.Contains("UIQuest/QuestItem/textProgress: 0/", shown);
+		Assert.Contains("UIQuest/QuestItem/Slider/Progress: 0/", shown);
 		run.Do("wait 2", "tap QuestItem OnButtonDismissTaped");
 		Assert.Equal("10", run.Pref("current_quest_index"));
 		Assert.Equal("120", run.Pref("gems_count"));
@@ -185,9 +185,10 @@ public class DailyTests
 		string shown = run.Do("tap ItemQuestMap OnButtonTaped");
 		Assert.Contains("QuestPassLevels3/textProgrees: 3/3", shown);
 		Assert.Contains("QuestPassLevels10/textProgrees: 10/10", shown);
-		Assert.Contains("UIChestOpen/textItemCounts0: +40", run.Do("tap QuestPassLevels10 OnButtonCollectTaped"));
+		Assert.DoesNotContain("Count: +40", run.Do("tap QuestPassLevels10 OnButtonCollectTaped"));
 		Assert.Equal("0", run.Pref("PassLevels10"));
 		shown = run.Do("wait 2", "tap UIChestOpen OnButtonOpenTaped", "wait 3", "tap UIChestOpen OnButtonClaimTaped", "wait 2");
+		Assert.Contains("UIChestOpen/Card0/Count: +40", shown);
 		Assert.Contains("TopGemsItem/text: 140", shown);
 		Assert.Equal("1", run.Pref("booster_count_Turnover"));
 		Assert.Equal("1", run.Pref("booster_count_Wild"));
@@ -201,13 +202,12 @@ public class DailyTests
 		using GameRun run = new GameRun(null, Save(10));
 		run.Do("tap PlayCurrentItem OnButtonPlayTaped", "tap UIPlay OnCloseButtonTaped");
 		Assert.Contains("LevelChestItem/textTargetLevel: Level 20", run.Do("tap MapUIController OnButtonMapTaped"));
-		string shown = run.Do("tap LevelChestItem OnButtonChestOpenTaped");
-		Assert.Contains("UIChestOpen/textItemCounts0: +30", shown);
-		Assert.Contains("UIChestOpen/textItemCounts1: +1", shown);
-		Assert.Contains("UIChestOpen/textItemCounts2: +30", shown);
-		run.Do("wait 2", "tap UIChestOpen OnButtonOpenTaped");
+		string shown = run.Do("tap LevelChestItem OnButtonChestOpenTaped", "wait 2", "tap UIChestOpen OnButtonOpenTaped", "wait 3");
+		Assert.Contains("UIChestOpen/Card0/Count: +30", shown);
+		Assert.Contains("UIChestOpen/Card1/Count: +1", shown);
+		Assert.Contains("UIChestOpen/Card2/Count: +30", shown);
 		Assert.Equal("1", run.Pref("level_chest_opened_1"));
-		Assert.Contains("ViewMap/TopGemsItem/text: 160", run.Do("wait 3", "tap UIChestOpen OnButtonClaimTaped", "wait 2"));
+		Assert.Contains("ViewMap/TopGemsItem/text: 160", run.Do("tap UIChestOpen OnButtonClaimTaped", "wait 2"));
 		Assert.Equal("1", run.Pref("booster_count_Wild"));
 	}
 
@@ -216,7 +216,7 @@ public class DailyTests
 	{
 		using GameRun run = new GameRun(null, Save(12, "PassLevels3", "3"));
 		run.Do("tap ItemQuestMap OnButtonTaped", "tap QuestPassLevels3 OnButtonCollect3LevelsTaped");
-		int gems = 100 + int.Parse(run.Do("tap UIGemsTreasueBox OnButtonChestOpenTaped 0").Split("UIGemsTreasueBox/textGemsAddCount: +")[1].Split('\n')[0]);
+		int gems = 100 + int.Parse(run.Do("tap UIGemsTreasueBox OnButtonChestOpenTaped 0").Split("GemsToAdd/Count: +")[1].Split('\n')[0]);
 		run.Do("wait 3");
 		Assert.Equal(gems.ToString(), run.Pref("gems_count"));
 		run.Do("tap UIGemsTreasueBox OnButtonOpenMoreTaped", "wait 1", "tap UIGemsTreasueBox OnButtonChestOpenTaped 1", "wait 3");
