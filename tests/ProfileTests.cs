@@ -178,7 +178,7 @@ public class ProfileTests
 		Assert.DoesNotContain("error:", run.Output);
 		// Below 11 open levels no left ad is loaded, and the settings show none.
 		using GameRun early = new GameRun(null, Prefs("open_level_count", "3"));
-		early.Do("wait 12", "tap UIDailyLogin CollectBonus", "tap UIDailyLogin OnCloseButtonTaped", "tap MapUIController OnButtonSettingTaped");
+		Assert.Contains("panels: UISetting", early.Do("wait 12", "tap MapUIController OnButtonSettingTaped"));
 		Assert.Contains("! no button OnButtonPlayGameTadped on UISetting", early.Do("tap UISetting OnButtonPlayGameTadped"));
 		Assert.DoesNotContain("error:", early.Output);
 	}
