@@ -101,7 +101,7 @@ public class AdManager : MonoBehaviour
                 Texture2D texture = new Texture2D(417, 437);
                 WWW loadLoaclTextrue = new WWW(
                         "file:///" + Application.persistentDataPath 
-                        + text[i * 2 - 2].Split('=')[1] + "Pause.png");
+                        + "/" + text[i * 2 - 2].Split('=')[1] + "Pause.png");
 
                 yield return loadLoaclTextrue;
 
@@ -126,7 +126,7 @@ public class AdManager : MonoBehaviour
                         if (IsCacheFileName(text[i * 2 - 2].Split('=')[1]))
                         {
                             string url = Application.persistentDataPath 
-                                + text[i * 2 - 2].Split('=')[1] + "Pause.png";
+                                + "/" + text[i * 2 - 2].Split('=')[1] + "Pause.png";
 
                             byte[] bytes = texture.EncodeToPNG();
                             System.IO.File.WriteAllBytes(url, bytes);
@@ -238,7 +238,7 @@ public class AdManager : MonoBehaviour
 
             Texture2D texture = new Texture2D(417, 437);
             WWW loadLoaclTextrue = new WWW(
-                "file:///" + Application.persistentDataPath + marketUrl.Split('=')[1] + ".jpg");
+                "file:///" + Application.persistentDataPath + "/" + marketUrl.Split('=')[1] + ".jpg");
 
             yield return loadLoaclTextrue;
 
@@ -261,7 +261,7 @@ public class AdManager : MonoBehaviour
                     if (IsCacheFileName(marketUrl.Split('=')[1]))
                     {
                         // ResPath with Extension
-                        string urlPath = Application.persistentDataPath + marketUrl.Split('=')[1] + ".jpg";
+                        string urlPath = Application.persistentDataPath + "/" + marketUrl.Split('=')[1] + ".jpg";
 
                         //Encode texture into JPG
                         byte[] bytes = textruePath.texture.EncodeToJPG();
