@@ -104,7 +104,7 @@ public class BigAd : BaseSingleton<BigAd>
 			Texture2D textrue = new Texture2D (853, 480);
             // Tries the locally cached image first. If it is missing, it downloads the image and
             // saves it as PNG for next time.
-            WWW www = new WWW("file:///" + Application.persistentDataPath + ss[i * 2 - 2].Split('=')[1] + "_h.png" );
+            WWW www = new WWW("file:///" + Application.persistentDataPath + "/" + ss[i * 2 - 2].Split('=')[1] + "_h.png" );
 			yield return www;
 
 			bool isLoadTextrue = true;
@@ -117,7 +117,7 @@ public class BigAd : BaseSingleton<BigAd>
 
 				if (www1.error == null) {
 					textrue = www1.texture;
-					string path = Application.persistentDataPath + ss [i * 2 - 2].Split ('=') [1] + "_h.png";
+					string path = Application.persistentDataPath + "/" + ss [i * 2 - 2].Split ('=') [1] + "_h.png";
 					byte [] data = textrue.EncodeToPNG ();
 					System.IO.File.WriteAllBytes (path, data);
 				} else {

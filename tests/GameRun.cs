@@ -102,10 +102,5 @@ public sealed class GameRun : IDisposable
 		{
 			Directory.Delete(Save, true);
 		}
-		// The game's image cache joins the save folder's path and a file name with no separator.
-		foreach (string file in Directory.GetFiles(Path.GetDirectoryName(Save), Path.GetFileName(Save) + "*"))
-		{
-			File.Delete(file);
-		}
 	}
 }

@@ -175,6 +175,8 @@ public class ProfileTests
 		run.Do("tap UIBigAd OnButtonDownloadTaped");
 		Assert.Equal(3, run.Log.FindAll(l => l == "OpenURL " + Garden).Count);
 		Assert.Equal("2", run.Pref(Garden));
+		// The left ad's, the more-games and the big ad's images are cached in the save folder.
+		Assert.Equal(3, Directory.GetFiles(run.Save, "example.garden.match*").Length);
 		Assert.DoesNotContain("error:", run.Output);
 		// Below 11 open levels no left ad is loaded, and the settings show none.
 		using GameRun early = new GameRun(null, Prefs("open_level_count", "3"));
