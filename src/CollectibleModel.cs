@@ -115,13 +115,12 @@ public class CollectibleModel : BaseSingleton<CollectibleModel>
 			worker.currentFragmentCount += count;
 			// This is a loop so that one large grant can pass several levels. For color 0, 7
 			// fragments at level 0 go 7-1=6 at level 1, then 6-5=1 at level 2.
-			while (worker.currentFragmentCount >= worker.totalFragmentCount)
+			while (worker.currentFragmentCount >= worker.totalFragmentCount && worker.level < this.workerLevelUpFragments.GetLength(1) - 1)
 			{
 				worker.isNew = true;
 				worker.currentFragmentCount -= worker.totalFragmentCount;
 				worker.level++;
-				// Reading level+1 past the table's 12 columns throws an IndexOutOfRangeException,
-				// so the tables set the level cap.
+				// The loop stops at the table's last column, so the tables set the level cap.
 				worker.totalFragmentCount = this.workerLevelUpFragments[worker.color, worker.level];
 				switch (worker.type)
 				{
