@@ -672,6 +672,9 @@ public class FarmLand : MonoBehaviour {
         model.GetLevelData(Index, level);
         AudioManager.Instance.PlayEffect("level_up_framland");
         RefreshContent();
+        CancelInvoke("ShowSeedAnimation");
+        imageFill.DOKill(false);
+        ChangeAddInvoke();
 
     }
 
