@@ -23,6 +23,7 @@ public class FlowerItem : MonoBehaviour
     public GameObject objCardGuide;
     private FlowerStatus lastStatus;
     private int lastLevel;
+    private bool cardGuideMoved;
 
     /// <summary>
     /// Three clip lengths for each item type, indexed as type*3 + 0 (boring), +1 (happy), +2
@@ -148,7 +149,11 @@ public class FlowerItem : MonoBehaviour
                 objCardGuide.SetActive(true);
                 // The hint is moved up one level so it is no longer clipped by this item. It does
                 // not come back when hidden again.
-                objCardGuide.transform.SetParent(objCardGuide.transform.parent.parent);
+                if (!cardGuideMoved)
+                {
+                    objCardGuide.transform.SetParent(objCardGuide.transform.parent.parent);
+                    cardGuideMoved = true;
+                }
             }
             else
             {
