@@ -7,7 +7,7 @@ public class JackpotItem : MonoBehaviour
     public GameObject objTips;
     public Text textLeftTime;
 
-    void Start()
+    void Awake()
     {
         BaseSingleton<JackpotModle>.Instance.OnChangeFreeTimes += RefreshContent;
         BaseSingleton<JackpotModle>.Instance.OnPassOneSecond += RefreshContent;
