@@ -135,7 +135,12 @@ public class JackpotModle : BaseSingleton<JackpotModle>
     /// </summary>
     public int GetJackpotGoodTime()
     {
-        int value = (PlayerPrefs.GetInt("JackpotGoodTimeYear", System.DateTime.Now.DayOfYear) - System.DateTime.Now.DayOfYear) * 24 * 3600 + (PlayerPrefs.GetInt("JackpotGoodTimeHour", System.DateTime.Now.Hour) - System.DateTime.Now.Hour) * 3600 + (PlayerPrefs.GetInt("JackpotGoodTimeMinute", System.DateTime.Now.Minute) - System.DateTime.Now.Minute) * 60 + (PlayerPrefs.GetInt("JackpotGoodTimeSecond", System.DateTime.Now.Second) - System.DateTime.Now.Second);
+        int storedDay = PlayerPrefs.GetInt("JackpotGoodTimeYear", System.DateTime.Now.DayOfYear);
+        if (storedDay > System.DateTime.Now.DayOfYear)
+        {
+            storedDay -= System.DateTime.IsLeapYear(System.DateTime.Now.Year - 1) ? 366 : 365;
+        }
+        int value = (storedDay - System.DateTime.Now.DayOfYear) * 24 * 3600 + (PlayerPrefs.GetInt("JackpotGoodTimeHour", System.DateTime.Now.Hour) - System.DateTime.Now.Hour) * 3600 + (PlayerPrefs.GetInt("JackpotGoodTimeMinute", System.DateTime.Now.Minute) - System.DateTime.Now.Minute) * 60 + (PlayerPrefs.GetInt("JackpotGoodTimeSecond", System.DateTime.Now.Second) - System.DateTime.Now.Second);
         return value;
     }
 
