@@ -13,27 +13,27 @@ public class LanguageString1 : MonoBehaviour
             "sr", "el", "ro", "hu", "cs", "lt", "be", "pl", "bg", "it"
         },
         {
-            "251", "Watch Ad", "Ver anuncio", "Ver anúncio", "حتى 30", "Regarder l'annonce", "広告を見る", "Watch Ad",
+            "251", "Watch Ad", "Ver anuncio", "Ver anúncio", "شاهد الإعلان", "Regarder l'annonce", "広告を見る", "Watch Ad",
             "시계 광고", "विज्ञापन देखें", "觀看廣告", "Смотреть объявление", "Reklamı İzleyin", "Xem quảng cáo",
             "اشتھارات دیکھیں", "Переглянути оголошення", "سازمان دیده بان آگهی", "ดูโฆษณา", "Ватцх Ад",
             "Παρακολούθηση διαφήμισης", "Urmăriți anunțul", "Nézd meg a hirdetést", "Přehrát reklamu", "Žiūrėti skelbimą",
             "Глядзець аб'яву", "Obejrzyj reklamę", "Гледайте рекламата", "Guarda l'annuncio"
         },
         {
-            "252", "Moves", "Movimiento", "Mover", "مشروع مشترك", "Bouge toi", "移動する", "Bewegung", "움직임",
+            "252", "Moves", "Movimiento", "Mover", "الحركات", "Bouge toi", "移動する", "Bewegung", "움직임",
             "चाल", "移動", "Переехать", "Hareket", "Di chuyển", "اقدام", "Переміщення", "حرکت", "การเคลื่อนไหว",
             "Мовес", "Μετακινεί", "Mișcări", "Moves", "Přesune se", "Perkelia", "Рухаецца", "Porusza się", "Преминава",
             "Si muove"
         },
         {
-            "253", "You have got", "Usted tiene", "Você tem", "مشروع نادر", "Tu as", "あなたが持っている", "Du hast",
+            "253", "You have got", "Usted tiene", "Você tem", "لقد حصلت على", "Tu as", "あなたが持っている", "Du hast",
             "당신은 가지고있다", "आप पाने के", "你獲得了", "У тебя есть", "Sahipsin", "Bạn đã có", "آپ کو مل گیا ہے",
             "У вас є", "شما کردم", "คุณมี", "Мораш", "Εχετε", "Tu ai", "Neked van", "Máte", "Jūs turite", "Ў вас ёсць",
             "Ty masz", "Имате", "Tu hai"
         },
         {
             "254", "You have refill all the lives", "Has recargado todas las vidas", "Você preencheu todas as vidas",
-            "مشروع ملحمي", "Vous avez rechargé toutes les vies", "あなたはすべての人生を補充しました",
+            "لقد أعدت ملء جميع الأرواح", "Vous avez rechargé toutes les vies", "あなたはすべての人生を補充しました",
             "Sie haben alle Leben wieder aufgefüllt", "너는 모든 생명을 다시 채워 넣었다.", "तुमने सारा जीवन जोड़ दिया",
             "你已經重新填滿了所有生命", "Вы должны пополнить все жизни", "Bütün hayatları yeniden doldurdun",
             "Bạn đã nạp đầy tất cả cuộc sống", "آپ نے تمام زندگیوں کو دوبارہ بھر دیا ہے", "Ви поповнили все життя",
@@ -43,13 +43,13 @@ public class LanguageString1 : MonoBehaviour
             "Hai riempito tutte le vite"
         },
         {
-            "255", "Exit", "Salida", "Saída", "مكافأة", "Sortie", "出口", "Ausgang", "출구", "बाहर जाएं", "出口", "Выход",
+            "255", "Exit", "Salida", "Saída", "خروج", "Sortie", "出口", "Ausgang", "출구", "बाहर जाएं", "出口", "Выход",
             "çıkış", "Lối thoát hiểm", "باہر نکلیں", "Вхід", "خروج", "ทางออก", "Излаз", "Εξοδος", "Ieșire", "Kijárat",
             "Výstup", "Išeiti", "Выхад", "Wyjście", "изход", "Uscita"
         },
         {
             "256", "Tap 2 or more same colored cubes to collect them!", "Toque 2 o más cubos del mismo color para recogerlos!",
-            "Toque em 2 ou mais cubos da mesma cor para recolhê-los!", "30m النقد الفوري البند",
+            "Toque em 2 ou mais cubos da mesma cor para recolhê-los!", "اضغط على مكعبين أو أكثر من نفس اللون لجمعها!",
             "Appuyez sur 2 ou plusieurs cubes de même couleur pour les collectionner!",
             "それらを収集するために2つ以上の同じ色の立方体をタップします！", "Tippe auf 2 oder mehr gleichfarbige Würfel, um sie zu sammeln!",
             "그들을 모으기 위해 2 개 이상의 동일한 색깔의 큐브를 가볍게 치십시오!",
@@ -68,13 +68,13 @@ public class LanguageString1 : MonoBehaviour
             "Tocca 2 o più stessi cubi colorati per raccoglierli!"
         },
         {
-            "257", "Continue", "Omitir", "Pular", "1h النقد الفوري البند", "Sauter", "スキップ", "Überspringen", "버킷", "कूद", "跳躍", "Пропускать",
+            "257", "Continue", "Omitir", "Pular", "متابعة", "Sauter", "スキップ", "Überspringen", "버킷", "कूद", "跳躍", "Пропускать",
             "atlamak", "Bỏ qua", "چھوڑ دو", "Пропустити", "پرش", "ต่อ", "Настави", "Να συνεχίσει", "Continua", "Folytatni",
             "Pokračovat", "Tęsti", "Працягнуць", "dalej", "продължи", "Continua"
         },
         {
             "258", "Collect the remaining cubes until the goal is complete!", "¡Recoge los cubos restantes hasta que la meta esté completa!",
-            "Recolha os cubos restantes até que o objetivo esteja completo!", "الدخل ل",
+            "Recolha os cubos restantes até que o objetivo esteja completo!", "اجمع المكعبات المتبقية حتى يكتمل الهدف!",
             "Ramassez les cubes restants jusqu'à la fin du but!", "目標が完了するまで残りのキューブを集めよう！",
             "Sammle die restlichen Würfel ein, bis das Ziel erreicht ist!", "목표가 완료 될 때까지 나머지 큐브를 수집하십시오!",
             "लक्ष्य पूरा होने तक शेष क्यूब्स को इकट्ठा करें!", "收集剩餘的立方體直到目標完成！", "Соберите оставшиеся кубики, пока цель не будет завершена!",
@@ -89,7 +89,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "259", "See what happens if you pop 5 matching cubes at once.", "Toque 5 cubos para crear un ROCKET!",
-            "Toque 5 cubos para criar um ROCKET!", "ابحاث", "Appuyez sur 5 cubes pour créer une fusée!",
+            "Toque 5 cubos para criar um ROCKET!", "شاهد ما يحدث إذا فجرت 5 مكعبات متطابقة دفعة واحدة.", "Appuyez sur 5 cubes pour créer une fusée!",
             "ロケットを作成するために5つのキューブをタップ！", "Tippen Sie auf 5 Würfel, um ein ROCKET zu erstellen!", "ROCKET을 만들려면 5 개의 큐브를 누릅니다!",
             "ROCKET बनाने के लिए 5 क्यूब्स टैप करें!", "點擊5個立方體創建一個火箭！", "Нажмите 5 кубов, чтобы создать РАКЕТУ!",
             "ROKET oluşturmak için 5 küp hafifçe vurun!", "Chạm vào 5 khối để tạo ROCKET!", "ایک راکٹ بنانے کے لئے 5 کیوبیں تھپتھ لیں!",
@@ -105,7 +105,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "260", "You got a Rocket! Tap it!", "¡Genial! ¡Ahora toca el ROCKET para ver lo que hace!",
-            "Ótimo! Agora toque no ROCKET para ver o que ele faz!", "افتح البحث للاستفادة من التأثيرات الرائعة!",
+            "Ótimo! Agora toque no ROCKET para ver o que ele faz!", "حصلت على صاروخ! اضغط عليه!",
             "Génial! Maintenant, appuyez sur la fusée pour voir ce qu'il fait!", "すばらしいです！今それが何をするか見るためにROCKETをタップしてください！",
             "Großartig! Tippen Sie jetzt auf den ROCKET, um zu sehen, was er macht!", "큰! 이제 ROCKET을 탭하여 그것이 무엇인지 확인하십시오!",
             "महान! अब यह देखने के लिए ROCKET पर टैप करें!", "太好了！現在點擊火箭看看會發生什麼！", "Большой! Теперь нажмите на ракетку, чтобы увидеть, что он делает!",
@@ -118,7 +118,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "261", "Find out what you get if you pop 7 matching cubes at once.", "¡Ahora toca 7 cubos para crear una BOMBA!",
-            "Agora toque em 7 cubos para criar uma BOMBA!", "لا يكفي Skillpoints!", "Maintenant, appuyez sur 7 cubes pour créer une BOMBE!",
+            "Agora toque em 7 cubos para criar uma BOMBA!", "اكتشف ما ستحصل عليه إذا فجرت 7 مكعبات متطابقة دفعة واحدة.", "Maintenant, appuyez sur 7 cubes pour créer une BOMBE!",
             "今7個のキューブをタップして爆弾を作りましょう！", "Tippen Sie nun auf 7 Würfel, um eine BOMBE zu erstellen!",
             "이제 7 개의 큐브를 탭하여 BOMB를 만드십시오!", "अब BOMB बनाने के लिए 7 क्यूब्स पर टैप करें!", "現在點擊7個立方體來創建炸彈！",
             "Теперь нажмите 7 кубов, чтобы создать бомбу!", "Şimdi bir BOMB oluşturmak için 7 küp dokunun!", "Bây giờ chạm vào 7 khối để tạo BOMB!",
@@ -137,7 +137,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "262", "You got a Bomb! Tap it!", "¡Excelente! Toque la bomba para borrar los cubos alrededor!",
-            "Excelente! Toque na BOMBA para limpar os cubos!", "الوصول إلى الطابق 6 لإلغاء قفل ميزة Panda Stuido!",
+            "Excelente! Toque na BOMBA para limpar os cubos!", "حصلت على قنبلة! اضغط عليها!",
             "Excellent! Appuyez sur la BOMBE pour effacer les cubes!", "優秀な！周りのキューブをクリアするために爆弾をタップ！",
             "Ausgezeichnet! Tippe auf die BOMBE, um die Würfel zu löschen!", "우수한! BOMB를 탭하면 주변의 큐브를 지울 수 있습니다!",
             "अति उत्कृष्ट! चारों ओर क्यूब्स साफ़ करने के लिए BOMB टैप करें!", "優秀！點擊炸彈清除周圍的立方體！",
@@ -150,7 +150,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "263", "If you pop 9 matching cubes at once, you get a Magic Ball.", "Toque 9 cubos para crear una bola mágica!",
-            "Toque em 9 cubos para criar uma BOLA MÁGICA!", "يوم", "Appuyez sur 9 cubes pour créer une BALLE MAGIQUE!",
+            "Toque em 9 cubos para criar uma BOLA MÁGICA!", "إذا فجرت 9 مكعبات متطابقة دفعة واحدة، تحصل على كرة سحرية.", "Appuyez sur 9 cubes pour créer une BALLE MAGIQUE!",
             "マジックボールを作成するために9個のキューブをタップ！", "Tippen Sie auf 9 Würfel, um einen MAGIC BALL zu erstellen!",
             "MAGIC BALL을 만들려면 9 개의 큐브를 누릅니다!", "एक जादू गेंद बनाने के लिए 9 क्यूब्स टैप करें!", "點擊9個立方體創建一個魔術球！",
             "Нажмите 9 кубов, чтобы создать волшебный шар!", "MAGIC BALL oluşturmak için 9 küp hafifçe vurun!", "Chạm vào 9 khối để tạo BÓNG ĐÁ!",
@@ -168,7 +168,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "264", "The Magic Ball clears all cubes of the same color. Tap it!", "¡Increíble! Toque la bola mágica para recoger los cubos de ese color!",
-            "Surpreendente! Toque na MAGIC BALL para recolher os cubos dessa cor!", "تسجيل الدخول اليومي",
+            "Surpreendente! Toque na MAGIC BALL para recolher os cubos dessa cor!", "الكرة السحرية تزيل جميع المكعبات من نفس اللون. اضغط عليها!",
             "Incroyable! Appuyez sur la BOULE MAGIQUE pour collecter les cubes de cette couleur!", "すごい！その色のキューブを集めるためにMAGIC BALLをタップしてください！",
             "Tolle! Berühre den MAGIC BALL, um die Würfel dieser Farbe zu sammeln!", "놀랄 만한! MAGIC BALL을 탭하면 해당 색상의 큐브를 수집 할 수 있습니다!",
             "गजब का! उस रंग के क्यूब्स को इकट्ठा करने के लिए मैजिक बॉल पर टैप करें!", "太神奇了！ 點擊魔法球來收集那種顏色的立方體！",
@@ -189,7 +189,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "265", "Tap connected items to make a powerful explosion!", "Toque los elementos conectados para hacer una explosión de gran alcance!",
-            "Toque nos itens conectados para fazer uma explosão poderosa!", "صندوق أسطوري",
+            "Toque nos itens conectados para fazer uma explosão poderosa!", "اضغط على العناصر المتصلة لإحداث انفجار قوي!",
             "Appuyez sur les objets connectés pour créer une puissante explosion!", "強力な爆発をするために関連項目をタップ！",
             "Tippen Sie auf verbundene Elemente, um eine starke Explosion zu verursachen!", "강력한 폭발을 위해 연결된 항목을 탭하십시오!",
             "एक शक्तिशाली विस्फोट करने के लिए जुड़ा हुआ आइटम टैप करें!", "點擊連接的項目以進行強大的爆炸！",
@@ -205,7 +205,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "266", "Tap cubes next to a BALLOON to collect it!", "Toque cubos junto a un GLOBO para recogerlo!",
-            "Toque nos cubos ao lado de um BALÃO para coletá-lo!", "مكافأة اليومية", "Appuyez sur les cubes à côté d'un ballon pour le récupérer!",
+            "Toque nos cubos ao lado de um BALÃO para coletá-lo!", "اضغط على المكعبات المجاورة للبالون لجمعه!", "Appuyez sur les cubes à côté d'un ballon pour le récupérer!",
             "それを収集するためにバルーンの横にあるキューブをタップ！", "Tippe Würfel neben einem BALLON, um ihn zu sammeln!",
             "BALLOON 옆의 큐브를 눌러서 수집하십시오!", "इसे इकट्ठा करने के लिए एक गुब्बारे के बगल में क्यूब्स को टैप करें!",
             "點擊氣球旁邊的立方體來收集它！", "Нажмите кубики рядом с шариком, чтобы собрать его!", "Toplamak için bir BALON'un yanındaki küplere hafifçe vurun!",
@@ -220,7 +220,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "267", "Bring a POPSICLES to the bottom to collect it!", "¡Lleva un POPSICLES al fondo para recogerlo!",
-            "Traga um POPSICLES para o fundo para coletá-lo!", "مشترك", "Amenez un POPSICLES au fond pour le ramasser!",
+            "Traga um POPSICLES para o fundo para coletá-lo!", "أوصل المثلجات إلى الأسفل لجمعها!", "Amenez un POPSICLES au fond pour le ramasser!",
             "それを集めるために一番下にPOPSICLESを持ってきてください！", "Bring ein POPSICLES zum Abholen!", "POPSICLES를 아래로 가져 와서 그것을 모으십시오!",
             "इसे इकट्ठा करने के लिए नीचे एक POPSICLES लाओ!", "將冰棒降落到底部以收集它！", "Принесите ОПИСАНИЕ на дно, чтобы собрать его!",
             "Bir POPSICLES'i toplamak için en altına getir!", "Mang một POPSICLES xuống phía dưới để thu thập nó!",
@@ -234,7 +234,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "268", "Tap cubes in a BUBBLE to collect it!", "¡Toca los cubos en una BURBUJA para cerrarla!",
-            "Toque nos cubos em uma BOLHA para limpá-la!", "نادر",
+            "Toque nos cubos em uma BOLHA para limpá-la!", "اضغط على المكعبات داخل الفقاعة لجمعها!",
             "Appuyez sur les cubes dans une bulle pour le fermer!", "それを閉じるために泡の中に立方体をタップ！",
             "Tippe in einer BUBBLE auf Würfel, um sie zu fassen!", "그것을 닫으려면 버블에서 큐브를 탭하십시오!",
             "इसे साफ़ करने के लिए किसी BUBBLE में क्यूब्स को टैप करें!", "點擊泡泡中的立方體來消除它！", "Нажмите кубики в пузырьке, чтобы закрыть его!",
@@ -248,7 +248,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "269", "Tap cubes next to a CRATE to break it!", "Toque los cubos junto a un CRATE para romperlo!",
-            "Toque nos cubos ao lado de uma CRATE para quebrá-lo!", "الملحم",
+            "Toque nos cubos ao lado de uma CRATE para quebrá-lo!", "اضغط على المكعبات المجاورة للصندوق لكسره!",
             "Appuyez sur les cubes à côté d'un CRATE pour le casser!", "それを破るためにCRATEの横にあるキューブをタップ！",
             "Tippe Würfel neben einer Kiste, um sie zu brechen!", "CRATE 옆의 큐브를 탭하면 깨집니다.",
             "इसे तोड़ने के लिए CRATE के आगे क्यूब्स टैप करें!", "點擊箱子旁邊的立方體來打破它！", "Нажмите кубики рядом с ящиком, чтобы разбить его!",
@@ -263,7 +263,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "270", "Tap cubes next to a SHEEP to collect SHEEP'S MILK!", "Toca los cubos al lado de un OVEJAS para recolectar LECHE DE OVEJAS!",
-            "Toque em cubos ao lado de um SHEEP para coletar o leite de ovelha!", "أسطوري",
+            "Toque em cubos ao lado de um SHEEP para coletar o leite de ovelha!", "اضغط على المكعبات المجاورة للخروف لجمع حليب الغنم!",
             "Appuyez sur les cubes à côté d'un mouton pour récupérer le lait de mouton!", "SHEEPの横にあるキューブをタップしてSHEEPのミルクを集めよう！",
             "Tippe auf Würfel neben einer SCHAFE, um SCHAFSMILCH zu sammeln!", "SHEEP 옆에있는 큐브를 살짝 눌러 SHEEP 'S MILK을 수집하십시오!",
             "SHEEP'S MILK इकट्ठा करने के लिए एक SHEEP के आगे क्यूब्स टैप करें!", "點擊羊旁邊的立方體來收集羊奶！",
@@ -282,7 +282,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "271", "Make a color match next to a COLORED BALLOON to collect it!", "¡Haz una combinación de colores junto a un GLOBO DE COLOR para recogerlo!",
-            "Faça uma correspondência de cor ao lado de um BALÃO COLORIDO para coletá-lo!", "زيادة",
+            "Faça uma correspondência de cor ao lado de um BALÃO COLORIDO para coletá-lo!", "اصنع تطابقًا لونيًا بجوار البالون الملون لجمعه!",
             "Faites une correspondance de couleur à côté d'un BALLON COLORÉ pour le collectionner!",
             "それを収集するために色のバルーンの横に色の一致を作ります！", "Stelle einen Farbabgleich neben einem FARBIGEN BALLON ein, um ihn zu sammeln!",
             "컬러 볼 옆에 컬러 매치를 만들어 수집하십시오!", "इसे इकट्ठा करने के लिए एक रंगीन गेंद के बगल में एक रंग मैच बनाओ!",
@@ -299,7 +299,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "272", "Make 2 matches next to a CORN to collect it!", "¡Haz 2 partidos junto a un MAÍZ para recogerlo!",
-            "Faça 2 jogos ao lado de um CORN para coletá-lo!", "مجموع النقل عن طريق المصعد",
+            "Faça 2 jogos ao lado de um CORN para coletá-lo!", "اصنع تطابقين بجوار الذرة لجمعها!",
             "Faites 2 allumettes à côté d'un MAÏS pour le récupérer!", "それを集めるためにCORNの横にある2つのマッチを作ってください！",
             "Machen Sie 2 Streichhölzer neben einem CORN, um ihn zu sammeln!", "CORN 옆에 2 개의 일치 항목을 만들어 수집하십시오!",
             "इसे इकट्ठा करने के लिए एक कॉर्न के बगल में 2 मैच करें!", "在玉米旁邊做2次消除來收集它！", "Сделайте 2 матча рядом с мозолью, чтобы собрать его!",
@@ -314,7 +314,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "273", "Tap cubes next to the JELLY before it spreads!", "Toque los cubos junto a la gelatina antes de que se propague!",
-            "Toque nos cubos ao lado da JELLY antes de se espalhar!", "إجمالي الاستخراج في مخزن الطابق",
+            "Toque nos cubos ao lado da JELLY antes de se espalhar!", "اضغط على المكعبات المجاورة للهلام قبل أن ينتشر!",
             "Appuyez sur les cubes à côté de la gelée avant qu'elle ne se propage!", "それが広がる前にジェリーの横にあるキューブをタップ！",
             "Klopfen Sie Würfel neben dem JELLY, bevor er sich ausbreitet!", "확산되기 전에 JELLY 옆의 큐브를 누릅니다!",
             "फैलने से पहले JELLY के आगे क्यूब्स को टैप करें!", "在果凍蔓延之前點擊果凍旁邊的立方體！！", "Нажмите кубики рядом с желе, прежде чем он распространяется!",
@@ -329,7 +329,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "274", "Make a color match next to a COLORED CRATE to collect it!", "¡Haz una combinación de colores al lado de un COLORED CRATE para recogerlo!",
-            "Faça uma correspondência de cor ao lado de uma COLORIDA para coletá-la!", "مجموع النقل إلى المستودع",
+            "Faça uma correspondência de cor ao lado de uma COLORIDA para coletá-la!", "اصنع تطابقًا لونيًا بجوار الصندوق الملون لجمعه!",
             "Faites une correspondance de couleur à côté d'un CRATE COLORÉ pour le collectionner!", "それを収集するために、色のついたクレートの隣に色合わせをしてください！",
             "Machen Sie eine Farbanpassung neben einer farbigen Kiste, um sie zu sammeln!", "COLORED CRATE 옆에 컬러 매치를 만들어 그것을 수집하십시오!",
             "इसे इकट्ठा करने के लिए एक रंग की अवस्था के बगल में एक रंग मैच बनाओ!", "在彩色板條箱旁邊進行顏色匹配以收集它", "Сделайте цветную комбинацию рядом с ЦВЕТНЫМ ЯЩИКОМ, чтобы собрать его!",
@@ -345,7 +345,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "275", "ONE EYED MONSTER can only be cleared by Rocket or Bomb!", "¡ONE EYED MONSTER solo puede ser eliminado por Rocket o Bomb!",
-            "UM MONSTRO EYED só pode ser limpo por Rocket ou Bomb!", "تفعيل",
+            "UM MONSTRO EYED só pode ser limpo por Rocket ou Bomb!", "لا يمكن إزالة الوحش ذي العين الواحدة إلا بالصاروخ أو القنبلة!",
             "ONE MONSTER AUX YEUX ne peut être éliminé que par Rocket ou Bomb!", "1つ目のモンスターはロケット弾または爆弾でしかクリアできません！",
             "EIN EYY MONSTER kann nur von Rakete oder Bombe gelöscht werden!", "ONE EYED MONSTER는 로켓이나 폭탄으로 만 지울 수 있습니다!",
             "केवल एक रॉकेट या रॉकेट द्वारा साफ किया जा सकता है!", " 一個眼睛的怪物只能通過火箭或炸彈清除！",
@@ -364,7 +364,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "276", "Tap cubes next to WATERMELON  to collect WATERMELON DISH down!", "¡Toca los cubos junto a la SANDÍA para recoger el PLATO de la SANDÍA abajo!",
-            "Toque nos cubos ao lado de WATERMELON para coletar o WATERMELON DISH down!", "المقتنيات المعلومات",
+            "Toque nos cubos ao lado de WATERMELON para coletar o WATERMELON DISH down!", "اضغط على المكعبات المجاورة للبطيخ لجمع طبق البطيخ في الأسفل!",
             "Appuyez sur les cubes à côté de WATERMELON pour récupérer le plat de WATERMELON PLAT!",
             "WATERMELONの隣にあるキューブをタップして、WATERMELON DISHを集めよう！", "Tippe Würfel neben WASSERMELONE an, um WASSERMELON-TELLER zu sammeln!",
             "WATERMELON DISH를 수집하려면 WATERMELON 옆의 큐브를 누릅니다!", "वाटरशेलन डिश को इकट्ठा करने के लिए वाटरमेनन के आगे क्यूब्स को टैप करें!",
@@ -381,7 +381,7 @@ public class LanguageString1 : MonoBehaviour
         {
             "277", "Make 2 consecutive matches next to a FLOWER to collect it!", "¡Haz 2 partidos consecutivos junto a una FLOR para recogerla!",
             "Faça 2 jogos consecutivos ao lado de uma FLOR para coletá-lo!",
-            "1. هناك فرصة للفوز بالصناديق عند دخولك الباندا الخمول أو عند مشاهدة الإعلانات.",
+            "اصنع تطابقين متتاليين بجوار الزهرة لجمعها!",
             "Faites 2 matchs consécutifs à côté d'une FLEUR pour le collectionner!", "それを集めるために花の隣に2つの連続した試合をしてください！",
             "Machen Sie zwei aufeinanderfolgende Spiele neben einer BLUME, um sie zu sammeln!",
             "그것을 수집하기 위해 꽃의 옆에 2 개의 연속적인 일치를 만드십시오!", "इसे इकट्ठा करने के लिए एक फ़्लेवर के बगल में लगातार 2 मैच करें!",
@@ -399,7 +399,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "278", "Make a color match for each SODA BOTTLE to break it!", "¡Haz una combinación de colores para cada BOTELLA DE SODA para romperla!",
-            "Faça uma correspondência de cores para cada SODA BOTTLE para quebrá-lo!", "você receberá cartas de diferentes raridades. Recolha um conjunto inteiro para desbloquear novos equipamentos! Você também pode subir de nível de equipamento existente.",
+            "Faça uma correspondência de cores para cada SODA BOTTLE para quebrá-lo!", "اصنع تطابقًا لونيًا لكل زجاجة صودا لكسرها!",
             "Faites une correspondance de couleur pour chaque bouteille de SODA pour la casser!", "それを破るためにそれぞれのSODAボトルのためにカラーマッチを作ります！",
             "Stellen Sie eine Farbe für jede SODA-FLASCHE her, um sie zu brechen!", "각 SODA BOTTLE에 맞는 색상을 만들어보세요.",
             "इसे तोड़ने के लिए प्रत्येक सोडा बॉट के लिए एक रंग मैच बनाओ!", "為每個汽水瓶進行顏色匹配以打破它！", "Сделайте цветовой баланс для каждой бутылки SODA, чтобы разбить его!",
@@ -414,7 +414,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "279", "Make 3 matches next to CAKE to collect it!", "¡Haz 3 partidos al lado de la TORTA para recogerlo!",
-            "Faça 3 jogos ao lado do bolo para coletá-lo!", "3.Equip والعتاد مع أفضل الإحصائيات وتحقيق المزيد من المال!",
+            "Faça 3 jogos ao lado do bolo para coletá-lo!", "اصنع 3 تطابقات بجوار الكعكة لجمعها!",
             "Faites 3 matchs à côté de CAKE pour le récupérer!", "それを収集するためにケーキの隣に3試合を行います！",
             "Machen Sie 3 Streichhölzer neben CAKE, um ihn zu sammeln!", "CAKE 옆에 3 개의 일치 항목을 만들어 그것을 수집하십시오!",
             "इसे इकट्ठा करने के लिए केक के बगल में 3 मैच करें!", "在蛋糕旁邊做3次立方體消除來收集它！", "Сделайте 3 матча рядом с пирогом, чтобы собрать его!",
@@ -428,7 +428,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "280", "Hit Bear 3 time with Rocket or Bomb to clear it!", "¡Golpea a Bear 3 veces con Rocket o Bomb para eliminarlo!",
-            "Hit Bear 3 vezes com Rocket ou Bomb para limpá-lo!", "مصعد",
+            "Hit Bear 3 vezes com Rocket ou Bomb para limpá-lo!", "اضرب الدب 3 مرات بالصاروخ أو القنبلة لإزالته!",
             "Hit Bear 3 fois avec Rocket ou Bomb pour le dégager!", "それをクリアするためにロケットまたは爆弾でベアを3回撃ってください！",
             "Schlage Bär dreimal mit Rakete oder Bombe, um es zu räumen!", "그것을 치우기 위해 로켓이나 폭탄으로 3 번 곰을 맞으세요!",
             "इसे साफ़ करने के लिए रॉकेट या बम के साथ 3 बार हिट करें!", "用火箭或炸彈擊中熊3次以清除它！", "Хит Медведь 3 раза с ракетой или бомбой, чтобы очистить его!",
@@ -443,7 +443,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "281", "Tap cubes to paint an Easter Egg then make a color match!", "¡Toca los cubos para pintar un huevo de Pascua y haz una combinación de colores!",
-            "Toque em cubos para pintar um ovo de Páscoa e faça uma combinação de cores!", "أرضية",
+            "Toque em cubos para pintar um ovo de Páscoa e faça uma combinação de cores!", "اضغط على المكعبات لتلوين بيضة عيد الفصح ثم اصنع تطابقًا لونيًا!",
             "Appuyez sur les cubes pour peindre un œuf de Pâques, puis faites correspondre les couleurs!",
             "イースターエッグをペイントするためにキューブをタップしてから色合わせをします！",
             "Tippen Sie auf Würfel, um ein Osterei zu malen, und passen Sie dann eine Farbe an!",
@@ -460,7 +460,7 @@ public class LanguageString1 : MonoBehaviour
         },
         {
             "282", "Tap to select the Magic wand Booster!", "Toque para seleccionar la varita mágica Booster!", "Toque para selecionar o Booster da varinha mágica!",
-            "مستودع",
+            "اضغط لاختيار معزز العصا السحرية!",
             "Appuyez sur pour sélectionner le booster de baguette magique!", "魔法の杖ブースターを選択するためにタップ！", "Tippen Sie hier, um den Zauberstab-Booster auszuwählen!",
             "마술 지팡이 부스터를 선택하려면 탭하십시오!", "मैजिक वैंड बूस्टर का चयन करने के लिए टैप करें!", "點擊以選擇魔棒助推器！", "Нажмите, чтобы выбрать Волшебную палочку Booster!",
             "Sihirli değnek Booster'ı seçmek için dokunun!", "Nhấn để chọn Magic Wand Booster!", "جادو چھڑی بوسٹر کو منتخب کرنے کے لئے ٹیپ!",
@@ -470,14 +470,14 @@ public class LanguageString1 : MonoBehaviour
             "Націсніце, каб выбраць Booster Magic Wand!", "Wybierz, aby wybrać Magiczną różdżkę Booster!", "Докоснете, за да изберете магическата пръчка Booster!",
             "Tocca per selezionare la bacchetta magica Booster!"
         }, {
-            "283", "Tap the cube to remove it!", "Toque el cubo para eliminarlo!", "Toque no cubo para removê-lo!", "الصدور", "Appuyez sur le cube pour le supprimer!",
+            "283", "Tap the cube to remove it!", "Toque el cubo para eliminarlo!", "Toque no cubo para removê-lo!", "اضغط على المكعب لإزالته!", "Appuyez sur le cube pour le supprimer!",
             "それを削除するにはキューブをタップしてください！", "Tippe auf den Würfel, um ihn zu entfernen!", "큐브를 탭하여 제거하십시오!", "इसे हटाने के लिए क्यूब को टैप करें!", "點擊立方體將其刪除！",
             "Нажмите на куб, чтобы удалить его!", "Kaldırmak için küpü hafifçe vurun!", "Nhấn vào khối để loại bỏ nó!", "اس کو ختم کرنے کے لئے مکعب تھپتھو!", "Натисніть куб, щоб видалити його!",
             "برای حذف آن روی مکعب ضربه بزنید", "แตะที่ลูกบาศก์เพื่อลบ!", "Додирните коцку да бисте је уклонили!", "Πατήστε τον κύβο για να το αφαιρέσετε!", "Atingeți cubul pentru al elimina!",
             "Érintse meg a kockát, hogy eltávolítsa azt!", "Klepnutím na kostku jej odstraníte!", "Palieskite kubą, kad jį pašalintumėte!", "Націсніце на куб, каб выдаліць яго!", "Dotknij kostki, aby ją usunąć!",
             "Докоснете куба, за да го премахнете!", "Tocca il cubo per rimuoverlo!"
         }, {
-            "284", "Row Rocket removes everything int a row!", "Row Rocket elimina todo lo que sea una fila!", "Row Rocket remove tudo em uma linha!", "الصدر المشترك",
+            "284", "Row Rocket removes everything int a row!", "Row Rocket elimina todo lo que sea una fila!", "Row Rocket remove tudo em uma linha!", "صاروخ الصف يزيل كل شيء في الصف!",
             "Row Rocket supprime tout d'un coup!", "Row Rocketはすべてを1行に削除します。", "Row Rocket entfernt alles in einer Reihe!", "Row Rocket은 모든 정보를 연속으로 제거합니다!",
             "रो रॉकेट सब कुछ एक पंक्ति int निकालता है!", "行火箭一行中刪除所有內容！", "Row Rocket удаляет все подряд", "Row Rocket her şeyi bir satırdan çıkarır!",
             "Row Rocket loại bỏ mọi thứ int một hàng!", "صف راکٹ ہر چیز کو ایک قطار میں ہٹا دیتا ہے!", "Рядок Rocket видаляє все int ряд!",
@@ -486,7 +486,7 @@ public class LanguageString1 : MonoBehaviour
             "Row Rocket выдаляе ўсё ў радку!", "Row Rocket usuwa wszystko z rzędu!", "Row Rocket премахва всичко в един ред!", "Row Rocket rimuove tutto in fila!"
         }, {
             "285", "Tap any item to remove everything in that row!", "Toque cualquier elemento para eliminar todo en esa fila!", "Toque em qualquer item para remover tudo nessa linha!",
-            "الصدر نادر", "Appuyez sur n’importe quel élément pour tout supprimer de cette rangée!", "任意のアイテムをタップしてその行のすべてを削除します。",
+            "اضغط على أي عنصر لإزالة كل شيء في ذلك الصف!", "Appuyez sur n’importe quel élément pour tout supprimer de cette rangée!", "任意のアイテムをタップしてその行のすべてを削除します。",
             "Tippen Sie auf ein beliebiges Element, um alles in dieser Reihe zu entfernen!", "해당 행의 모든 \u200B\u200B항목을 삭제하려면 항목을 탭하십시오!",
             "उस पंक्ति में सब कुछ निकालने के लिए किसी भी आइटम को टैप करें!", "點按任意項目即可刪除該行中的所有內容！", "Нажмите любой элемент, чтобы удалить все в этом ряду!",
             "Bu satırdaki her şeyi kaldırmak için herhangi bir öğeye dokunun!", "Nhấn vào bất kỳ mục nào để xóa mọi thứ trong hàng đó!",
@@ -497,7 +497,7 @@ public class LanguageString1 : MonoBehaviour
             "Націсніце на любы элемент, каб выдаліць усё ў гэтым радку!", "Stuknij dowolny element, aby usunąć wszystko w tym rzędzie!",
             "Докоснете всеки елемент, за да премахнете всичко в този ред!", "Tocca qualsiasi oggetto per rimuovere tutto in quella riga!"
         }, {
-            "286", "Column Rocket removes everything int a column!", "Columna Rocket quita todo int una columna!", "O Column Rocket remove tudo em uma coluna!", "ملحمة الصدر",
+            "286", "Column Rocket removes everything int a column!", "Columna Rocket quita todo int una columna!", "O Column Rocket remove tudo em uma coluna!", "صاروخ العمود يزيل كل شيء في العمود!",
             "Column Rocket supprime tout ce qui se trouve dans une colonne!", "Column Rocketはすべてをコラムに削除します。", "Column Rocket entfernt alles in einer Kolonne!",
             "Column Rocket은 모든 것을 정수형으로 제거합니다!", "कॉलम रॉकेट सब कुछ एक कॉलम को हटा देता है!", "列Rocket刪除列中的所有內容！", "Column Rocket удаляет все внутри столбца!",
             "Sütun Roket, her şeyi bir sütuna siler!", "Cột Rocket loại bỏ mọi thứ int một cột!", "کالم راکٹ ہر کالم کو ہر چیز کو ہٹا دیتا ہے!", "Колонка Rocket видаляє все int колонку!",
@@ -505,7 +505,7 @@ public class LanguageString1 : MonoBehaviour
             "Coloana Rocket elimină totul într-o coloană!", "A Rocket oszlop mindent eloszlat egy oszlopban!", "Sloupec Rocket odstraňuje vše uvnitř sloupce!", "Stulpelis Rocket pašalina viską į stulpelį!",
             "Column Rocket выдаляе ўсё ў калонцы!", "Column Rocket usuwa wszystko z kolumny!", "Колоната Rocket премахва всичко int колона!", "Column Rocket rimuove tutto in una colonna!"
         }, {
-            "287", "Tap to shuffles all the cubes!", "Toque para barajar todos los cubos!", "Toque para embaralhar todos os cubos!", "صندوق أسطوري",
+            "287", "Tap to shuffles all the cubes!", "Toque para barajar todos los cubos!", "Toque para embaralhar todos os cubos!", "اضغط لخلط جميع المكعبات!",
             "Appuyez sur pour mélanger tous les cubes!", "すべてのキューブをシャッフルするためにタップ！", "Tippe, um alle Würfel zu mischen!", "모든 큐브를 임의로 재생하려면 탭하세요!",
             "सभी क्यूब्स को फेरबदल करने के लिए टैप करें!", "點按即可隨機播放所有立方體！", "Нажмите, чтобы перемешать все кубики!", "Tüm küpleri karıştırmak için dokunun!",
             "Nhấn để xáo trộn tất cả các hình khối!", "تمام کیوبیں شفل کرنے کے لئے ٹیپ!", "Натисніть, щоб перетасувати всі кубики!", "ضربه بزنید تا تمام مکعب ها را تغییر دهد!",
@@ -514,8 +514,8 @@ public class LanguageString1 : MonoBehaviour
             "Dotknij, aby przetasować wszystkie kostki!", "Докоснете, за да разбъркате всички кубчета!", "Tocca per mischiare tutti i cubi!"
         },
         {
-            "288", "Goal", "Gol", "Objetivo", "20 بطاقة", "Objectif", "ゴール", "Tor", "골", "लक्ष्य", "目標", "Цель", "Hedef", "Mục tiêu", "اگر آپ چھوڑ دیں تو، آپ مکھی بوسٹر کھو دیں گے",
-            "Якщо ви виходите, ви втратите бджолиний бустер", "اگر شما ترک کنید، شما تقویت کننده زنبور عسل را از دست خواهید داد", "เป้าหมาย", "Гоал", "Στόχος", "Poartă", "Cél",
+            "288", "Goal", "Gol", "Objetivo", "الهدف", "Objectif", "ゴール", "Tor", "골", "लक्ष्य", "目標", "Цель", "Hedef", "Mục tiêu", "مقصد",
+            "Мета", "هدف", "เป้าหมาย", "Гоал", "Στόχος", "Poartă", "Cél",
             "Fotbalová branka", "Tikslas", "Мэта", "Cel", "Цел", "Obbiettivo"
         },
         {
@@ -523,7 +523,7 @@ public class LanguageString1 : MonoBehaviour
             "إذا قمت بالإقلاع عن التدخين ، فسوف تفقد الداعم للنحل", "Si vous cessez de fumer, vous perdrez le rappel d'abeille", "あなたがやめた場合、あなたは蜂のブースターを失うことになります",
             "Wenn Sie aufhören, verlieren Sie den Bienenverstärker", "당신이 그만 둘 경우, 당신은 벌 승압기를 잃을 것입니다.", "यदि आप छोड़ देते हैं, तो आप मधुमक्खी बूस्टर खो देंगे",
             "如果你戒掉，你將失去蜜蜂助推器", "Если вы выйдете, вы потеряете бустер", "Eğer istifa edersen, arı güçlendiricisini kaybedeceksin",
-            "Nếu bạn bỏ thuốc lá, bạn sẽ mất đi sự tăng cường của ong", "مشتمل", "Містить", "شامل", "หากคุณออกคุณจะสูญเสียผู้สนับสนุนผึ้ง", "Ако одустанете, изгубићете пчелињи боостер",
+            "Nếu bạn bỏ thuốc lá, bạn sẽ mất đi sự tăng cường của ong", "اگر آپ چھوڑ دیں تو، آپ مکھی بوسٹر کھو دیں گے", "Якщо ви виходите, ви втратите бджолиний бустер", "اگر شما ترک کنید، شما تقویت کننده زنبور عسل را از دست خواهید داد", "หากคุณออกคุณจะสูญเสียผู้สนับสนุนผึ้ง", "Ако одустанете, изгубићете пчелињи боостер",
             "Αν κλείσετε, θα χάσετε το ενισχυτή μέλισσας", "Dacă renunți, vei pierde rapelul de albine", "Ha kilépsz, elveszíted a méhészítőt", "Pokud skončíte, ztratíte včelařský posilovač",
             "Jei baigsite, prarasite bičių stiprintuvą", "Калі вы выйдзеце, вы страціце пчолы", "Jeśli zrezygnujesz, stracisz wzmacniacz pszczół", "Ако се откажете, ще загубите пчелния бустер",
             "Se esci, perderai il richiamo dell'ape"
