@@ -485,7 +485,7 @@ public class LevelDataManager : BaseSingleton<LevelDataManager>
                         cols.Add(1);
                         break;
                     case 5:
-                        cols.Add(5);
+                        cols.Add(2);
                         break;
                     case 6:
                         cols.Add(3);
