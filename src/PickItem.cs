@@ -6,6 +6,13 @@ public class PickItem : MonoBehaviour
 {
     public Text textCount;
 
+    private float baseScale = 1f;
+
+    private void Awake()
+    {
+        baseScale = transform.localScale.x;
+    }
+
     private void RefreshContent()
     {
         textCount.text = PickItemModel.Instance.Count.ToString();
@@ -24,7 +31,7 @@ public class PickItem : MonoBehaviour
 
     private void CountChanged()
     {
-        float origin = transform.localScale.x;
+        float origin = baseScale;
         // Compares with the number on screen: a rise bounces the icon and updates the text after
         // 0.4 s, a drop updates at once.
         if (PickItemModel.Instance.Count > int.Parse(textCount.text))
