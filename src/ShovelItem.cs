@@ -11,6 +11,13 @@ public class ShovelItem : MonoBehaviour
     public Image imageCheck;
     public OnlyOneGuide objArrowTip;
 
+    private float baseScale = 1f;
+
+    private void Awake()
+    {
+        baseScale = transform.localScale.x;
+    }
+
     private void OnEnable()
     {
         RefreshContent();
@@ -65,12 +72,12 @@ public class ShovelItem : MonoBehaviour
 
     private void CountChanged()
     {
-        float scaleX = transform.localScale.x;
+        float scaleX = baseScale;
         // This compares against the number currently displayed. textCount must always hold a plain
         // integer, or int.Parse throws.
         if (BaseSingleton<ShovelItemModel>.Instance.Count > int.Parse(textCount.text))
         {
-            // It grows to 1.2 times the current x scale over 0.2s, then returns over the next
+            // It grows to 1.2 times its x scale at Awake over 0.2s, then returns over the next
             // 0.2s, and only then shows the new count. Both tweens use the x scale for all axes.
             transform.DOScale(scaleX * 1.2f, 0.2f);
             transform.DOScale(scaleX * 1f, 0.2f).SetDelay(0.2f).OnComplete(() => { RefreshContent(); });
