@@ -136,6 +136,10 @@ public class ScrollPage : MonoBehaviour, IBeginDragHandler, IEndDragHandler
     {
         Index = PlayerPrefs.GetInt("last_index_" + lastIndexString, 0);
         CalcCountAndPage();
+        if (Index > page.Length - 1) // 有可能卡包数目发生了变化
+        {
+            Index = page.Length - 1;
+        }
         targethorizontal = page[Index];
         // Set directly so the view opens on the saved page without animating.
         scrollRect.horizontalNormalizedPosition = targethorizontal;
