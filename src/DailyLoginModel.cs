@@ -12,8 +12,8 @@ public class DailyLoginModel : BaseSingleton<DailyLoginModel>
 
     public bool isShowDailyLogin = true;
 
-    // One slot each for days 1-3, two for days 4-6 and three for day 7. UIDailyLogin pays the
-    // counts of the first entries, and the gifts show 1, so every count is 1.
+    // One slot each for days 1-3, two for days 4-6 and three for day 7. UIDailyLogin pays each
+    // of today's slots its own count, and the gifts show 1, so every count is 1.
     public RewardItems rewardItems;
 
     public DailyLoginModel()

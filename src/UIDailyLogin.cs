@@ -45,7 +45,6 @@ public class UIDailyLogin : UIBasePanel
         InvokeRepeating("ShowTime", 0f, 1f);
         dayIndex = (int)DailyLoginModel.Instance.GetDailyDay();
         RefreshGameItemsToday();
-        CheckGameItems();
     }
 
     /// <summary>
@@ -53,8 +52,8 @@ public class UIDailyLogin : UIBasePanel
     /// </summary>
     private void CheckGameItems()
     {
-        // Recreates the whole set on every call, one GameItems per creation position; Awake calls
-        // it twice (once via RefreshGameItemsToday), so each call adds another set of children
+        // Recreates the whole set on every call, one GameItems per creation position; it runs
+        // via RefreshGameItemsToday, so each call adds another set of children
         // under the same positions.
         gameItem = new GameItems[transformGameItemsCreatePos.Length];
         for (int i = 0; i < gameItem.Length; i++)
@@ -270,29 +269,30 @@ public class UIDailyLogin : UIBasePanel
         AudioManager.Instance.PlayEffect("button_taped");
         collectBtn.gameObject.SetActive(false);
         bttonClose.SetActive(true);
+        int startIndex = dayIndex < 4 ? dayIndex - 1 : (dayIndex - 3) * 2 + 1;
         for (int i = 0; i < item.Length; i++)
         {
             switch (item[i])
             {
                 case GameItem.Points:
-                    // Amounts come from rewardItems by position i of today's list, not by today's
-                    // slot index; from day 2 on these are different positions.
-                    DataManager.Instance.ChangePointsCount(rewardItems.GetItemCount(i));
+                    // Amounts come from rewardItems by today's slot index, matching the slots
+                    // gameItemsToday was taken from.
+                    DataManager.Instance.ChangePointsCount(rewardItems.GetItemCount(startIndex + i));
                     break;
                 case GameItem.Coins:
-                    DataManager.Instance.ChangeCoinsCount(rewardItems.GetItemCount(i));
+                    DataManager.Instance.ChangeCoinsCount(rewardItems.GetItemCount(startIndex + i));
                     break;
                 case GameItem.Gems:
-                    DataManager.Instance.ChangeGemsCount(rewardItems.GetItemCount(i));
+                    DataManager.Instance.ChangeGemsCount(rewardItems.GetItemCount(startIndex + i));
                     break;
                 case GameItem.Lives:
-                    LivesModel.Instance.AddLives(rewardItems.GetItemCount(i));
+                    LivesModel.Instance.AddLives(rewardItems.GetItemCount(startIndex + i));
                     break;
                 default:
                     // Any item not handled above must share a name with a BoosterType member, or
                     // Enum.Parse throws.
                     BoosterType item1 = (BoosterType)System.Enum.Parse(typeof(BoosterType), item[i].ToString());
-                    BoosterModel.Instance.ChangeCount(item1, rewardItems.GetItemCount(i), true);
+                    BoosterModel.Instance.ChangeCount(item1, rewardItems.GetItemCount(startIndex + i), true);
                     break;
             }
         }
