@@ -65,7 +65,7 @@ public class UIGemsTreasueBox : UIPanelSingleton<UIGemsTreasueBox>
     public void OnButtonChestOpenTaped(int index)
     {
         AudioManager.Instance.PlayEffect("button_taped");
-        if (!isChestOpened[index])
+        if (couldOpen1Chest && !isChestOpened[index])
         {
             // Clearing the flag at once locks the other chests until a video finishes.
             couldOpen1Chest = false;

@@ -217,7 +217,8 @@ public class DailyTests
 		using GameRun run = new GameRun(null, Save(12, "PassLevels3", "3"));
 		run.Do("tap ItemQuestMap OnButtonTaped", "tap QuestPassLevels3 OnButtonCollect3LevelsTaped");
 		int gems = 100 + int.Parse(run.Do("tap UIGemsTreasueBox OnButtonChestOpenTaped 0").Split("GemsToAdd/Count: +")[1].Split('\n')[0]);
-		run.Do("wait 3");
+		// A second chest tapped before the first has paid waits for a video too.
+		run.Do("tap UIGemsTreasueBox OnButtonChestOpenTaped 1", "wait 3");
 		Assert.Equal(gems.ToString(), run.Pref("gems_count"));
 		run.Do("tap UIGemsTreasueBox OnButtonOpenMoreTaped", "wait 1", "tap UIGemsTreasueBox OnButtonChestOpenTaped 1", "wait 3");
 		Assert.True(int.Parse(run.Pref("gems_count")) >= gems + 8);
