@@ -19,7 +19,7 @@ public class JackpotModle : BaseSingleton<JackpotModle>
     internal int dropGold = 35;
     /// <summary>
     /// Bonus counts are read by fixed index in UIJackpot.UseBonus: 0 free drop, 1 sickle, 2 gems, 3
-    /// booster, 4 wild, 6 pick; reordering breaks the rewards.
+    /// booster, 4 wild, 5 jackpot gems, 6 pick; reordering breaks the rewards.
     /// </summary>
     internal string[] JackpotBonus = new string[] { "X1", "X1", "28", "X1", "X1", "Jackpot" };
     internal int[] bonusCount = new int[] { 1, 1, 28, 1, 1, 10000, 1 };

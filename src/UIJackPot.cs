@@ -162,8 +162,8 @@ public class UIJackpot : UIBasePanel
                 break;
             case BonusType.Jackpot:
                 UISuccessful.type = UISuccessfullType.Gems;
-                DataManager.Instance.ChangeGemsCount(BaseSingleton<JackpotModle>.Instance.bonusCount[2]);
-                UISuccessful.content = MultiLanguageSolitaire.GetLanguageStringById(253) + " " + BaseSingleton<JackpotModle>.Instance.bonusCount[2] + " " + MultiLanguageSolitaire.GetLanguageStringById(86);
+                DataManager.Instance.ChangeGemsCount(BaseSingleton<JackpotModle>.Instance.bonusCount[5]);
+                UISuccessful.content = MultiLanguageSolitaire.GetLanguageStringById(253) + " " + BaseSingleton<JackpotModle>.Instance.bonusCount[5] + " " + MultiLanguageSolitaire.GetLanguageStringById(86);
                 break;
             default:
                 break;
