@@ -106,7 +106,7 @@ public class UIManager : BaseSingleton<UIManager>
 					Mask.transform.SetSiblingIndex (maxSibling - 2);
 					currentTopPanel.gameObject.transform.SetSiblingIndex (maxSibling - 1);
 				} else {
-					panelStack.Pop();
+					ClosePanel();
 				}
 			} 
 		}
