@@ -102,7 +102,7 @@ public class UserLevelModel
             // Loops so one gain can cross several levels, saving level and progress at each step.
             // Example: at level 0 with 50 exp, adding 10 spends 6 to finish level 0, leaving 4, so
             // level 1 holds 4 of 100 and per is 0.04.
-            if (exp >= needExp)
+            if (exp >= needExp && level < levelExp.Length - 1)
             {
                 exp = exp - needExp;
                 // 把当前的经验设置为0
@@ -119,7 +119,7 @@ public class UserLevelModel
                 }
             } else
             {
-                currentExp += exp;
+                currentExp = Mathf.Min(currentExp + exp, levelExp[level] - 1);
                 // Clears the remainder so the loop ends.
                 exp = exp - exp;
 
@@ -156,7 +156,7 @@ public class UserLevelModel
 
     public UserLevelModel()
     {
-        level = PlayerPrefs.GetInt("user_level", 0);
+        level = Mathf.Min(PlayerPrefs.GetInt("user_level", 0), levelExp.Length - 1);
         currentExp = PlayerPrefs.GetInt("user_level_exp", 0);
 
         // per is computed here too so it is valid before any AddExp.

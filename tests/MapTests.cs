@@ -229,6 +229,11 @@ public class MapTests
 		Assert.Equal("1", run.Pref("user_level"));
 		Assert.Equal("2", run.Pref("sickle_count"));
 		Assert.Equal("5", run.Pref("current_lives"));
+		// At the last rank the experience stops short of a rank past the table.
+		using GameRun top = Run("user_level", "99", "user_level_exp", "705999");
+		top.Do("tap PlayCurrentItem OnButtonPlayTaped", "wait 1", "key B", "tap UIPassedFirst OnCloseButtonTaped", "wait 3");
+		Assert.Equal("99", top.Pref("user_level"));
+		Assert.DoesNotContain("error:", top.Output);
 	}
 
 	[Fact]
