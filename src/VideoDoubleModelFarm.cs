@@ -54,6 +54,10 @@ public class VideoDoubleModelFarm : BaseSingleton<VideoDoubleModelFarm>
                     leftTime = timeLeft;
                 }
             }
+            else
+            {
+                leftTime = 0;
+            }
         }
         return leftTime;
     }
