@@ -66,7 +66,7 @@ public class CardGameTests
 	}
 
 	[Fact]
-	public void Job8_FarmPlayOpensTheMatchOfTheNewestLevel()
+	public void FarmPlayOpensTheMatchOfTheNewestLevel()
 	{
 		using (GameRun run = new GameRun())
 		{
@@ -84,7 +84,7 @@ public class CardGameTests
 	}
 
 	[Fact]
-	public void Job9_ABoosterChosenInUIPlayJoinsThePileAndIsSpent()
+	public void ABoosterChosenInUIPlayJoinsThePileAndIsSpent()
 	{
 		using GameRun run = new GameRun(null, new Dictionary<string, string> { { "open_level_count", "4" } });
 		run.Do("tap PlayCurrentItem OnButtonPlayTaped");
@@ -98,7 +98,7 @@ public class CardGameTests
 	}
 
 	[Fact]
-	public void Job10_TheLevelIsDealtWithTheTopCardFaceUp()
+	public void TheLevelIsDealtWithTheTopCardFaceUp()
 	{
 		using GameRun run = new GameRun();
 		string deal = run.Do("tap PlayCurrentItem OnButtonPlayTaped");
@@ -111,7 +111,7 @@ public class CardGameTests
 	}
 
 	[Fact]
-	public void Job11_TwoCardsOfOneNumberAreMatchedForScoreComboAndPoints()
+	public void TwoCardsOfOneNumberAreMatchedForScoreComboAndPoints()
 	{
 		using GameRun run = new GameRun();
 		run.Do("tap PlayCurrentItem OnButtonPlayTaped", "wait 2", "click CardSolitaireMatch#200");
@@ -129,7 +129,7 @@ public class CardGameTests
 	}
 
 	[Fact]
-	public void Job12_AClickOnThePileTurnsItsTopCardOntoTheReserve()
+	public void AClickOnThePileTurnsItsTopCardOntoTheReserve()
 	{
 		using GameRun run = new GameRun();
 		run.Do("tap PlayCurrentItem OnButtonPlayTaped", "wait 2");
@@ -138,7 +138,7 @@ public class CardGameTests
 	}
 
 	[Fact]
-	public void Job13_BandageCardsKeepTheirPlaceOnceAndTheTurnoverCardReturnsTheReserve()
+	public void BandageCardsKeepTheirPlaceOnceAndTheTurnoverCardReturnsTheReserve()
 	{
 		using GameRun run = Level(8);
 		string deal = run.Screen();
@@ -154,7 +154,7 @@ public class CardGameTests
 	}
 
 	[Fact]
-	public void Job13_ACrownCardTakesACardOfItsSuit()
+	public void ACrownCardTakesACardOfItsSuit()
 	{
 		using GameRun run = Level(41);
 		Assert.Contains("Table/CardMatch#23: -1 invalid +Spade\n", run.Screen());
@@ -195,7 +195,7 @@ public class CardGameTests
 	}
 
 	[Fact]
-	public void Job13_TriangleHalvesJoinIntoOneCard()
+	public void TriangleHalvesJoinIntoOneCard()
 	{
 		using GameRun run = Level(43);
 		Assert.Contains("Table/CardMatch#28: 9 club +TriangleLeft\n", run.Screen());
@@ -218,7 +218,7 @@ public class CardGameTests
 	}
 
 	[Fact]
-	public void Job13_MatchingLetterCardsOpensTheirLocks()
+	public void MatchingLetterCardsOpensTheirLocks()
 	{
 		using GameRun run = Level(45);
 		string deal = run.Screen();
@@ -243,7 +243,7 @@ public class CardGameTests
 	}
 
 	[Fact]
-	public void Job13_MatchingTheCrownClearsItsVines()
+	public void MatchingTheCrownClearsItsVines()
 	{
 		using GameRun run = Level(47);
 		Assert.Contains("Table/CardMatch#33: 5 heart +VineGreen\n", run.Screen());
@@ -257,7 +257,7 @@ public class CardGameTests
 	}
 
 	[Fact]
-	public void Job13_LeavesFallOneAMatchAndGrowBackOnADraw()
+	public void LeavesFallOneAMatchAndGrowBackOnADraw()
 	{
 		using GameRun run = Level(49);
 		Assert.DoesNotContain("selected", run.Do("click CardMatch#35"));
@@ -271,7 +271,7 @@ public class CardGameTests
 	}
 
 	[Fact]
-	public void Job13_ALuckyCardSendsItsColourBackToThePile()
+	public void ALuckyCardSendsItsColourBackToThePile()
 	{
 		using GameRun run = Level(51);
 		run.Do("click Left/CardSolitaireMatch#200");
@@ -288,7 +288,7 @@ public class CardGameTests
 	}
 
 	[Fact]
-	public void Job14_WildUndoAndFireworks()
+	public void WildUndoAndFireworks()
 	{
 		using (GameRun run = Level(2))
 		{
@@ -312,7 +312,7 @@ public class CardGameTests
 	}
 
 	[Fact]
-	public void Job15_TheFingerLeadsTheFirstLevelAndAnIdleHintFollows()
+	public void TheFingerLeadsTheFirstLevelAndAnIdleHintFollows()
 	{
 		using (GameRun run = new GameRun())
 		{
@@ -330,7 +330,7 @@ public class CardGameTests
 	}
 
 	[Fact]
-	public void Job16_OutOfCardsGemsVideoAndWheelAddCards()
+	public void OutOfCardsGemsVideoAndWheelAddCards()
 	{
 		using (GameRun run = Stuck(3))
 		{
@@ -366,7 +366,7 @@ public class CardGameTests
 	}
 
 	[Fact]
-	public void Job16_GivingUpCostsALifeAndEndsTheLevel()
+	public void GivingUpCostsALifeAndEndsTheLevel()
 	{
 		using GameRun run = Stuck(3);
 		Assert.Contains("UIAddMoves/DoubleCheck/LoseALife: If you give up, you will lose a life!", run.Do("tap UIAddMoves OnButtonEndGameTaped"));
@@ -376,7 +376,7 @@ public class CardGameTests
 	}
 
 	[Fact]
-	public void Job18_QuittingTheLevelCostsALifeAndBringsTheMapBack()
+	public void QuittingTheLevelCostsALifeAndBringsTheMapBack()
 	{
 		using GameRun run = Level(2);
 		Assert.Contains("panels: UISetting", run.Do("tap ViewSolitaireMatch OnButtonSettingTadped"));
@@ -389,7 +389,7 @@ public class CardGameTests
 	}
 
 	[Fact]
-	public void Job19_AnEmptyTableWinsLevelOneAndOpensLevelTwo()
+	public void AnEmptyTableWinsLevelOneAndOpensLevelTwo()
 	{
 		using GameRun run = new GameRun();
 		run.Do("tap PlayCurrentItem OnButtonPlayTaped", "wait 2");

@@ -30,7 +30,7 @@ public class DailyTests
 	static readonly string[] Win = { "tap PlayCurrentItem OnButtonPlayTaped", "tap UIPlay OnButtonPlayTaped", "wait 2", "key B", "wait 3" };
 
 	[Fact]
-	public void Job50_SevenDayLoginPaysTheDaysGiftsOnceADayWithTheCountdown()
+	public void SevenDayLoginPaysTheDaysGiftsOnceADayWithTheCountdown()
 	{
 		using GameRun run = new GameRun(null, Save(11, "daily_login_time", "0"));
 		Assert.Contains("panels: UIDailyLogin", run.Output);
@@ -49,7 +49,7 @@ public class DailyTests
 	}
 
 	[Fact]
-	public void Job51_FarmLoginGivesTheDaysTenMinuteMultiplierOnceADay()
+	public void FarmLoginGivesTheDaysTenMinuteMultiplierOnceADay()
 	{
 		using GameRun run = new GameRun(null, Save(11));
 		Assert.Contains("UIDailyLoginFarm/textNextRewardTime: Next reward in 0s", run.Do("tap DailyLoginFarmItem OnButtonOpenTaped"));
@@ -76,7 +76,7 @@ public class DailyTests
 	}
 
 	[Fact]
-	public void Job52_BoosterWheelSpinsOnceADayForOneBooster()
+	public void BoosterWheelSpinsOnceADayForOneBooster()
 	{
 		using GameRun run = new GameRun(null, Save(16));
 		Assert.Contains("DailyBoosterWheel/textButton: Spin!", run.Do("tap PowerUpsItem OnButtonRowerUpsTaped"));
@@ -93,7 +93,7 @@ public class DailyTests
 	}
 
 	[Fact]
-	public void Job54_DailyFirstWinEarnsAStickerAndTheSixthOpensTheChest()
+	public void DailyFirstWinEarnsAStickerAndTheSixthOpensTheChest()
 	{
 		DateTime yesterday = DateTime.Now.AddDays(-1);
 		using GameRun run = new GameRun(null, Save(12, "DailyCount", "5", "DailyWinTimeYear", yesterday.Year.ToString(), "DailyWinTimeDayofYear", yesterday.DayOfYear.ToString()));
@@ -116,7 +116,7 @@ public class DailyTests
 	}
 
 	[Fact]
-	public void Job55_JackpotDropsFreeThenForGemsAndPaysThePrize()
+	public void JackpotDropsFreeThenForGemsAndPaysThePrize()
 	{
 		using GameRun run = new GameRun(null, Save(11, "JackpotGoodCount", "4", "gems_count", "400"));
 		Assert.Contains("Jackpot/Time/Text: 48:00:00", run.Do("tap PowerUpsItem OnButtonRowerUpsTaped"));
@@ -140,7 +140,7 @@ public class DailyTests
 	}
 
 	[Fact]
-	public void Job56_PowerUpsHubShowsAndOpensEachDailyFeature()
+	public void PowerUpsHubShowsAndOpensEachDailyFeature()
 	{
 		using GameRun run = new GameRun(null, Save(20, "up_to_the_sky_start", "0"));
 		run.Do("tap UIUpToTheSky OnCloseButtonTaped");
@@ -159,7 +159,7 @@ public class DailyTests
 	}
 
 	[Fact]
-	public void Job57_TimedQuestCountsEarnedPointsPaysOnClaimAndIsDismissed()
+	public void TimedQuestCountsEarnedPointsPaysOnClaimAndIsDismissed()
 	{
 		using GameRun run = new GameRun(null, Save(10, "current_quest_index", "8", "current_quest_progress8", "2000"));
 		run.Do(Win);
@@ -179,7 +179,7 @@ public class DailyTests
 	}
 
 	[Fact]
-	public void Job58_ChestsForPassingThreeAndTenLevelsOpenAndPay()
+	public void ChestsForPassingThreeAndTenLevelsOpenAndPay()
 	{
 		using GameRun run = new GameRun(null, Save(12, "PassLevels3", "3", "PassLevels10", "10"));
 		string shown = run.Do("tap ItemQuestMap OnButtonTaped");
@@ -197,7 +197,7 @@ public class DailyTests
 	}
 
 	[Fact]
-	public void Job59_LevelChestOpensAndPaysItsThreeRewards()
+	public void LevelChestOpensAndPaysItsThreeRewards()
 	{
 		using GameRun run = new GameRun(null, Save(10));
 		run.Do("tap PlayCurrentItem OnButtonPlayTaped", "tap UIPlay OnCloseButtonTaped");
@@ -212,7 +212,7 @@ public class DailyTests
 	}
 
 	[Fact]
-	public void Job60_GemChestOpensOneAndOneMoreForAVideo()
+	public void GemChestOpensOneAndOneMoreForAVideo()
 	{
 		using GameRun run = new GameRun(null, Save(12, "PassLevels3", "3"));
 		run.Do("tap ItemQuestMap OnButtonTaped", "tap QuestPassLevels3 OnButtonCollect3LevelsTaped");
@@ -225,7 +225,7 @@ public class DailyTests
 	}
 
 	[Fact]
-	public void Job61_UpToTheSkyCountsWinsWhileItRunsAndTheWeeklyRaceCountsNewLevels()
+	public void UpToTheSkyCountsWinsWhileItRunsAndTheWeeklyRaceCountsNewLevels()
 	{
 		using GameRun run = new GameRun(null, Save(20, "up_to_the_sky_start", "0"));
 		Assert.Contains("UIUpToTheSky/textLeftTime: 71:59:", run.Output);

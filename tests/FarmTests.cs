@@ -23,7 +23,7 @@ public class FarmTests
 	}
 
 	[Fact]
-	public void Job40_TutorialLeadsFromTheFirstPlotToTheFirstGame()
+	public void TutorialLeadsFromTheFirstPlotToTheFirstGame()
 	{
 		using GameRun run = new GameRun();
 		Assert.Contains("FarmGuide/textContent: Welcome to Idle farm. Now you can open your first farmland.", run.Output);
@@ -35,7 +35,7 @@ public class FarmTests
 	}
 
 	[Fact]
-	public void Job41_PlotOpensForPicksAndCashElseTipsSayWhatIsMissing()
+	public void PlotOpensForPicksAndCashElseTipsSayWhatIsMissing()
 	{
 		using GameRun run = new GameRun(null, Save("cash_count", "600.5", "pick_count", "5"));
 		string shown = run.Do("tap P2/FarmLand OnButtonOpenTaped");
@@ -49,7 +49,7 @@ public class FarmTests
 	}
 
 	[Fact]
-	public void Job42_OpenedPlotGrowsSeedsOnItsTimerAndShowsTheIncome()
+	public void OpenedPlotGrowsSeedsOnItsTimerAndShowsTheIncome()
 	{
 		using GameRun run = new GameRun();
 		string shown = run.Do("tap P1/FarmLand OnButtonOpenTaped");
@@ -61,7 +61,7 @@ public class FarmTests
 	}
 
 	[Fact]
-	public void Job43_SickleHarvestIntoCashFinishesItsTutorialStepAndFreesPlay()
+	public void SickleHarvestIntoCashFinishesItsTutorialStepAndFreesPlay()
 	{
 		using GameRun run = new GameRun(null, Save("guide_use_sickle_ready", "1", "sickle_count", "1", "store_cash_saved0_0_0_0", "12.5"));
 		Assert.Contains("FarmGuide/textContent: Great work! you have got a sickle, Use it to harvest!", run.Output);
@@ -78,7 +78,7 @@ public class FarmTests
 	}
 
 	[Fact]
-	public void Job44_FreshFarmIsOpenedHarvestedAndUpgradedWithTheShovel()
+	public void FreshFarmIsOpenedHarvestedAndUpgradedWithTheShovel()
 	{
 		using GameRun run = new GameRun();
 		run.Do("tap P1/FarmLand OnButtonOpenTaped", "wait 10", "drag Sickle P1/FarmLand", "wait 1");
@@ -110,7 +110,7 @@ public class FarmTests
 	}
 
 	[Fact]
-	public void Job45_OutOfPicksPlayLeadsToALevel()
+	public void OutOfPicksPlayLeadsToALevel()
 	{
 		using GameRun run = new GameRun();
 		run.Do("tap P1/FarmLand OnButtonOpenTaped");
@@ -120,7 +120,7 @@ public class FarmTests
 	}
 
 	[Fact]
-	public void Job46_SeedsGrownWhileAwayAreShownAndDoubledByAVideo()
+	public void SeedsGrownWhileAwayAreShownAndDoubledByAVideo()
 	{
 		string away = DateTime.Now.AddSeconds(-3601.5).Ticks.ToString();
 		using GameRun run = new GameRun(null, Save("farmland_last_save_time0_0_0", away, "farm_land_opened_10_0_0", "1", "farm_land_unlock_count0_0_0", "3"));
@@ -134,7 +134,7 @@ public class FarmTests
 	}
 
 	[Fact]
-	public void Job47_RainVideoDoublesTheFarmOutputWithACountdown()
+	public void RainVideoDoublesTheFarmOutputWithACountdown()
 	{
 		using GameRun run = new GameRun(null, Save("open_level_count", "7", "guide_use_sickle", "1", "guide_use_shovel", "1", "daily_login_day", "1", "daily_login_time", DateTime.Now.Date.Ticks.ToString()));
 		Assert.Contains("UIMakeItRain/textTitle: Make it rain!", run.Do("tap RainItem OnButtonTaped"));
@@ -147,7 +147,7 @@ public class FarmTests
 	}
 
 	[Fact]
-	public void Job48_ShelvesGrowTheirFlowersAndAnimalsWithThePointsWon()
+	public void ShelvesGrowTheirFlowersAndAnimalsWithThePointsWon()
 	{
 		using (GameRun run = new GameRun(null, Save("shelf_exp", "1000")))
 		{
