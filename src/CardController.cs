@@ -147,13 +147,13 @@ public class CardController : MonoBehaviour
             }
 
             //隐藏正面
-            if (Model.isTopsValid[18])
+            if (Model.isTopsValid[(int)CardTop.TriangleLeft])
             {
                 imageFront.color= new Color(1, 1, 1, 0);
                 imageBack.color = new Color(1, 1, 1, 0);
                 objNormalContent.SetActive(false);
             }
-            if (Model.isTopsValid[19])
+            if (Model.isTopsValid[(int)CardTop.TriangleRight])
             {
                 imageFront.color = new Color(1, 1, 1, 0);
                 imageBack.color = new Color(1, 1, 1, 0);
@@ -161,18 +161,18 @@ public class CardController : MonoBehaviour
             }
 
             //藤叶牌特殊处理
-            if (Model.isTopsValid[13])
+            if (Model.isTopsValid[(int)CardTop.Leaves])
             {
                 if (leftLeaves > 0)
                 {
-                    objTopItems[13].SetActive(true);
+                    objTopItems[(int)CardTop.Leaves].SetActive(true);
                     // spriteLeaves is ordered by count: one leaf left uses element 0.
-                    objTopItems[13].GetComponent<Image>().sprite = spriteLeaves[leftLeaves - 1];
-                    objTopItems[13].GetComponent<Image>().SetNativeSize();
+                    objTopItems[(int)CardTop.Leaves].GetComponent<Image>().sprite = spriteLeaves[leftLeaves - 1];
+                    objTopItems[(int)CardTop.Leaves].GetComponent<Image>().SetNativeSize();
                 }
                 else
                 {
-                    objTopItems[13].SetActive(false);
+                    objTopItems[(int)CardTop.Leaves].SetActive(false);
                 }
             }
         }
@@ -189,12 +189,12 @@ public class CardController : MonoBehaviour
         }
 
         //三角形只显示的问题
-        if (Model.isTopsValid[18] || Model.isTopsValid[19])
+        if (Model.isTopsValid[(int)CardTop.TriangleLeft] || Model.isTopsValid[(int)CardTop.TriangleRight])
         {
             transform.localEulerAngles = new Vector3(0, 0, -Model.angle);
             transformCardSide.localEulerAngles = new Vector3(0, 0, 0);
         }
-        if (Model.isTopsValid[27] || Model.isTopsValid[21])
+        if (Model.isTopsValid[(int)CardTop.LetterRedOpen] || Model.isTopsValid[(int)CardTop.LetterOpen])
         {
             transform.localEulerAngles = new Vector3(0, 0, -Model.angle);
             transformCardSide.localEulerAngles = new Vector3(0, 0, 0);
@@ -257,19 +257,19 @@ public class CardController : MonoBehaviour
     public bool CanFaceUp()
     {
         bool isValid = true;
-        if (Model.isTopsValid[22])
+        if (Model.isTopsValid[(int)CardTop.Spade])
         {
             isValid = false;
         }
-        if (Model.isTopsValid[23])
+        if (Model.isTopsValid[(int)CardTop.Heart])
         {
             isValid = false;
         }
-        if (Model.isTopsValid[24])
+        if (Model.isTopsValid[(int)CardTop.Club])
         {
             isValid = false;
         }
-        if (Model.isTopsValid[25])
+        if (Model.isTopsValid[(int)CardTop.Diamond])
         {
             isValid = false;
         }
@@ -386,15 +386,15 @@ public class CardController : MonoBehaviour
         {
             // These cards skip the face-down rotation entirely, matching RefreshContent which
             // keeps them at 0 degrees.
-            if (Model.isTopsValid[18])//the up triangle ,do not render back side
+            if (Model.isTopsValid[(int)CardTop.TriangleLeft])//the up triangle ,do not render back side
                 return isFaceUped;
-            if (Model.isTopsValid[19])
+            if (Model.isTopsValid[(int)CardTop.TriangleRight])
                 return isFaceUped;
 
             //风系3，信，特殊处理
-            if (Model.isTopsValid[27])
+            if (Model.isTopsValid[(int)CardTop.LetterRedOpen])
                 return isFaceUped;
-            if (Model.isTopsValid[21])
+            if (Model.isTopsValid[(int)CardTop.LetterOpen])
                 return isFaceUped;
 
             // Compares the exact Euler angle, so a rotation interrupted part way will animate
@@ -424,23 +424,23 @@ public class CardController : MonoBehaviour
     public bool IsSelectable()
     {
         bool isSelectable = true;
-        if (Model.isTopsValid[18])  //the up triangle
+        if (Model.isTopsValid[(int)CardTop.TriangleLeft])  //the up triangle
             isSelectable = false;
-        if (Model.isTopsValid[19])
+        if (Model.isTopsValid[(int)CardTop.TriangleRight])
             isSelectable = false;
 
         //风系3，信
-        if (Model.isTopsValid[21])
+        if (Model.isTopsValid[(int)CardTop.LetterOpen])
             isSelectable = false;
-        if (Model.isTopsValid[27])
+        if (Model.isTopsValid[(int)CardTop.LetterRedOpen])
             isSelectable = false;
 
         //special藤
-        if (Model.isTopsValid[11])
+        if (Model.isTopsValid[(int)CardTop.VineGreen])
             isSelectable = false;
-        if (Model.isTopsValid[12])
+        if (Model.isTopsValid[(int)CardTop.VineRed])
             isSelectable = false;
-        if (Model.isTopsValid[13])
+        if (Model.isTopsValid[(int)CardTop.Leaves])
         {
             if (leftLeaves > 0)
                 isSelectable = false;
@@ -502,7 +502,7 @@ public class CardController : MonoBehaviour
 
     public void TryAddLeaves()
     {
-        if (Model.isTopsValid[13])
+        if (Model.isTopsValid[(int)CardTop.Leaves])
         {
             // The old count is pushed even when already at the cap, so every call adds one undo
             // step.
@@ -517,7 +517,7 @@ public class CardController : MonoBehaviour
 
     public void TrySubtractLeaves()
     {
-        if (Model.isTopsValid[13])
+        if (Model.isTopsValid[(int)CardTop.Leaves])
         {
             // Pushed even when no leaves remain, keeping undo steps one per call.
             leavesStack.Push(leftLeaves);
@@ -534,7 +534,7 @@ public class CardController : MonoBehaviour
     /// </summary>
     public void TryUndoLeaves()
     {
-        if (Model.isTopsValid[13] && leavesStack.Count>0)
+        if (Model.isTopsValid[(int)CardTop.Leaves] && leavesStack.Count>0)
         {
             leftLeaves = leavesStack.Pop();
             RefreshContent();
@@ -561,16 +561,16 @@ public class CardController : MonoBehaviour
     /// </summary>
     public void RemoveBandage()
     {
-        model.isTopsValid[0] = false;
-        Spine.Unity.SkeletonGraphic spine = objTopItems[0].transform.GetChild(0).GetComponent<Spine.Unity.SkeletonGraphic>();
+        model.isTopsValid[(int)CardTop.Bandage] = false;
+        Spine.Unity.SkeletonGraphic spine = objTopItems[(int)CardTop.Bandage].transform.GetChild(0).GetComponent<Spine.Unity.SkeletonGraphic>();
         spine.AnimationState.SetAnimation(0, "animation1", false);
         Invoke("RefreshContent", 0.5f);
     }
 
     public void RestoreBandage()
     {
-        model.isTopsValid[0] = true;
-        Spine.Unity.SkeletonGraphic spine = objTopItems[0].transform.GetChild(0).GetComponent<Spine.Unity.SkeletonGraphic>();
+        model.isTopsValid[(int)CardTop.Bandage] = true;
+        Spine.Unity.SkeletonGraphic spine = objTopItems[(int)CardTop.Bandage].transform.GetChild(0).GetComponent<Spine.Unity.SkeletonGraphic>();
         spine.AnimationState.SetAnimation(0, "animation", true);
     }
 

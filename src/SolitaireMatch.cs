@@ -910,7 +910,7 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 	{
 		lower.transform.SetAsLastSibling ();
 		lower.transform.DOLocalMove (upper.transform.localPosition, 0.5f).SetEase (Ease.Linear).OnComplete (() => {
-			upper.Model.isTopsValid [18] = false;
+			upper.Model.isTopsValid [(int)CardTop.TriangleLeft] = false;
 			upper.RefreshContent ();//更新显示 这里更新了width
 			lower.gameObject.SetActive (false);
 		});
