@@ -195,15 +195,15 @@ public class ScrollLevelMap : MonoBehaviour
             // Page p shows group p/3 for its own buttons. The first page's buttons move ahead at
             // (p+1)/3 and the last page's stay back at (p-1)/3, so they match whichever group is
             // on screen nearby.
-            levelButtonItems[i].LevelNumber = i + 1 + (pageCurrentIndex + 1) / 3 * 52;
+            levelButtonItems[i].LevelNumber = i + 1 + (pageCurrentIndex + 1) / 3 * itemCounts[2];
         }
         for (int i = itemCounts[0]; i < itemCounts[1]; i++)
         {
-            levelButtonItems[i].LevelNumber = i + 1 + (pageCurrentIndex + 0) / 3 * 52;
+            levelButtonItems[i].LevelNumber = i + 1 + (pageCurrentIndex + 0) / 3 * itemCounts[2];
         }
         for (int i = itemCounts[1]; i < itemCounts[2]; i++)
         {
-            levelButtonItems[i].LevelNumber = i + 1 + (pageCurrentIndex - 1) / 3 * 52;
+            levelButtonItems[i].LevelNumber = i + 1 + (pageCurrentIndex - 1) / 3 * itemCounts[2];
         }
     }
 
