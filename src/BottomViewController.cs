@@ -34,7 +34,6 @@ public class BottomViewController : MonoSingleton<BottomViewController>
 
     public virtual void OnResume()
     {
-        int count = transform.parent.childCount;
         transform.SetAsLastSibling();
     }
 

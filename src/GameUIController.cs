@@ -53,7 +53,6 @@ public class GameUIController : MonoSingleton<GameUIController>
 
     void OnEnable()
     {
-        int level = LevelDataManager.Instance.CurrentLevel;
 		// Each level restarts the add-moves price from the first price.
 		UIAddMoves.PriceIndex = 0;
 

@@ -356,13 +356,11 @@ public class LevelDataManager : BaseSingleton<LevelDataManager>
     {
         TryParseLevelXml(level);
         int count = 0;
-        int length = levelCards.GetLength(0);
         // The first and last rows are not cards, so they are skipped; the same range is used when
         // building the table.
         for (int i = 1; i < levelCards.GetLength(0)-1; i++)
         {
             int type = levelCards[i, 0];
-            int infoId = levelCards[i, 1];
             switch (type)
             {
                 case 0: //背景牌

@@ -168,7 +168,7 @@ public class LevelMap : MonoSingleton<LevelMap>
     /// </summary>
     bool CollectStar()
     {
-        int i = BaseSingleton<LevelDataManager>.Instance.GetLevelStarCount(openedMaxLevel - 1);
+        BaseSingleton<LevelDataManager>.Instance.GetLevelStarCount(openedMaxLevel - 1);
         return false;         
     }
 

@@ -41,8 +41,7 @@ public class Loading : MonoBehaviour
         // With activation held back, Unity stops async.progress at 0.9 and isDone stays false.
         // That is why the fill divides by 0.9 and activation waits for .89.
         async.allowSceneActivation = false;
-        float timeSpend = 0;
-        float maxValue = .7f;
+        float maxValue = 1f;
         DataUtil.GetLayerData();
         int index = 0;
         while (!async.isDone)
@@ -51,7 +50,6 @@ public class Loading : MonoBehaviour
             // wait grows .2 per step and caps the progress. Reaching .89 takes 5 steps (1.0),
             // which is at least 0.5 s, so preload steps 0–3 always finish first.
             wait += .2f;
-            timeSpend += Time.deltaTime;
             progressValue = Mathf.Min(wait, async.progress);
             // IsPoolInit is static, so this warm-up runs only on the first load in a session.
             if(!IsPoolInit){
@@ -77,7 +75,6 @@ public class Loading : MonoBehaviour
                 }
             }
             index++;
-            maxValue = 1f;
             fill.fillAmount = Mathf.Min(maxValue, progressValue / 0.9f);
             if(progressValue >= .89){
                 IsPoolInit = true;

@@ -65,7 +65,6 @@ public class PageIndex : MonoBehaviour
     {
         if (Input.GetMouseButtonUp(0))
         {
-            Vector3 pos = Input.mousePosition;
             Vector3 mousePoint = Camera.main.ScreenToWorldPoint(Input.mousePosition);
             Vector2 posLocal = (Vector2)transform.InverseTransformPoint(mousePoint);
             // Hit box of 126 by 32 local units centred on this object's pivot. The conversion

@@ -34,9 +34,7 @@ public class ScrollLevelMap : MonoBehaviour
 
         for (int i = 0; i < transformBackgrounds.Length; i++)
         {
-            int num = 0;
-            int tempY = num + PageItemHeight * i;
-            transformBackgrounds[i].localPosition = new Vector3(0, tempY);
+            transformBackgrounds[i].localPosition = new Vector3(0, PageItemHeight * i);
         }
         for (int i = 0; i < levelButtonItems.Length; i++)
         {

@@ -253,8 +253,7 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 				if (tableCards [i].IsSelectable() && tableCards [j].IsSelectable() &&
 					tableCards [i].Model.isFaceUp && tableCards [j].Model.isFaceUp) {
 					if (IsTwoCardKindFillable (tableCards [i], tableCards [j])) {
-						MatchType matchType = MatchType.FillKind;
-						types.Add (matchType);
+						types.Add (MatchType.FillKind);
 						cards.Add (tableCards [i]);
 						cards.Add (tableCards [j]);
 					}
@@ -267,8 +266,7 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 				if (tableCards [i].IsSelectable() && reserveCards [0] [count - 1].IsSelectable() &&
 					tableCards [i].Model.isFaceUp) {
 					if (IsTwoCardKindFillable (tableCards [i], reserveCards [0] [count - 1])) {
-						MatchType matchType = MatchType.FillKind;
-						types.Add (matchType);
+						types.Add (MatchType.FillKind);
 						cards.Add (tableCards [i]);
 						cards.Add (reserveCards [0] [count - 1]);
 					}
@@ -1230,7 +1228,6 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 					LeftCardsGobackToTable (undo.listCards [0]);
 				}
 				if (undo.paramSecond == 0) {
-					int index = matchedCards.Count;
 					CardMoveBack (undo.listCards [1]);
 				} else if (undo.paramSecond == 2) {
 					//重新带上绷带
