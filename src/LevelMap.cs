@@ -243,7 +243,7 @@ public class LevelMap : MonoSingleton<LevelMap>
         {
             // Which copy of the map the view is in. For example, max = 13000 gives 13000 / 6149 =
             // 2.
-            currentIndex[i] = (int)(max / (int)totalHieght);
+            currentIndex[i] = (int)(max / totalHieght);
         }
 		// Near the bottom of a copy, the first slice moves ahead into the next copy so it is ready
 		// when it scrolls into view.

@@ -81,7 +81,7 @@ public class ScrollPage : MonoBehaviour, IBeginDragHandler, IEndDragHandler
             page = new float[count];
             for (int i = 0; i < count; i++)
             {
-                page[i] = count > 1 ? (float)i / (float)(count - 1) : 0f;
+                page[i] = count > 1 ? (float)i / (count - 1) : 0f;
             }
         }
     }
