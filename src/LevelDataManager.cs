@@ -28,7 +28,7 @@ public class LevelDataManager : BaseSingleton<LevelDataManager>
     public int leavesLayer = 0;
     public int guidSteps = 0;
     public float levelScale = 1.0f;
-    List<int> onePairPoker;
+    List<int> allowedCardIds;
     public List<CardModel> talbleCardList;
     public List<CardModel> handCardList;
     int currentLevel = 1;
@@ -330,9 +330,9 @@ public class LevelDataManager : BaseSingleton<LevelDataManager>
     public CardModel GetCardFromPair()
     {
         CardModel card = null;
-        if (onePairPoker!=null && onePairPoker.Count > 0)
+        if (allowedCardIds!=null && allowedCardIds.Count > 0)
         {
-            int cindex = onePairPoker[UnityEngine.Random.Range(0, onePairPoker.Count)];
+            int cardId = allowedCardIds[UnityEngine.Random.Range(0, allowedCardIds.Count)];
             card = new CardModel()
             {
                 angle = 0,
@@ -342,12 +342,12 @@ public class LevelDataManager : BaseSingleton<LevelDataManager>
             card.scale = levelScale;
             // Card ids run 1 upward, 13 per suit: id 14 is number 1 of suit 1 and id 26 is number
             // 13 of suit 1.
-            card.number = cindex % 13;
+            card.number = cardId % 13;
             if (card.number == 0)
             {
                 card.number = 13;
             }
-            card.cardKind = (CardKind)((cindex - 1) / 13);
+            card.cardKind = (CardKind)((cardId - 1) / 13);
 
         }
         return card;
@@ -399,7 +399,7 @@ public class LevelDataManager : BaseSingleton<LevelDataManager>
     List<int> GetLevelEditorData(int level)
     {
 
-        List<int> cs = new List<int>();
+        List<int> cardIds = new List<int>();
         int playtimes = GetLevelPlayTimes(level);
         string content = null;
         if (GameManager.useUnEncrytGameData)
@@ -429,29 +429,29 @@ public class LevelDataManager : BaseSingleton<LevelDataManager>
             // order is used.
             if (playtimes < lines.Length)
             {
-                int sindex = lines[playtimes].IndexOf('{');
-                int eindex = lines[playtimes].IndexOf('}');
-                if (sindex >= 0 && eindex > 0)
+                int openBrace = lines[playtimes].IndexOf('{');
+                int closeBrace = lines[playtimes].IndexOf('}');
+                if (openBrace >= 0 && closeBrace > 0)
                 {
-                    string ccc = lines[playtimes].Substring(sindex + 1 , eindex -1);
-                    string[] cs1 = ccc.Split(',');
-                    if (cs1.Length > 3)
+                    string bracedText = lines[playtimes].Substring(openBrace + 1 , closeBrace -1);
+                    string[] entries = bracedText.Split(',');
+                    if (entries.Length > 3)
                     {
                         // The first and last entries inside the braces are skipped and zeros are
                         // dropped.
-                        for (int i = 1; i < cs1.Length-1; i++)
+                        for (int i = 1; i < entries.Length-1; i++)
                         {
-                            int kk = int.Parse(cs1[i].Trim());
-                            if (kk != 0)
+                            int cardId = int.Parse(entries[i].Trim());
+                            if (cardId != 0)
                             {
-                                cs.Add(kk);
+                                cardIds.Add(cardId);
                             }
                         }
                     }
                 }
             }
         }
-        return cs;
+        return cardIds;
     }
     public void GenarateLevelData(int level)
     {
@@ -525,7 +525,7 @@ public class LevelDataManager : BaseSingleton<LevelDataManager>
         }
 
 
-        onePairPoker = new List<int>();
+        allowedCardIds = new List<int>();
 
         for (int i = 0; i < cols.Count; i++)
         {
@@ -535,42 +535,42 @@ public class LevelDataManager : BaseSingleton<LevelDataManager>
                 int row = rows[j];
                 // Row 2 with column 5 gives id 18, number 5 of suit 1.
                 int index = (row - 1) * 13 + col;
-                onePairPoker.Add(index);
+                allowedCardIds.Add(index);
             }
         }
 
-        int onePairPokerCount = onePairPoker.Count;
-        int countTem1 = GetTableCardWithNumberCount(level);
+        int allowedCardCount = allowedCardIds.Count;
+        int numberedTableCardCount = GetTableCardWithNumberCount(level);
         // Enough full copies of the allowed cards for every numbered table card plus three: 20
         // numbered cards with 8 allowed ids gives 23 / 8 + 1 = 3 copies.
-        int countTem2 = (countTem1 + 3) / onePairPokerCount + 1;
+        int copiesPerCard = (numberedTableCardCount + 3) / allowedCardCount + 1;
         if (level >= 145)
         {
             // From level 145 on, the copy count comes from config index 13.
-            countTem2 = levelConfigs[13] + 1;
+            copiesPerCard = levelConfigs[13] + 1;
         }
 
-        int totalCardsNum = countTem2 * onePairPokerCount;
+        int totalCardsNum = copiesPerCard * allowedCardCount;
         // A preset total wins and the copy count rounds up to cover it: 30 cards from 8 ids gives
         // 4 copies, 32 cards.
         if (preTotalCardCount > 0)
         {
             totalCardsNum = preTotalCardCount;
-            countTem2 = totalCardsNum / onePairPokerCount;
-            if (totalCardsNum % onePairPokerCount > 0)
+            copiesPerCard = totalCardsNum / allowedCardCount;
+            if (totalCardsNum % allowedCardCount > 0)
             {
-                countTem2++;
+                copiesPerCard++;
             }
         }
         List<int> totalCards = new List<int>();
-        for (int i = 0; i < countTem2; i++)
+        for (int i = 0; i < copiesPerCard; i++)
         {
-            for (int j = 0; j < onePairPoker.Count; j++)
+            for (int j = 0; j < allowedCardIds.Count; j++)
             {
-                totalCards.Add(onePairPoker[j]);
+                totalCards.Add(allowedCardIds[j]);
             }
         }
-        bool need_change_order = false;
+        bool useEditorOrder = false;
         List<int> cards = new List<int>();
 
         List<int> editList = GetLevelEditorData(level);
@@ -578,9 +578,9 @@ public class LevelDataManager : BaseSingleton<LevelDataManager>
         // shuffled.
         if (editList.Count > 10)
         {
-            need_change_order = true;
+            useEditorOrder = true;
         }
-        if (need_change_order)
+        if (useEditorOrder)
         {
             for (int i = 0; i < editList.Count; ++i)
             {
@@ -594,7 +594,7 @@ public class LevelDataManager : BaseSingleton<LevelDataManager>
                 cards.Add(totalCards[i]);
             }
         }
-        if (!need_change_order)
+        if (!useEditorOrder)
         {
             // Fisher-Yates shuffle over the whole deck; Range excludes the top, so each card swaps
             // with itself or a later one.
@@ -607,7 +607,7 @@ public class LevelDataManager : BaseSingleton<LevelDataManager>
             }
         }
         talbleCardList = new List<CardModel>();
-        int num = levelCards.GetLength(0);
+        int rowCount = levelCards.GetLength(0);
         // The scale sits in column 5 of the first row: 0 to 6 step down by 5% each, and values
         // above 10 are read as a percentage, so 85 gives 0.85.
         int cardscale = levelCards[0, 5];
@@ -645,7 +645,7 @@ public class LevelDataManager : BaseSingleton<LevelDataManager>
         int currentIndex = 0;
        
 
-        for (int i = 1; i < num-1; i++)
+        for (int i = 1; i < rowCount-1; i++)
         {
             CardModel card = new CardModel()
             {

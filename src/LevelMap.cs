@@ -117,43 +117,43 @@ public class LevelMap : MonoSingleton<LevelMap>
     /// <summary>
     /// 解锁新关动画
     /// </summary>
-    private IEnumerator UnlockLevelAni(GameObject targetLevelButton1, GameObject targetLevelButton2)
+    private IEnumerator UnlockLevelAni(GameObject targetLevelButton, GameObject beforeLevelButton)
     {
         GameObject effect1 = Instantiate(Resources.Load<GameObject>("MapEffect/MapButtonLight1"));
-        effect1.transform.SetParent(targetLevelButton2.transform);
+        effect1.transform.SetParent(beforeLevelButton.transform);
         effect1.transform.localScale = Vector3.one;
         effect1.transform.localPosition = Vector3.zero;
         effect1.SetActive(true);
         Destroy(effect1, 2);
 
-        avatar.transform.position = targetLevelButton2.transform.position;
-        targetLevelButton1.GetComponent<LevelButton>().ShowButtonState(false);
+        avatar.transform.position = beforeLevelButton.transform.position;
+        targetLevelButton.GetComponent<LevelButton>().ShowButtonState(false);
         yield return new WaitForSeconds(0.5f);
         AudioManager.Instance.PlayEffect("MoveAvatar");
-        avatar.transform.DOMove(targetLevelButton1.transform.position, 1.0f).Play();
+        avatar.transform.DOMove(targetLevelButton.transform.position, 1.0f).Play();
 
         GameObject effect2 = Instantiate(Resources.Load<GameObject>("MapEffect/MapButtonLight2"));
-        effect2.transform.SetParent(targetLevelButton1.transform);
+        effect2.transform.SetParent(targetLevelButton.transform);
         effect2.transform.localScale = Vector3.one;
         effect2.transform.localPosition = Vector3.zero;
-        effect2.transform.SetParent(targetLevelButton1.transform.parent);
+        effect2.transform.SetParent(targetLevelButton.transform.parent);
         effect2.SetActive(true);
         Destroy(effect2, 2);
 
         yield return new WaitForSeconds(1f);
         AudioManager.Instance.PlayEffect("UnlockLevel");
         GameObject effect3 = Instantiate(Resources.Load<GameObject>("MapEffect/MapButtonLight3"));
-        effect3.transform.SetParent(targetLevelButton1.transform);
+        effect3.transform.SetParent(targetLevelButton.transform);
         effect3.transform.localScale = Vector3.one;
         effect3.transform.localPosition = Vector3.zero;
-        effect3.transform.SetParent(targetLevelButton1.transform.parent);
+        effect3.transform.SetParent(targetLevelButton.transform.parent);
         effect3.SetActive(true);
         Destroy(effect3, 1);
 
-        targetLevelButton1.transform.DOScale(Vector3.one * 1.2f, 0.15f).Play().SetLoops(2, LoopType.Yoyo);
+        targetLevelButton.transform.DOScale(Vector3.one * 1.2f, 0.15f).Play().SetLoops(2, LoopType.Yoyo);
 
         yield return new WaitForSeconds(0.15f);
-        targetLevelButton1.GetComponent<LevelButton>().ShowButtonState(true);
+        targetLevelButton.GetComponent<LevelButton>().ShowButtonState(true);
 
         yield return new WaitForSeconds(0.15f);
         GameObject effect4 = Instantiate(Resources.Load<GameObject>("MapEffect/MapButtonLight1"));
@@ -235,22 +235,22 @@ public class LevelMap : MonoSingleton<LevelMap>
 		{
             scrollRect.anchoredPosition = new Vector2(0, 14000f);
 		}
-		float max = (scrollOriginalPosY - scrollRect.anchoredPosition.y);
+		float scrolledDistance = (scrollOriginalPosY - scrollRect.anchoredPosition.y);
 		// Sized for exactly three slices, so mapSliceRect and mapSlice must each have three
 		// entries.
 		int[] currentIndex = new int[3]{0, 0, 0};
         for (int i = 0; i < currentIndex.Length; i++)
         {
-            // Which copy of the map the view is in. For example, max = 13000 gives 13000 / 6149 =
-            // 2.
-            currentIndex[i] = (int)(max / totalHieght);
+            // Which copy of the map the view is in. For example, scrolledDistance = 13000 gives
+            // 13000 / 6149 = 2.
+            currentIndex[i] = (int)(scrolledDistance / totalHieght);
         }
 		// Near the bottom of a copy, the first slice moves ahead into the next copy so it is ready
 		// when it scrolls into view.
-		currentIndex [0] += max % totalHieght > totalHieght - mapSliceHeight [mapSliceRect.Length - 1] / 2 ? 1 : 0;
+		currentIndex [0] += scrolledDistance % totalHieght > totalHieght - mapSliceHeight [mapSliceRect.Length - 1] / 2 ? 1 : 0;
 		// Near the top of a copy, the last slice stays in the previous copy, which is still on
 		// screen.
-		currentIndex [mapSliceRect.Length - 1] += max % totalHieght < mapSliceHeight [0] / 2 ? -1 : 0;
+		currentIndex [mapSliceRect.Length - 1] += scrolledDistance % totalHieght < mapSliceHeight [0] / 2 ? -1 : 0;
 		for (int i = 0; i < mapSliceRect.Length; i++)
 		{
 			mapSliceRect[i].anchoredPosition = new Vector2(0, mapSliceOriginalPosY[i] + currentIndex[i] * totalHieght);

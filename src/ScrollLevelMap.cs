@@ -29,8 +29,8 @@ public class ScrollLevelMap : MonoBehaviour
 
         RectTransform scrollTransform = (RectTransform)scrollRect.transform;
         // Content height reaches the last level's button plus 399 of margin.
-        float temp2 = GetLevelButtonPosInScrollRect(dataManager.levelIndexMax).y + 399;
-        scrollTransform.sizeDelta = new Vector2(scrollTransform.sizeDelta.x, temp2);
+        float contentHeight = GetLevelButtonPosInScrollRect(dataManager.levelIndexMax).y + 399;
+        scrollTransform.sizeDelta = new Vector2(scrollTransform.sizeDelta.x, contentHeight);
 
         for (int i = 0; i < transformBackgrounds.Length; i++)
         {
@@ -45,8 +45,8 @@ public class ScrollLevelMap : MonoBehaviour
         float posY = GetLevelButtonPosInScrollRect(dataManager.levelIndexMax - 1).y;
         transformMoveLevels.localPosition = new Vector3(transformMoveLevels.localPosition.x, posY, transformMoveLevels.localPosition.z);
 
-        Vector2 temp3 = GetLevelButtonPosInScrollRect(dataManager.OpenLevelsCount - 1);
-        transformAvatar.localPosition = new Vector3(temp3.x - 5, temp3.y + 10, 0);
+        Vector2 avatarPos = GetLevelButtonPosInScrollRect(dataManager.OpenLevelsCount - 1);
+        transformAvatar.localPosition = new Vector3(avatarPos.x - 5, avatarPos.y + 10, 0);
         ScrollToCurrentLevel();
 
         // The first level has no earlier level to collect stars from.
@@ -150,12 +150,12 @@ public class ScrollLevelMap : MonoBehaviour
         }
 
         //第几组
-        int group_int = levelIndex / levelButtonItems.Length;
+        int groupIndex = levelIndex / levelButtonItems.Length;
         //组内下标
         int index = levelIndex % levelButtonItems.Length;
         // A group of 52 levels spans three pages. For example, level index 60 is group 1, slot 8:
         // y = 6144 + localYs[8].
-        float y = group_int * (PageItemHeight * 3) + localYs[index];
+        float y = groupIndex * (PageItemHeight * 3) + localYs[index];
 
         return new Vector2(levelButtonItems[index].transform.localPosition.x, y);
     }

@@ -937,15 +937,15 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 		if (upperIndexList.Count > 0 && lowerIndexList.Count > 0) {
 			int mergeCount = Mathf.Min (upperIndexList.Count, lowerIndexList.Count);
 			for (int i = 0; i < mergeCount; i++) {
-				int index1 = lowerIndexList [i];
-				int index2 = upperIndexList [i];
-				StartCoroutine (MergeToTriangleCards (tableCards [index2],tableCards [index1]));
+				int lowerIndex = lowerIndexList [i];
+				int upperIndex = upperIndexList [i];
+				StartCoroutine (MergeToTriangleCards (tableCards [upperIndex],tableCards [lowerIndex]));
 				// A merge is recorded only when the undo stack is not empty. A merge with no
 				// earlier move has nothing to chain back to.
 				if (SolitaireMatchUndo.undoStack.Count > 0) {
 					SolitaireMatchUndo undo = new SolitaireMatchUndo (UserAction.TriangleMerge);
-					undo.listCards.Add (tableCards [index1]);
-					undo.listCards.Add (tableCards [index2]);
+					undo.listCards.Add (tableCards [lowerIndex]);
+					undo.listCards.Add (tableCards [upperIndex]);
 					SolitaireMatchUndo.Push (undo);
 				}
 			}
@@ -1292,35 +1292,35 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 			case UserAction.TurnTwoCards:
 				break;
 			case UserAction.TriangleMerge:
-				CardController card1 = undo.listCards [0];
-				CardController card2 = undo.listCards [1];
-				card1.Model.isTopsValid [(int)CardTop.TriangleRight] = true;
-				card1.gameObject.SetActive (true);
-				card1.RefreshContent ();
-				tableCards.Add (card1);
+				CardController lowerCard = undo.listCards [0];
+				CardController upperCard = undo.listCards [1];
+				lowerCard.Model.isTopsValid [(int)CardTop.TriangleRight] = true;
+				lowerCard.gameObject.SetActive (true);
+				lowerCard.RefreshContent ();
+				tableCards.Add (lowerCard);
 				// Chained undo entries (merge, letter, vine) set CanDoUndo and call Undo again, so
 				// the match that triggered them is rolled back in the same tap.
-				card1.transform.DOLocalMove (card1.Model.pos, 0.2f).SetEase (Ease.Linear).OnComplete (() => {
+				lowerCard.transform.DOLocalMove (lowerCard.Model.pos, 0.2f).SetEase (Ease.Linear).OnComplete (() => {
 					SolitaireMatchUndo.CanDoUndo = true;
 					StartCoroutine (RefreshTableFaceUp (0f));
 					Undo();
 				});	
-				card2.Model.isTopsValid [(int)CardTop.TriangleLeft] = true;
-				card2.RefreshContent ();
+				upperCard.Model.isTopsValid [(int)CardTop.TriangleLeft] = true;
+				upperCard.RefreshContent ();
 				break;
 			case UserAction.LetterOpen:
-				CardController card3 = undo.listCards [0];
-				card3.Model.isTopsValid [(int)CardTop.LetterOpen] = true;
+				CardController letterCard = undo.listCards [0];
+				letterCard.Model.isTopsValid [(int)CardTop.LetterOpen] = true;
 				// The letter and vine records are pushed right after a match, so after restoring
 				// them Undo recurses to undo the match beneath.
-				card3.RefreshContent ();
+				letterCard.RefreshContent ();
 				SolitaireMatchUndo.CanDoUndo = true;
 				Undo ();
 				break;
 			case UserAction.LetterRedOpen:
-				CardController card4 = undo.listCards [0];
-				card4.Model.isTopsValid [(int)CardTop.LetterRedOpen] = true;
-				card4.RefreshContent ();
+				CardController letterRedCard = undo.listCards [0];
+				letterRedCard.Model.isTopsValid [(int)CardTop.LetterRedOpen] = true;
+				letterRedCard.RefreshContent ();
 				SolitaireMatchUndo.CanDoUndo = true;
 				Undo ();
 				break;
@@ -1350,21 +1350,21 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 				break;
 			case UserAction.BandageRemove:
 				//cardController 的绷带回来, 一对加回错误的牌
-				CardController card5 = undo.listCards [0];
-				CardController card6 = undo.listCards [1];
-				card5.RestoreBandage ();
-				card5.RefreshContent ();
-				CardMoveBack (card6);
-				if (card6.Model.location == CardLocation.Table) {
+				CardController bandagedCard = undo.listCards [0];
+				CardController returnedCard = undo.listCards [1];
+				bandagedCard.RestoreBandage ();
+				bandagedCard.RefreshContent ();
+				CardMoveBack (returnedCard);
+				if (returnedCard.Model.location == CardLocation.Table) {
 					StartCoroutine (RefreshTableFaceUp (0.61f));
 				}
 				SolitaireMatchUndo.CanDoUndo = true;
 				break;
 			case UserAction.VineGreenRemove:
 				for(int i = 0; i < undo.listCards.Count; i ++){
-					CardController card10 = undo.listCards [i];
-					card10.Model.isTopsValid [(int)CardTop.VineGreen] = true;
-					card10.RefreshContent ();
+					CardController vineCard = undo.listCards [i];
+					vineCard.Model.isTopsValid [(int)CardTop.VineGreen] = true;
+					vineCard.RefreshContent ();
 				}
 				SolitaireMatchUndo.CanDoUndo = true;
 				Undo ();
@@ -1372,9 +1372,9 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 			case UserAction.VineRedRemove:
 
 				for(int i = 0; i < undo.listCards.Count; i ++){
-					CardController card10 = undo.listCards [i];					
-					card10.Model.isTopsValid [(int)CardTop.VineRed] = true;
-					card10.RefreshContent ();
+					CardController vineCard = undo.listCards [i];					
+					vineCard.Model.isTopsValid [(int)CardTop.VineRed] = true;
+					vineCard.RefreshContent ();
 				}
 				SolitaireMatchUndo.CanDoUndo = true;
 				Undo ();
@@ -1542,19 +1542,19 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 				ChangeLeavesCards(false);
 				//手动翻牌之前不能undo.
 				SolitaireMatchUndo.CanDoUndo = false;
-				bool isJoker1 = false;
-				bool isJoker2 = false;
+				bool targetIsJoker = false;
+				bool selectedIsJoker = false;
 				if (targetCard.Model.cardType == CardType.joker && currentSelectCard.Model.cardType != CardType.joker) {
-					isJoker1 = true;
+					targetIsJoker = true;
 				} 
 				if (currentSelectCard.Model.cardType == CardType.joker && targetCard.Model.cardType != CardType.joker) {
-					isJoker2 = true;
+					selectedIsJoker = true;
 				} 
 				//1表示移动到左底牌
 				int param1 = 0;
 				int param2 = 0;
 				//判断可否入池,有没有承启
-				if (isJoker2 && !targetCard.Model.isTopsValid [(int)CardTop.Bandage]) {
+				if (selectedIsJoker && !targetCard.Model.isTopsValid [(int)CardTop.Bandage]) {
 					TableCardToToLeftCards (targetCard);
 					param2 = 1;
 				} else if (!targetCard.Model.isTopsValid [(int)CardTop.Bandage]) {
@@ -1566,7 +1566,7 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 					targetCard.IsSelect = false;
 				}
 
-				if (isJoker1 && !currentSelectCard.Model.isTopsValid [(int)CardTop.Bandage]) {
+				if (targetIsJoker && !currentSelectCard.Model.isTopsValid [(int)CardTop.Bandage]) {
 					TableCardToToLeftCards (currentSelectCard);
 					param1 = 1;
 				} else if (!currentSelectCard.Model.isTopsValid [(int)CardTop.Bandage]) {
@@ -1787,12 +1787,12 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 					dustParticlePrefab.name = "Dust";
 					Destroy (dustParticlePrefab, 0.9f);
 
-					CardType card = leftCards [0].CheckShowLuckyAnimation ();
-					if (card == CardType.LuckyBlack) {
+					CardType luckyType = leftCards [0].CheckShowLuckyAnimation ();
+					if (luckyType == CardType.LuckyBlack) {
 						UITipsLucky.contentString = MultiLanguageSolitaire.GetLanguageStringById (360) + "!!";
 						BaseSingleton<UIManager>.Instance.OpenPanel (UIPanelType.UITipsLucky);
 						StartCoroutine (LuckyRedBlackCoroutine (CardType.LuckyBlack));
-					} else if (card == CardType.LuckyRed) {
+					} else if (luckyType == CardType.LuckyRed) {
 						UITipsLucky.contentString = MultiLanguageSolitaire.GetLanguageStringById (361) + "!!";
 						BaseSingleton<UIManager>.Instance.OpenPanel (UIPanelType.UITipsLucky);
 						StartCoroutine (LuckyRedBlackCoroutine (CardType.LuckyRed));
