@@ -310,8 +310,7 @@ public class FarmLand : MonoBehaviour {
         // measured from the last production tick.
         if(TimeManager.Instance.isNetworkTimeReady)
         {
-            System.DateTime time2 = TimeManager.Instance.dateTime;
-            PlayerPrefs.SetString("farmland_last_save_time"+DataManager.Instance.GetPrefsAddString(), time2.Ticks.ToString());
+            PlayerPrefs.SetString("farmland_last_save_time"+DataManager.Instance.GetPrefsAddString(), TimeManager.Instance.dateTime.Ticks.ToString());
         }
     }
 
@@ -415,7 +414,7 @@ public class FarmLand : MonoBehaviour {
                             textUpgradeSeedNeeded.text = GetStepsCash(upgradeLevels).GetStringForShow();
                             break;
                         case UpgradeSteps.UpgradeMax:
-                            BigNum cost = new BigNum(0f);
+                            BigNum cost;
                             model.GetMaxSpendCash(index, level, cash, out upgradeLevels, out cost);
                             if (level < FarmLandModel.MAX_LEVEL - 1)
                             {

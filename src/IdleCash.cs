@@ -27,9 +27,8 @@ public class IdleCash : MonoBehaviour
     }
     private BigNum GetCurrentIdleCash()
     {
-        BigNum result = new BigNum(0f);
         // Per-second rate is a tenth of the farm's total output.
-        result = MonoSingleton<FarmLandItems>.Instance.GetTotalOutPut() / 10f;
+        BigNum result = MonoSingleton<FarmLandItems>.Instance.GetTotalOutPut() / 10f;
         if (WareHouseBoosters.totalTimes > 0f)
         {
         }

@@ -45,7 +45,6 @@ public class UIBasePanel : MonoBehaviour
 	/// </summary>
 	public virtual void OnResume()
 	{
-		int maxSorting = transform.parent.childCount;
 	}
 
 	/// <summary>

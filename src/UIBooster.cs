@@ -167,10 +167,9 @@ public class UIBooster : UIBasePanel
 		// Both passes write the same values into slots 0-1 and 2-3.
 		for (int m = 0; m < 2; m++)
 		{
-			BigNum bigNum = IdleCash.idleCash;
 			// One day of idle cash at 10x: idleCash * 10 * 86400; the six-day pack is that times
 			// 6.
-			oneDayCash = bigNum * 10f * 3600f * 24f;
+			oneDayCash = IdleCash.idleCash * 10f * 3600f * 24f;
 			sixDayCash = oneDayCash * 6f;
 			textCashItemValues[m * 2].text = oneDayCash.GetString();
 			textCashItemValues[m * 2 + 1].text = sixDayCash.GetString();

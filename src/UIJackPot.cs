@@ -135,8 +135,7 @@ public class UIJackpot : UIBasePanel
             case BonusType.Rare:
                 // Picks result type 5, 6 or 7, relying on those UISuccessfullType values being
                 // Turnover, Add3Cards and AddJoker.
-                int temp = Random.Range(0, 3) + 5;
-                UISuccessful.type = (UISuccessfullType)temp;
+                UISuccessful.type = (UISuccessfullType)(Random.Range(0, 3) + 5);
                 BoosterType boosterType = BoosterType.Turnover;
                 switch (UISuccessful.type)
                 {

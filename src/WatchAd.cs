@@ -70,9 +70,9 @@ public class WatchAd : MonoSingleton<WatchAd>
     void AddCoinsAndShow()
     {
         // Scaled bounds after truncation: small 2, medium 6, large 10, extraLarge 20, mediumSmall
-        // 5; the initial coins value of 3 is always overwritten.
+        // 5.
         float rate = 2.0f / 3.0f;
-        int coins = (int)(5 * rate);
+        int coins;
         int small = (int)(3 * rate);
         int medium = (int)(10 * rate);
         int large = (int)(15 * rate);
