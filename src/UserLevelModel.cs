@@ -121,7 +121,7 @@ public class UserLevelModel
             {
                 currentExp = Mathf.Min(currentExp + exp, levelExp[level] - 1);
                 // Clears the remainder so the loop ends.
-                exp = exp - exp;
+                exp = 0;
 
                 PlayerPrefs.SetInt("user_level_exp", currentExp);
             }
