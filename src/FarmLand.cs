@@ -760,7 +760,7 @@ public class FarmLand : MonoBehaviour {
     public IEnumerator FireworksCoroutine()
     {
         GameObject goFireworks = Instantiate(Resources.Load("PassFireworks/PassFireworks")) as GameObject;
-        goFireworks.transform.SetParent((Transform)GetComponent<RectTransform>(), false);
+        goFireworks.transform.SetParent(GetComponent<RectTransform>(), false);
         goFireworks.name = "PassFireworks";
         goFireworks.transform.localPosition = new Vector3(0, 0, 0);
         Destroy(goFireworks, 2f);

@@ -105,7 +105,7 @@ public class ShelvesController : MonoBehaviour
     {
         // Scrolls to the current shelf's fraction of the total height. Shelf 3 of 10 gives 0.3. A
         // totalShelfCount of 0 divides by zero and gives NaN.
-        float posY = (float)BaseSingleton<ShelvesModel>.Instance.curShelfIndex / (float)BaseSingleton<ShelvesModel>.Instance.totalShelfCount;
+        float posY = (float)BaseSingleton<ShelvesModel>.Instance.curShelfIndex / BaseSingleton<ShelvesModel>.Instance.totalShelfCount;
         scrollRect.DONormalizedPos(new Vector2(0, posY), 2f);
     }
 

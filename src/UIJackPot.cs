@@ -292,7 +292,7 @@ public class UIJackpot : UIBasePanel
             goodBtn.enabled = true;
         }
         // The 0.015 offset keeps a full count just short of 1, e.g. 5/5 gives 0.985.
-        float goodCount = (float)BaseSingleton<JackpotModle>.Instance.GetJackpotGoodCount() / (float)BaseSingleton<JackpotModle>.Instance.JackpotFulllGoodCount - 0.015f;
+        float goodCount = (float)BaseSingleton<JackpotModle>.Instance.GetJackpotGoodCount() / BaseSingleton<JackpotModle>.Instance.JackpotFulllGoodCount - 0.015f;
         float slidercount = slider.fillAmount;
         DOTween.To(() => { return slidercount; }, x => { slidercount = x; }, goodCount, 1).Play().OnUpdate(() =>
         {

@@ -129,7 +129,7 @@ public class UserLevelModel
 
         // The level event fires once per level gained. The exp event fires once per call, after
         // the loop.
-        per = (float)currentExp / (float)levelExp[level];
+        per = (float)currentExp / levelExp[level];
         
         if (acionExpChanged != null)
         {
@@ -160,6 +160,6 @@ public class UserLevelModel
         currentExp = PlayerPrefs.GetInt("user_level_exp", 0);
 
         // per is computed here too so it is valid before any AddExp.
-        per = (float)currentExp / (float)levelExp[level];
+        per = (float)currentExp / levelExp[level];
     }
 }
