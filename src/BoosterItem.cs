@@ -191,9 +191,9 @@ public class BoosterItem : MonoBehaviour {
 			return;
 		}
 
-        int ulimi = model.GetUnlimitedLeftTime(type);
+        int unlimitedLeftTime = model.GetUnlimitedLeftTime(type);
 
-        if (ulimi <= 0)
+        if (unlimitedLeftTime <= 0)
         {
 			AudioManager.Instance.PlayEffect("button_taped");
 

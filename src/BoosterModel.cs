@@ -51,13 +51,13 @@ public class BoosterModel : BaseSingleton<BoosterModel>
 
 
 	public bool HasNewShowed(BoosterType type){
-		bool isChecked = false;
+		bool shouldShow = false;
 
 		if (IsUnLocked (type) && PlayerPrefs.GetInt ("booster_showed_" + type, 0) == 0) {
-			isChecked = true;
+			shouldShow = true;
 		}
 
-		return isChecked;
+		return shouldShow;
 	}
 
 	public void SetNewShowed(BoosterType type){
@@ -84,9 +84,9 @@ public class BoosterModel : BaseSingleton<BoosterModel>
 	}
 
 	public bool IsShowTips(BoosterType type){
-		bool isChecked = PlayerPrefs.GetInt ("booster_show_tip_" + type, 0) == 1;
+		bool isShowTips = PlayerPrefs.GetInt ("booster_show_tip_" + type, 0) == 1;
 
-		return isChecked;
+		return isShowTips;
 	}
 
 	public void SetShowTips(BoosterType type, bool isShow){

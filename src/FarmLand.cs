@@ -488,12 +488,12 @@ public class FarmLand : MonoBehaviour {
             else
             {
                 objUnLocked.SetActive(true);
-                bool flag = false;
+                bool showFinger = false;
                 // The finger on a plot that can be opened shows only for plots after the first,
                 // and only when coins and picks both suffice.
                 if(Index>0)
                 {
-                    flag = true;
+                    showFinger = true;
                 }
                 BigNum cash = DataManager.Instance.GetCurrentCash();
                 textSeedNeeded.text = model.GetOpenCashString(Index);
@@ -504,7 +504,7 @@ public class FarmLand : MonoBehaviour {
                 else
                 {
                     textSeedNeeded.color = new Color(1, 0, 0);
-                    flag = false;
+                    showFinger = false;
                 }
                 textPickNeeded.text = model.GetOpenPick(Index).ToString();
                 if (BaseSingleton<PickItemModel>.Instance.Count >= model.GetOpenPick(Index))
@@ -514,9 +514,9 @@ public class FarmLand : MonoBehaviour {
                 else
                 {
                     textPickNeeded.color = new Color(1, 0, 0);
-                    flag = false;
+                    showFinger = false;
                 }
-                if (flag)
+                if (showFinger)
                 {
                     objFinger.Show();
                 }

@@ -85,16 +85,16 @@ public class QuestPassLevelsModel : BaseSingleton<QuestPassLevelsModel>
     {
 
         bool result = false;
-        string today = PlayerPrefs.GetString("QuestPassLevelsCollectTime", string.Empty);
+        string savedDay = PlayerPrefs.GetString("QuestPassLevelsCollectTime", string.Empty);
         System.DateTime dateTime = TimeManager.Instance.dateTime;
         var dateTimeNow = new System.DateTime(dateTime.Year, dateTime.Month, dateTime.Day, 0, 0, 0);
 
-        if (today.Length > 0)
+        if (savedDay.Length > 0)
         {
-            long todayTime = long.Parse(today);
+            long savedDayTicks = long.Parse(savedDay);
             // Both sides are midnights, so under 86400 seconds means the same day; a later saved
             // day also counts as collected.
-            if ((dateTimeNow.Subtract(new System.DateTime(todayTime))).TotalSeconds < 86400)
+            if ((dateTimeNow.Subtract(new System.DateTime(savedDayTicks))).TotalSeconds < 86400)
             {
                 result = true;
             }
@@ -109,11 +109,11 @@ public class QuestPassLevelsModel : BaseSingleton<QuestPassLevelsModel>
         System.DateTime dateTime = TimeManager.Instance.dateTime;
         var dateTimeNow = new System.DateTime(dateTime.Year, dateTime.Month, dateTime.Day, 0, 0, 0);
 
-        string today = PlayerPrefs.GetString("QuestPassLevelsTime", string.Empty);
-        if (today.Length > 0)
+        string savedDay = PlayerPrefs.GetString("QuestPassLevelsTime", string.Empty);
+        if (savedDay.Length > 0)
         {
-            long todayTime = long.Parse(today);
-            if ((dateTimeNow.Subtract(new System.DateTime(todayTime))).TotalSeconds >= 86400)
+            long savedDayTicks = long.Parse(savedDay);
+            if ((dateTimeNow.Subtract(new System.DateTime(savedDayTicks))).TotalSeconds >= 86400)
             {
                 result = false;
             }

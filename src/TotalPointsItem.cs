@@ -23,12 +23,12 @@ public class TotalPointsItem : MonoBehaviour
     void RefreshContent(){
         // The previous total comes from the label itself. The label must already hold an integer,
         // or int.Parse throws FormatException, for example on empty text.
-        int cnt = int.Parse(text.text);
-        int cnt2 = DataManager.Instance.GetPointsCount();
-        text.text = string.Empty + cnt2;
+        int previousTotal = int.Parse(text.text);
+        int newTotal = DataManager.Instance.GetPointsCount();
+        text.text = string.Empty + newTotal;
 
         // Particles play only when the total rises, and only while no level-up panel is shown.
-        if(cnt2 > cnt)
+        if(newTotal > previousTotal)
         {
             UIBasePanel levelUpPanel = BaseSingleton<UIManager>.Instance.GetPanel(UIPanelType.UILevelUp);
             if (levelUpPanel == null || (levelUpPanel != null && !levelUpPanel.isActive))

@@ -121,7 +121,7 @@ public class UIBooster : UIBasePanel
 		{
 			objectFingerUse.SetActive(value: false);
 		}
-		int num = 0;
+		int shownItemCount = 0;
 		for (int j = 0; j < boosterTypes.Length; j++)
 		{
 			// Inventory slots are laid out as type * 7 + duration, so 8 types need 56 items and
@@ -131,7 +131,7 @@ public class UIBooster : UIBasePanel
 				int boosterCount = dataManager.GetBoosterCount(boosterTypes[j], (BOOSTER_TIME)k);
 				if (boosterCount > 0)
 				{
-					num++;
+					shownItemCount++;
 					textInventoryLeft[j * 7 + k].text = boosterCount + " ";
 					inventoryBoosterItems[j * 7 + k].SetActive(value: true);
 				}
@@ -147,7 +147,7 @@ public class UIBooster : UIBasePanel
 			int boosterCount2 = dataManager.GetBoosterCount((BOOSTER_TYPE)(8 + l), BOOSTER_TIME.BOOSTER_TIME_NONE);
 			if (boosterCount2 > 0)
 			{
-				num++;
+				shownItemCount++;
 				textInventoryCashLeft[l].text = boosterCount2 + " ";
 				inventoryCashItems[l].SetActive(value: true);
 			}
@@ -156,7 +156,7 @@ public class UIBooster : UIBasePanel
 				inventoryCashItems[l].SetActive(value: false);
 			}
 		}
-		if (num == 0)
+		if (shownItemCount == 0)
 		{
 			gameObjectInventory.SetActive(value: false);
 		}
@@ -177,37 +177,37 @@ public class UIBooster : UIBasePanel
 		// Slot 4 is 1/24 of a day at 10x and slot 5 is 1/48.
 		textCashItemValues[4].text = (oneDayCash / 24f).GetString();
 		textCashItemValues[5].text = (oneDayCash / 48f).GetString();
-		bool flag = false;
+		bool hasActiveBooster = false;
 		// Keeps one grid item per booster type with time left; items are added when time starts
 		// and destroyed when it runs out.
 		for (int n = 0; n < 8; n++)
 		{
 			BOOSTER_TYPE type = (BOOSTER_TYPE)n;
 			double boosterLeftTime = dataManager.GetBoosterLeftTime(type);
-			int num2 = -1;
-			for (int num3 = 0; num3 < activeBoosters.Count; num3++)
+			int activeIndex = -1;
+			for (int i = 0; i < activeBoosters.Count; i++)
 			{
-				if (activeBoosters[num3].boosterType == type)
+				if (activeBoosters[i].boosterType == type)
 				{
-					num2 = num3;
+					activeIndex = i;
 					break;
 				}
 			}
 			if (boosterLeftTime > 0.0)
 			{
-				flag = true;
-				if (num2 == -1)
+				hasActiveBooster = true;
+				if (activeIndex == -1)
 				{
 					AddActiveItemToGridLayout(type);
 				}
 			}
-			else if (num2 != -1)
+			else if (activeIndex != -1)
 			{
-				UnityEngine.Object.Destroy(activeBoosters[num2].gameObject);
-				activeBoosters.RemoveAt(num2);
+				UnityEngine.Object.Destroy(activeBoosters[activeIndex].gameObject);
+				activeBoosters.RemoveAt(activeIndex);
 			}
 		}
-		if (flag)
+		if (hasActiveBooster)
 		{
 			gameObjectNoActive.SetActive(value: false);
 			activeGridViewTransform.gameObject.SetActive(value: true);
@@ -232,7 +232,7 @@ public class UIBooster : UIBasePanel
 		if (index < boosterTypes.Length * 7)
 		{
 			BOOSTER_TYPE type = BOOSTER_TYPE.BOOSTER_2X;
-			BOOSTER_TIME bOOSTER_TIME = (BOOSTER_TIME)(index % 7);
+			BOOSTER_TIME boosterTime = (BOOSTER_TIME)(index % 7);
 			switch (index / 7)
 			{
 			// Using the first type clears the use hint and refreshes the farm booster button.
@@ -264,8 +264,8 @@ public class UIBooster : UIBasePanel
 				type = BOOSTER_TYPE.BOOSTER_500X;
 				break;
 			}
-			dataManager.AddBoosterTime(type, bOOSTER_TIME);
-			dataManager.ChangeBooster(type, -1, bOOSTER_TIME);
+			dataManager.AddBoosterTime(type, boosterTime);
+			dataManager.ChangeBooster(type, -1, boosterTime);
 			if (actionBoosterChanged != null)
 			{
 				actionBoosterChanged();
@@ -303,14 +303,14 @@ public class UIBooster : UIBasePanel
 	public void OnButtonBoosterBuyTaped(int index)
 	{
 		AudioManager.Instance.PlayEffect("button_taped");
-		int num = dataManager.boosterCosts[index];
+		int cost = dataManager.boosterCosts[index];
 		// Index 0 is free once, until the first purchase is recorded.
 		if (index == 0 && PlayerPrefs.GetInt("buy_free_boost", 0) == 0)
 		{
-			num = 0;
+			cost = 0;
 		}
 		// ChangeGemsCount returns false when the gems are not enough, and nothing is bought then.
-		if (!DataManager.Instance.ChangeGemsCount(-num))
+		if (!DataManager.Instance.ChangeGemsCount(-cost))
 		{
 			return;
 		}
@@ -318,7 +318,7 @@ public class UIBooster : UIBasePanel
 		{
 		case 0:
 			dataManager.ChangeBooster(BOOSTER_TYPE.BOOSTER_2X, 1, BOOSTER_TIME.BOOSTER_TIME_1H);
-			if (num == 0)
+			if (cost == 0)
 			{
 				textCost[0].text = string.Empty + dataManager.boosterCosts[0];
 				PlayerPrefs.SetInt("buy_free_boost", 1);
@@ -381,11 +381,11 @@ public class UIBooster : UIBasePanel
 	/// </summary>
 	private void AddActiveItemToGridLayout(BOOSTER_TYPE type)
 	{
-		GameObject gameObject = UnityEngine.Object.Instantiate(Resources.Load("UIPanel/ActiveBoosterItem")) as GameObject;
+		GameObject itemObject = UnityEngine.Object.Instantiate(Resources.Load("UIPanel/ActiveBoosterItem")) as GameObject;
 		// worldPositionStays false keeps the prefab's local layout under the grid.
-		gameObject.transform.SetParent(activeGridViewTransform, worldPositionStays: false);
-		gameObject.name = "ActiveBoosterItem";
-		ActiveBoosterItem component = gameObject.GetComponent<ActiveBoosterItem>();
+		itemObject.transform.SetParent(activeGridViewTransform, worldPositionStays: false);
+		itemObject.name = "ActiveBoosterItem";
+		ActiveBoosterItem component = itemObject.GetComponent<ActiveBoosterItem>();
 		component.SetType(type);
 		activeBoosters.Add(component);
 	}

@@ -80,12 +80,12 @@ public class WatchAd : MonoSingleton<WatchAd>
         int mediumSmall = (int)(8 * rate);
         // 60% pay 2..5, 25% pay 6..9, 15% pay 5..19, since the integer Range excludes its upper
         // bound.
-        int pre = UnityEngine.Random.Range(0, 100);
-        if (pre < 60)
+        int roll = UnityEngine.Random.Range(0, 100);
+        if (roll < 60)
         {
             coins = UnityEngine.Random.Range(small, medium);
         }
-        else if (pre < 85)
+        else if (roll < 85)
         {
             coins = UnityEngine.Random.Range(medium, large);
         }
