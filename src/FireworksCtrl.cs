@@ -15,10 +15,10 @@ public class FireworksCtrl : MonoBehaviour
         gameObject.SetActive(true);
         // The object is activated first because a coroutine cannot start on an inactive
         // GameObject.
-        StartCoroutine(Disable());
+        StartCoroutine(PlayFireworksCoroutine());
     }
 
-    IEnumerator Disable()
+    IEnumerator PlayFireworksCoroutine()
     {
         gameObject.SetActive(true);
         AudioManager.Instance.PlayEffect("firework_up");
