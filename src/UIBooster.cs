@@ -144,7 +144,7 @@ public class UIBooster : UIBasePanel
 		for (int l = 0; l < 4; l++)
 		{
 			// Cash packs are booster types 8 to 11 with no duration, shown in four separate slots.
-			int boosterCount2 = dataManager.GetBoosterCount((BOOSTER_TYPE)(8 + l), BOOSTER_TIME.BOOSTER_TIME_NONE);
+			int boosterCount2 = dataManager.GetBoosterCount(BOOSTER_TYPE.BOOSTER_CASH1 + l, BOOSTER_TIME.BOOSTER_TIME_NONE);
 			if (boosterCount2 > 0)
 			{
 				shownItemCount++;
@@ -180,7 +180,7 @@ public class UIBooster : UIBasePanel
 		bool hasActiveBooster = false;
 		// Keeps one grid item per booster type with time left; items are added when time starts
 		// and destroyed when it runs out.
-		for (int n = 0; n < 8; n++)
+		for (int n = 0; n < boosterTypes.Length; n++)
 		{
 			BOOSTER_TYPE type = (BOOSTER_TYPE)n;
 			double boosterLeftTime = dataManager.GetBoosterLeftTime(type);

@@ -135,7 +135,7 @@ public class UIJackpot : UIBasePanel
             case BonusType.Rare:
                 // Picks result type 5, 6 or 7, relying on those UISuccessfullType values being
                 // Turnover, Add3Cards and AddJoker.
-                UISuccessful.type = (UISuccessfullType)(Random.Range(0, 3) + 5);
+                UISuccessful.type = (UISuccessfullType)(Random.Range(0, 3) + (int)UISuccessfullType.Turnover);
                 BoosterType boosterType = BoosterType.Turnover;
                 switch (UISuccessful.type)
                 {

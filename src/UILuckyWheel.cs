@@ -65,7 +65,7 @@ public class UILuckyWheel : UIBasePanel
                 var count = 1;
                 // Segments 1 and 4 are gems and grant 28, matching the ChangeGemsCount amount
                 // below.
-                if (rewardId == 1 || rewardId == 4) count = 1 * 28;
+                if (rewardId == 1 || rewardId == 4) count = 28;
                 switch (rewardId)
                 {
                     case 0:
@@ -75,7 +75,7 @@ public class UILuckyWheel : UIBasePanel
                         break;
                     case 1:
                     case 4:
-                        DataManager.Instance.ChangeGemsCount(28 * 1);
+                        DataManager.Instance.ChangeGemsCount(count);
                         UISuccessful.content = MultiLanguageSolitaire.GetLanguageStringById(253) + " " + count + " " +
                                                MultiLanguageSolitaire.GetLanguageStringById(86);
                         break;
