@@ -126,8 +126,8 @@ public class FarmLandModel : BaseSingleton<FarmLandModel>
     public BigNum GetUpgradeCash(int layer, int level)
     {
         // Levels are clamped to 799, the last row of the level table (MAX_LEVEL - 1).
-        if (level > 799)
-            level = 799;
+        if (level > MAX_LEVEL - 1)
+            level = MAX_LEVEL - 1;
 
         return new BigNum(DataUtil.levelData[layer, level, 0]);
     }
@@ -149,8 +149,8 @@ public class FarmLandModel : BaseSingleton<FarmLandModel>
 
     public StoreLevelData GetLevelData(int layer, int level)
     {
-        if (level > 799)
-            level = 799;
+        if (level > MAX_LEVEL - 1)
+            level = MAX_LEVEL - 1;
 
         int index = DataManager.Instance.GetCurrentBuilding();
         int type = DataManager.Instance.GetCurrentCashType();

@@ -62,7 +62,7 @@ public class GameItems : MonoBehaviour
             case GameItem.Add5Cards:
                 // Relies on each booster GameItem value being 4 more than its BoosterType value;
                 // reordering either enum breaks this mapping.
-                BoosterModel.Instance.ChangeCount((BoosterType)((int)item - 4), count, true);
+                BoosterModel.Instance.ChangeCount((BoosterType)((int)item - (int)GameItem.BOOSTER_MIN), count, true);
                 break;
         }
     }

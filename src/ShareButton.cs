@@ -55,7 +55,7 @@ public class ShareButton : MonoBehaviour
             DataManager.Instance.ChangeGemsCount(GemsCount);
             // Gems are credited before the share message goes out, whether or not the share
             // succeeds.
-            SystemPorting.SendMesseageToAndroid(1);
+            SystemPorting.SendMesseageToAndroid(SystemPorting.ANDROID_MSG_SHARE);
             PlayerPrefs.SetInt("share_reward_" + BaseSingleton<LevelDataManager>.Instance.CurrentLevel, 1);
             RefreshContent();
         }

@@ -116,7 +116,7 @@ public class ShelfItem : MonoBehaviour
         go.transform.SetParent(createPos);
         go.transform.localScale = Vector3.one*0.9f;
         // Item types 15 through 19 are drawn 91.5 units lower.
-        if((int)itemType>=15 && (int)itemType<=19)
+        if(itemType >= ShelfItemType.Animal16 && itemType <= ShelfItemType.Animal20)
         {
             go.transform.localPosition = new Vector3(0, -91.5f, 0);
         }

@@ -110,7 +110,7 @@ public class SystemNotify : MonoBehaviour
             case InAppPurchaseItem.BeePackBig:
             case InAppPurchaseItem.BeePackMid:
             case InAppPurchaseItem.BeePackSmall:
-                BeePack.NotifyUserHaveBought(productId - 13);
+                BeePack.NotifyUserHaveBought(productId - (int)InAppPurchaseItem.BeePackBig);
                 break;
         }
 
