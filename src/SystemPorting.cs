@@ -107,7 +107,7 @@ public class SystemPorting
 
     public static void OpenBigAd() {
         showBigCount ++;
-        if (LevelDataManager.Instance.OpenLevelsCount > ANDROID_MSG_SHOW_OFFERWALL && showBigCount % 2 == 1) {
+        if (LevelDataManager.Instance.OpenLevelsCount > 10 && showBigCount % 2 == 1) {
             SendMesseageToAndroid(ANDROID_MSG_SHOW_AD);
         }
     }
