@@ -84,16 +84,12 @@ public class CollectibleModel : BaseSingleton<CollectibleModel>
 	/// </summary>
 	public Worker GetWorker(int type, int idx)
 	{
-		Worker worker = null;
-		worker = CollectibleModel.WorkManReserialize(type, this.GetColor(idx), this.GetIndex(idx));
-		return worker;
+		return CollectibleModel.WorkManReserialize(type, this.GetColor(idx), this.GetIndex(idx));
 	}
 
 	public Worker GetWorker(int type, int color, int index)
 	{
-		Worker worker = null;
-		worker = CollectibleModel.WorkManReserialize(type, color, index);
-		return worker;
+		return CollectibleModel.WorkManReserialize(type, color, index);
 	}
 
 	/// <summary>

@@ -262,11 +262,9 @@ public class DataManager{
 	{
 		if (type == 0)
 		{
-			string count = PlayerPrefs.GetString("cash_count", "0");
-			return new BigNum(count);
+			return new BigNum(PlayerPrefs.GetString("cash_count", "0"));
 		}
-		string count2 = PlayerPrefs.GetString("cash_count_" + type, "0");
-		return new BigNum(count2);
+		return new BigNum(PlayerPrefs.GetString("cash_count_" + type, "0"));
 	}
 	public bool ChangeCash(int type, BigNum count)
 	{

@@ -177,14 +177,12 @@ public class FarmLandModel : BaseSingleton<FarmLandModel>
         data.workingSpeed = new BigNum(DataUtil.levelData[layer, level, 2]) * (prestigeTime * multi);
         data.clerkCapacity = new BigNum(DataUtil.levelData[layer, level, 1]) * (prestigeTime * multi);
 
-        BigNum take = data.clerkCapacity;
-        BigNum give = data.workingSpeed;
         // One round = capacity / working speed plus 4 / walking speed; extraction = capacity /
         // round * clerks. E.g. capacity 10, speed 5, walk 2: round 4, so 2.5 per clerk.
-        BigNum give2 = take / give;
-        BigNum up = new BigNum("4") / data.walkingSpeed;
-        BigNum all = give2 + up;
-        data.totalExtraction = (data.clerkCapacity / all * data.clerkCount);
+        BigNum workTime = data.clerkCapacity / data.workingSpeed;
+        BigNum walkTime = new BigNum("4") / data.walkingSpeed;
+        BigNum roundTime = workTime + walkTime;
+        data.totalExtraction = (data.clerkCapacity / roundTime * data.clerkCount);
 
         return data;
     }

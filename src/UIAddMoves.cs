@@ -233,10 +233,8 @@ public class UIAddMoves : UIPanelSingleton<UIAddMoves>
 	/// </summary>
 	private int GetTodayAddByVideoTimes()
 	{
-		int result = 0;
 		System.DateTime dateTime = System.DateTime.Now;
-		result = PlayerPrefs.GetInt("add_by_video" + dateTime.Year + dateTime.DayOfYear, 0);
-		return result;
+		return PlayerPrefs.GetInt("add_by_video" + dateTime.Year + dateTime.DayOfYear, 0);
 	}
 
 	private void AddTodayAddByVideoTimes()

@@ -40,7 +40,6 @@ public class UIDailyLogin : UIBasePanel
     public ParticleSystem particleOpenbox; 
     public void Awake()
     {
-        rewardItems = new RewardItems();
         rewardItems = DailyLoginModel.Instance.rewardItems;
         InvokeRepeating("ShowTime", 0f, 1f);
         dayIndex = (int)DailyLoginModel.Instance.GetDailyDay();
