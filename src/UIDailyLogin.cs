@@ -42,7 +42,7 @@ public class UIDailyLogin : UIBasePanel
     {
         rewardItems = DailyLoginModel.Instance.rewardItems;
         InvokeRepeating("ShowTime", 0f, 1f);
-        dayIndex = (int)DailyLoginModel.Instance.GetDailyDay();
+        dayIndex = DailyLoginModel.Instance.GetDailyDay();
         RefreshGameItemsToday();
     }
 
@@ -80,9 +80,9 @@ public class UIDailyLogin : UIBasePanel
         // 00S".
         timeText.text =
             MultiLanguageSolitaire.GetLanguageStringById(208)
-            + " " + (((int)seconds / 3600)).ToString("D1")
-            + "H " + (((int)seconds % 3600) / 60).ToString("D2")
-            + "M " + (((int)seconds % 3600) % 60).ToString("D2") + "S";
+            + " " + ((seconds / 3600)).ToString("D1")
+            + "H " + ((seconds % 3600) / 60).ToString("D2")
+            + "M " + ((seconds % 3600) % 60).ToString("D2") + "S";
     }
 
     /// <summary>
@@ -158,7 +158,7 @@ public class UIDailyLogin : UIBasePanel
         base.OnEnter();
         rewardsPanel.SetActive(false);
         // Read again on every open, since the day may have advanced since Awake.
-        dayIndex = (int)DailyLoginModel.Instance.GetDailyDay();
+        dayIndex = DailyLoginModel.Instance.GetDailyDay();
         ShowGiftState();
         // The close button is only offered once today's bonus is taken; before that the flow ends
         // through CollectBonus, which shows it.

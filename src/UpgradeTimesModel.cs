@@ -46,7 +46,7 @@ public class UpgradeTimesModel : BaseSingleton<UpgradeTimesModel>
     {
         // The raw value past UpgradeMax is saved briefly before the wrap below overwrites it.
         Steps = (UpgradeSteps)((int)Steps + 1);
-        if ((int)Steps > (int)UpgradeSteps.UpgradeMax)
+        if (Steps > UpgradeSteps.UpgradeMax)
         {
             Steps = UpgradeSteps.Upgrade1;
         }
