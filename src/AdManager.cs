@@ -114,22 +114,22 @@ public class AdManager : MonoBehaviour
                 }
                 else
                 {
-                    WWW textruePath = new WWW(text[i * 2 - 1]);
-                    yield return textruePath;
+                    WWW download = new WWW(text[i * 2 - 1]);
+                    yield return download;
 
-                    if (textruePath.error == null)
+                    if (download.error == null)
                     {
-                        texture = textruePath.texture;
+                        texture = download.texture;
 
                         // The id becomes part of a file path, so it is cached only if it holds no
                         // path or invalid filename characters.
                         if (IsCacheFileName(text[i * 2 - 2].Split('=')[1]))
                         {
-                            string url = Application.persistentDataPath 
+                            string cachePath = Application.persistentDataPath 
                                 + "/" + text[i * 2 - 2].Split('=')[1] + "Pause.png";
 
                             byte[] bytes = texture.EncodeToPNG();
-                            System.IO.File.WriteAllBytes(url, bytes);
+                            System.IO.File.WriteAllBytes(cachePath, bytes);
                         }
                     }
                     else
@@ -251,12 +251,12 @@ public class AdManager : MonoBehaviour
             }
             else
             {
-                WWW textruePath = new WWW(imageUrl);
-                yield return textruePath;
+                WWW download = new WWW(imageUrl);
+                yield return download;
 
-                if (textruePath.error == null)
+                if (download.error == null)
                 {
-                    texture = textruePath.texture;
+                    texture = download.texture;
 
                     if (IsCacheFileName(marketUrl.Split('=')[1]))
                     {
@@ -264,7 +264,7 @@ public class AdManager : MonoBehaviour
                         string urlPath = Application.persistentDataPath + "/" + marketUrl.Split('=')[1] + ".jpg";
 
                         //Encode texture into JPG
-                        byte[] bytes = textruePath.texture.EncodeToJPG();
+                        byte[] bytes = download.texture.EncodeToJPG();
                         System.IO.File.WriteAllBytes(urlPath, bytes);
                     }
                     isLoadTextrue = true;

@@ -61,7 +61,7 @@ public class BigAd : BaseSingleton<BigAd>
 		}
 		// The response alternates fields separated by '*'. Even index: an entry of the form
 		// "key=name". Odd index: an image URL. Any odd trailing field is ignored.
-		string[] ss = netString.Split ('*');
+		string[] fields = netString.Split ('*');
 
 		
 
@@ -69,22 +69,22 @@ public class BigAd : BaseSingleton<BigAd>
 		listMarketUrl = new List<string> ();
 
 		int count = 0;
-		for (int i = 1; i <= ss.Length / 2; i++) {
+		for (int i = 1; i <= fields.Length / 2; i++) {
 				
 			// Entries whose URL contains this game's project id are skipped.
-			if (ss [i * 2 - 1].Contains (AdManager.projId)) {
-                Debug.Log(ss[i * 2 - 1]);
+			if (fields [i * 2 - 1].Contains (AdManager.projId)) {
+                Debug.Log(fields[i * 2 - 1]);
 				continue;
 			}
 
-			if (ss [i * 2 - 1].Contains ("147") || ss [i * 2 - 1].Contains ("102") || ss [i * 2 - 1].Contains ("150")) {
-                Debug.Log(ss[i * 2 - 1]);
+			if (fields [i * 2 - 1].Contains ("147") || fields [i * 2 - 1].Contains ("102") || fields [i * 2 - 1].Contains ("150")) {
+                Debug.Log(fields[i * 2 - 1]);
                 continue;
 			}
 
             // This entry counts toward the limit of five and waits like a loaded one, but it adds
             // no sprite.
-            if (ss[i * 2 - 2].Split('=')[1] == "solitaire.idle.farm")
+            if (fields[i * 2 - 2].Split('=')[1] == "solitaire.idle.farm")
             {
                 count++;
                 if (count == 5)
@@ -95,7 +95,7 @@ public class BigAd : BaseSingleton<BigAd>
 
             // The name is put into a file path under persistentDataPath, so names holding a path
             // separator are skipped.
-            if (!IsPlainFileName(ss[i * 2 - 2].Split('=')[1]))
+            if (!IsPlainFileName(fields[i * 2 - 2].Split('=')[1]))
             {
                 continue;
             }
@@ -104,7 +104,7 @@ public class BigAd : BaseSingleton<BigAd>
 			Texture2D textrue = new Texture2D (853, 480);
             // Tries the locally cached image first. If it is missing, it downloads the image and
             // saves it as PNG for next time.
-            WWW www = new WWW("file:///" + Application.persistentDataPath + "/" + ss[i * 2 - 2].Split('=')[1] + "_h.png" );
+            WWW www = new WWW("file:///" + Application.persistentDataPath + "/" + fields[i * 2 - 2].Split('=')[1] + "_h.png" );
 			yield return www;
 
 			bool isLoadTextrue = true;
@@ -112,12 +112,12 @@ public class BigAd : BaseSingleton<BigAd>
                 textrue = www.texture;
 			} else {
 
-				WWW www1 = new WWW (ss [i * 2 - 1]);
+				WWW www1 = new WWW (fields [i * 2 - 1]);
 				yield return www1;
 
 				if (www1.error == null) {
 					textrue = www1.texture;
-					string path = Application.persistentDataPath + "/" + ss [i * 2 - 2].Split ('=') [1] + "_h.png";
+					string path = Application.persistentDataPath + "/" + fields [i * 2 - 2].Split ('=') [1] + "_h.png";
 					byte [] data = textrue.EncodeToPNG ();
 					System.IO.File.WriteAllBytes (path, data);
 				} else {
@@ -130,7 +130,7 @@ public class BigAd : BaseSingleton<BigAd>
 			if (isLoadTextrue) {
 				Sprite sprite = Sprite.Create (textrue, new Rect (0, 0, textrue.width, textrue.height), Vector2.zero);
 				spriteBigAd.Add (sprite);
-				listMarketUrl.Add (ss [i * 2 - 2].Trim ());
+				listMarketUrl.Add (fields [i * 2 - 2].Trim ());
 			}
 			// At most five entries are handled, with a pause of about a second between them.
 			count++;

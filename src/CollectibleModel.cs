@@ -66,8 +66,8 @@ public class CollectibleModel : BaseSingleton<CollectibleModel>
 		{
 			for (int j = 0; j < 10; j++)
 			{
-				Worker o = this.GenerateWorkerLevelOne(i, this.GetColor(j), this.GetIndex(j));
-				CollectibleModel.WorkManSerialize(o, i, this.GetColor(j), this.GetIndex(j));
+				Worker blankWorker = this.GenerateWorkerLevelOne(i, this.GetColor(j), this.GetIndex(j));
+				CollectibleModel.WorkManSerialize(blankWorker, i, this.GetColor(j), this.GetIndex(j));
 			}
 			// Color 0 needs 1 fragment at level 0, so this single fragment lifts worker (i,0,0) to
 			// level 1 and sets its times from the level-1 table entry.

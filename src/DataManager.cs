@@ -455,15 +455,15 @@ public class DataManager{
 		long unlockTotal = long.Parse(PlayerPrefs.GetString("t_unblock_time_" + GetPrefsAddString()+index, "0"));
 		DateTime start = new DateTime(unlockStart);
 		DateTime total = new DateTime(unlockTotal);
-		TimeSpan ts1 = new TimeSpan(start.Ticks);
-		TimeSpan ts2 = new TimeSpan(total.Ticks);
-		TimeSpan cur = new TimeSpan(TimeManager.Instance.dateTime.Ticks);
+		TimeSpan startSpan = new TimeSpan(start.Ticks);
+		TimeSpan durationSpan = new TimeSpan(total.Ticks);
+		TimeSpan nowSpan = new TimeSpan(TimeManager.Instance.dateTime.Ticks);
 
-		TimeSpan t = ts1.Add(ts2).Duration();
+		TimeSpan endSpan = startSpan.Add(durationSpan).Duration();
 		// Returns 0 once expired or never started, so 0 doubles as the "not running" signal.
-		if (t > cur)
+		if (endSpan > nowSpan)
 		{
-			seconds = t.Subtract(cur).TotalSeconds;
+			seconds = endSpan.Subtract(nowSpan).TotalSeconds;
 		}
 		return (float)seconds;
 	}

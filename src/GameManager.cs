@@ -35,31 +35,31 @@ public class GameManager : MonoSingleton<GameManager> {
 			for (int i = 1; i <= openLevel; i++)
 			{
 				//levels
-				string path1 = Application.dataPath + "/../Levels/Level" + i.ToString("D3") + ".xml";
-				FileStream fs1 = new FileStream(path1, FileMode.Open, FileAccess.Read);
-				StreamReader sr1 = new StreamReader(fs1);
-				string s = sr1.ReadToEnd();
-				fs1.Close();
-				string path2 = Application.dataPath + "/Resources/LevelsEn/Level" + i.ToString("D3") + ".xml";
-				StreamWriter m_sw = new StreamWriter(path2);
-				m_sw.Write(DataUtil.GetEncryptString(System.Text.Encoding.UTF8.GetBytes(s)));
-				m_sw.Close();
+				string levelSourcePath = Application.dataPath + "/../Levels/Level" + i.ToString("D3") + ".xml";
+				FileStream levelStream = new FileStream(levelSourcePath, FileMode.Open, FileAccess.Read);
+				StreamReader levelReader = new StreamReader(levelStream);
+				string s = levelReader.ReadToEnd();
+				levelStream.Close();
+				string levelEncryptedPath = Application.dataPath + "/Resources/LevelsEn/Level" + i.ToString("D3") + ".xml";
+				StreamWriter writer = new StreamWriter(levelEncryptedPath);
+				writer.Write(DataUtil.GetEncryptString(System.Text.Encoding.UTF8.GetBytes(s)));
+				writer.Close();
 			}
 
 			for (int i = 1; i <= 220; i++)
 			{
 				//input 有的预备关就没有
-				string path4 = Application.dataPath + "/../Input/level" + i.ToString() + ".txt";
-				if (File.Exists(path4))
+				string inputSourcePath = Application.dataPath + "/../Input/level" + i.ToString() + ".txt";
+				if (File.Exists(inputSourcePath))
 				{
-					FileStream fs4 = new FileStream(path4, FileMode.Open, FileAccess.Read);
-					StreamReader sr4= new StreamReader(fs4);
-					string s = sr4.ReadToEnd();
-					fs4.Close();
-					string path5 = Application.dataPath + "/Resources/InputEn/level" + i.ToString() + ".txt";
-					StreamWriter m_sw = new StreamWriter(path5);
-					m_sw.Write(DataUtil.GetEncryptString(s));
-					m_sw.Close();
+					FileStream inputStream = new FileStream(inputSourcePath, FileMode.Open, FileAccess.Read);
+					StreamReader inputReader= new StreamReader(inputStream);
+					string s = inputReader.ReadToEnd();
+					inputStream.Close();
+					string inputEncryptedPath = Application.dataPath + "/Resources/InputEn/level" + i.ToString() + ".txt";
+					StreamWriter writer = new StreamWriter(inputEncryptedPath);
+					writer.Write(DataUtil.GetEncryptString(s));
+					writer.Close();
 				}
 	
 			}

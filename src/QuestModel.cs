@@ -90,47 +90,47 @@ public class QuestModel : BaseSingleton<QuestModel>
         XmlDocument xmlDocument = new XmlDocument();
         xmlDocument.LoadXml(textAsset.text);
         // index % 32 cycles through the 32 XML entries; example: index 35 uses Quest3.
-        XmlNode root = xmlDocument.SelectSingleNode("QuestData").SelectSingleNode("Quest" + index % 32);
+        XmlNode questNode = xmlDocument.SelectSingleNode("QuestData").SelectSingleNode("Quest" + index % 32);
         result.index = index;
-        result.type = (QuestType) Enum.Parse(typeof(QuestType), root.SelectSingleNode("QuestType").InnerText);
-        string s = root.SelectSingleNode("BonusType").InnerText;
-        if (s.Equals("Gems"))
+        result.type = (QuestType) Enum.Parse(typeof(QuestType), questNode.SelectSingleNode("QuestType").InnerText);
+        string bonusType = questNode.SelectSingleNode("BonusType").InnerText;
+        if (bonusType.Equals("Gems"))
         {
             result.rewardType = GameItem.Gems;
         }
-        else if (s.Equals("Life"))
+        else if (bonusType.Equals("Life"))
         {
             result.rewardType = GameItem.Lives;
         }
-        else if (s.Equals("Joker"))
+        else if (bonusType.Equals("Joker"))
         {
             result.rewardType = GameItem.Wild;
         }
-        else if (s.Equals("Add5Card"))
+        else if (bonusType.Equals("Add5Card"))
         {
             result.rewardType = GameItem.Add5Cards;
         }
-        else if (s.Equals("Add3Card"))
+        else if (bonusType.Equals("Add3Card"))
         {
             result.rewardType = GameItem.Add3Cards;
         }
-        else if (s.Equals("Fireworks"))
+        else if (bonusType.Equals("Fireworks"))
         {
             result.rewardType = GameItem.Fireworks;
         }
-        else if (s.Equals("Turnover"))
+        else if (bonusType.Equals("Turnover"))
         {
             result.rewardType = GameItem.Turnover;
         }
-        else if (s.Equals("Add1Joker"))
+        else if (bonusType.Equals("Add1Joker"))
         {
             result.rewardType = GameItem.AddJoker;
         }
-        else if (s.Equals("Points"))
+        else if (bonusType.Equals("Points"))
         {
             result.rewardType = GameItem.Points;
         }
-        else if (s.Equals("Undo"))
+        else if (bonusType.Equals("Undo"))
         {
             result.rewardType = GameItem.Undo;
         }
@@ -139,9 +139,9 @@ public class QuestModel : BaseSingleton<QuestModel>
             result.rewardType = GameItem.Gems;
         }
 
-        result.time = int.Parse(root.SelectSingleNode("Time").InnerText);
-        result.requireCount = int.Parse(root.SelectSingleNode("Count").InnerText);
-        result.rewardCount = int.Parse(root.SelectSingleNode("BonusValue").InnerText);
+        result.time = int.Parse(questNode.SelectSingleNode("Time").InnerText);
+        result.requireCount = int.Parse(questNode.SelectSingleNode("Count").InnerText);
+        result.rewardCount = int.Parse(questNode.SelectSingleNode("BonusValue").InnerText);
 
         // Reading this also starts the quest clock if it had not begun.
         result.startTime = GetQuestStartTime(index);

@@ -290,8 +290,8 @@ public class UIDailyLogin : UIBasePanel
                 default:
                     // Any item not handled above must share a name with a BoosterType member, or
                     // Enum.Parse throws.
-                    BoosterType item1 = (BoosterType)System.Enum.Parse(typeof(BoosterType), item[i].ToString());
-                    BoosterModel.Instance.ChangeCount(item1, rewardItems.GetItemCount(startIndex + i), true);
+                    BoosterType boosterType = (BoosterType)System.Enum.Parse(typeof(BoosterType), item[i].ToString());
+                    BoosterModel.Instance.ChangeCount(boosterType, rewardItems.GetItemCount(startIndex + i), true);
                     break;
             }
         }

@@ -61,26 +61,26 @@ public class PowerUpsItem : MonoBehaviour
     /// </summary>
     void ShowTip()
     {
-        int i = 0;
+        int readyCount = 0;
 
         if(JackpotModle.Instance.IsValid() && JackpotModle.Instance.GetFreeCount() > 0)
         {
-            i++;
+            readyCount++;
         }
 
         if(DailyBoosterWheelModel.Instance.IsValid() && DailyBoosterWheelModel.Instance.GetNextSpinTime() == 0)
         {
-            i++;
+            readyCount++;
         }
 
         if (DailyLoginFarmModel.Instance.IsValid() && DailyLoginFarmModel.Instance.GetNextBonusTime() == 0)
         {
-            i++;
+            readyCount++;
         }
 
-        tip.SetActive(i > 0);
+        tip.SetActive(readyCount > 0);
 
-        tipCount.text = i.ToString();
+        tipCount.text = readyCount.ToString();
     }
 }
 

@@ -28,27 +28,27 @@ public class WinMovesWheelModel : BaseSingleton<WinMovesWheelModel> {
     public int GetNextSpinTime()//-1为不可用 单位秒
     {
         int time = -1;
-        long dt = long.Parse(PlayerPrefs.GetString("win_moves_wheel_spin_time", "0"));
+        long spinDayTicks = long.Parse(PlayerPrefs.GetString("win_moves_wheel_spin_time", "0"));
 
         if (IsValid())
         {
-            if (dt == 0)
+            if (spinDayTicks == 0)
             {
                 time = 0;
             }
-            else if (dt > 0)
+            else if (spinDayTicks > 0)
             {
-                DateTime dateTime = new DateTime(dt);
+                DateTime dateTime = new DateTime(spinDayTicks);
                 DateTime now = TimeManager.Instance.dateTime;
                 if (now > dateTime)
                 {
-                    int spendTimes = (int)(now.Subtract(dateTime).TotalSeconds);
-                    if (spendTimes >= 3600*24)
+                    int elapsedSeconds = (int)(now.Subtract(dateTime).TotalSeconds);
+                    if (elapsedSeconds >= 3600*24)
                     {
                         time = 0;
                     }else
                     {
-                        time = 3600*24 - spendTimes;
+                        time = 3600*24 - elapsedSeconds;
                     }
                 }
             }
@@ -68,10 +68,10 @@ public class WinMovesWheelModel : BaseSingleton<WinMovesWheelModel> {
     {
         if (IsValid())
         {
-            int t = GetNextSpinTime();
-            if (t>=0 && lastNextTime != t)
+            int nextSpinTime = GetNextSpinTime();
+            if (nextSpinTime>=0 && lastNextTime != nextSpinTime)
             {
-                lastNextTime = t;
+                lastNextTime = nextSpinTime;
                 if (actioStatusChanged != null)
                 {
                     actioStatusChanged();
