@@ -74,7 +74,7 @@ public class BeePack : MonoBehaviour {
     {
         AudioManager.Instance.PlayEffect("button_taped");
         // Store items 13 onward are assumed to map one-to-one to pack type and price column.
-        SystemPorting.BuyItem((InAppPurchaseItem)(13 + index));
+        SystemPorting.BuyItem((InAppPurchaseItem)((int)InAppPurchaseItem.BeePackBig + index));
     }
 
     // Update is called once per frame
@@ -89,7 +89,7 @@ public class BeePack : MonoBehaviour {
     public static void NotifyUserHaveBought(int index)
     {
         UISuccessful.title = MultiLanguageSolitaire.GetLanguageStringById(321);
-        UISuccessful.content = MultiLanguageSolitaire.GetLanguageStringById(324 + index);
+        UISuccessful.content = MultiLanguageSolitaire.GetLanguageStringById(titleIds[index]);
         UISuccessful.type = UISuccessfullType.BeePack;
         BaseSingleton<UIManager>.Instance.OpenPanel(UIPanelType.UISuccessful);
 

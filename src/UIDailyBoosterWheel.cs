@@ -83,7 +83,7 @@ public override void OnEnter()
                 Debug.Log(rewardItems[rewardId]);
                 UISuccessful.title = MultiLanguageSolitaire.GetLanguageStringById(224);
                 // The success-type and name-string offsets assume both follow BoosterType order.
-                UISuccessful.type = (UISuccessfullType)(5 + (int)rewardItems[rewardId]);
+                UISuccessful.type = (UISuccessfullType)((int)UISuccessfullType.Turnover + (int)rewardItems[rewardId]);
                 UISuccessful.content = MultiLanguageSolitaire.GetLanguageStringById(253) + " 1 " + MultiLanguageSolitaire.GetLanguageStringById(343 + (int)rewardItems[rewardId]);
                 BaseSingleton<UIManager>.Instance.OpenPanel(UIPanelType.UISuccessful);
                 BaseSingleton<BoosterModel>.Instance.ChangeCount(rewardItems[rewardId],1,true);

@@ -18,7 +18,7 @@ namespace UnityEngine
 			List<string> parts = new List<string>();
 			for (int i = 0; i < entries; i++)
 			{
-				string id = games[i % 2], market = "market://details?id=" + id;
+				string id = games[i % games.Length], market = "market://details?id=" + id;
 				if (entries == 8) parts.AddRange(new[] { "http://www.moregames.example/ad/img/" + id + (i == 0 ? "b.jpg" : ".jpg"), market });
 				else parts.AddRange(new[] { market, "http://" + (entries == 2 ? hosts[0] + "/left_ad/" : hosts[1] + "/newgame/") + id + ".png" });
 			}
