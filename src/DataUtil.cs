@@ -166,7 +166,7 @@ public class DataUtil
             sw.Write("\"");
             sw.Write(num.GetStringForShow());
             sw.Write("\",");
-            num *= (float)1.7;
+            num *= 1.7f;
         }
 
         sw.Close();

@@ -40,8 +40,8 @@ public class QuestPassLevels : MonoBehaviour
         {
             // Animates the bar from the previous count to the current one; example for 10 levels
             // with 4 done: 0.3 to 0.4.
-            imageFill.fillAmount = (passLevelsData - 1) / (float)passLevels;
-            imageFill.DOFillAmount((passLevelsData) / (float)passLevels, 0.5f);
+            imageFill.fillAmount = (passLevelsData - 1) / passLevels;
+            imageFill.DOFillAmount((passLevelsData) / passLevels, 0.5f);
         }
 
         InvokeRepeating("RefreshContent", 1, 1);
@@ -66,7 +66,7 @@ public class QuestPassLevels : MonoBehaviour
 
         // Display clamps at the goal, while the fill may go past 1, where Image clamps it.
         textProgrees.text = Mathf.Min(passLevels, passLevelsData) + "/" + (int) passLevels;
-        imageFill.fillAmount = passLevelsData / (float) passLevels;
+        imageFill.fillAmount = passLevelsData / passLevels;
 
         if (passLevelsData < passLevels)
         {
