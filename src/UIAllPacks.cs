@@ -77,8 +77,7 @@ public class AllPacksModel : BaseSingleton<AllPacksModel> {
                 DateTime now = TimeManager.Instance.dateTime;
                 if (dateTime > now)
                 {
-                    int spendTimes = (int)(dateTime.Subtract(now).TotalSeconds);
-                    time = spendTimes;
+                    time = (int)(dateTime.Subtract(now).TotalSeconds);
                 }
             }
         }
