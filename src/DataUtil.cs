@@ -75,8 +75,8 @@ public class DataUtil
 
     public static void GetWarehouseData()
     {
-        TextAsset levelOpenData = (TextAsset)Resources.Load("DataEn/warehouse");
-        string fileTemp = new string(GetEncryptString(levelOpenData.bytes));
+        TextAsset warehouseFile = (TextAsset)Resources.Load("DataEn/warehouse");
+        string fileTemp = new string(GetEncryptString(warehouseFile.bytes));
         // Unlike the manager loader, '\r' is not removed here, so a CRLF file leaves it in the
         // last cell, which this loop skips.
         string[] lines = fileTemp.Split('\n');
@@ -136,8 +136,8 @@ public class DataUtil
 
     public static void GetElevatorData()
     {
-        TextAsset levelOpenData = (TextAsset)Resources.Load("DataEn/elevator");
-        string fileTemp = new string(GetEncryptString(levelOpenData.bytes));
+        TextAsset elevatorFile = (TextAsset)Resources.Load("DataEn/elevator");
+        string fileTemp = new string(GetEncryptString(elevatorFile.bytes));
         string[] lines = fileTemp.Split('\n');
 
         for (int i = 0; i < lines.Length; i++)
@@ -299,8 +299,8 @@ public class DataUtil
             // read.
             for (int lvl = 1; lvl <= 30; lvl++)
             {
-                TextAsset levelOpenData = (TextAsset)Resources.Load("DataEn/" + lvl);
-                string fileTemp = new string(GetEncryptString(levelOpenData.bytes));
+                TextAsset levelFile = (TextAsset)Resources.Load("DataEn/" + lvl);
+                string fileTemp = new string(GetEncryptString(levelFile.bytes));
                 string[] lines = fileTemp.Split('\n');
 
                 for (int i = 0; i < lines.Length; i++)

@@ -242,34 +242,34 @@ public class GameEndWinPoints : MonoBehaviour
         }
     }
 
-    IEnumerator AddPointsCoroutine(Text text, int endPoints, int index)
+    IEnumerator AddPointsCoroutine(Text text, int pointsLeft, int index)
     {
-        int startPoints = 0;
-        int total = endPoints;
+        int shownPoints = 0;
+        int total = pointsLeft;
         do
         {
             int addPoints = Mathf.Max(1, total / 19);
 
-            if (endPoints > addPoints)
+            if (pointsLeft > addPoints)
             {
-                endPoints -= addPoints;
+                pointsLeft -= addPoints;
             }
             else
             {
-                addPoints = endPoints;
-                endPoints -= addPoints;
+                addPoints = pointsLeft;
+                pointsLeft -= addPoints;
             }
 
-            startPoints += addPoints;
+            shownPoints += addPoints;
 
             DataManager.Instance.ChangePointsCount(addPoints);
-            text.text = startPoints + string.Empty;
+            text.text = shownPoints + string.Empty;
             if (index == 0)
             {
                 AudioManager.Instance.PlayEffect("pass_add_points");
             }
             yield return new WaitForSeconds(0.05f);
-        } while (endPoints > 0);
+        } while (pointsLeft > 0);
 
         text.text = total + string.Empty;
     }

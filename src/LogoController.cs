@@ -8,10 +8,10 @@ public class LogoController : MonoBehaviour
 
     void OnEnable()
     {
-        StartCoroutine(Coroutine());
+        StartCoroutine(PlayIntroCoroutine());
     }
 
-    IEnumerator Coroutine()
+    IEnumerator PlayIntroCoroutine()
     {
         // Short delay before the intro, then "standby" loops after "into" ends.
         yield return new WaitForSeconds(0.1f);

@@ -134,20 +134,20 @@ public class PremiumDelibery : MonoSingleton<PremiumDelibery>
 	/// </summary>
 	public float GetCollectPassedTime()
 	{
-		float num = 0f;
+		float passedSeconds = 0f;
 		// Throws if the stored string is not a number.
-		long num2 = long.Parse(PlayerPrefs.GetString(dataPrefix + "collect_time", "0"));
-		if (num2 > 0)
+		long savedTicks = long.Parse(PlayerPrefs.GetString(dataPrefix + "collect_time", "0"));
+		if (savedTicks > 0)
 		{
-			System.DateTime dateTime = new System.DateTime(num2);
-			System.TimeSpan val = new System.TimeSpan(dateTime.Ticks);
-			System.TimeSpan val2 = new System.TimeSpan(TimeManager.Instance.dateTime.Ticks);
-			if (val2 > val)
+			System.DateTime dateTime = new System.DateTime(savedTicks);
+			System.TimeSpan collectSpan = new System.TimeSpan(dateTime.Ticks);
+			System.TimeSpan nowSpan = new System.TimeSpan(TimeManager.Instance.dateTime.Ticks);
+			if (nowSpan > collectSpan)
 			{
-				num = (float)val2.Subtract(val).TotalSeconds;
+				passedSeconds = (float)nowSpan.Subtract(collectSpan).TotalSeconds;
 			}
 		}
-		return num;
+		return passedSeconds;
 	}
 
 	/// <summary>

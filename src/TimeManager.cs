@@ -182,19 +182,19 @@ public class TimeManager : MonoBehaviour
 
         if (ticks > 0)
         {
-            DateTime func = new DateTime(ticks);
+            DateTime savedTime = new DateTime(ticks);
 
-            TimeSpan start = new TimeSpan(func.Ticks);
+            TimeSpan start = new TimeSpan(savedTime.Ticks);
             TimeSpan end = new TimeSpan(dateTime.Ticks);
             if (end > start)
             {
                 deltaTime = (float)end.Subtract(start).TotalSeconds;
             }
         }
-        var test = 24 * 60 * 60 * 7;
-        if (deltaTime > test)
+        var maxDeltaSeconds = 24 * 60 * 60 * 7;
+        if (deltaTime > maxDeltaSeconds)
         {
-            deltaTime = test;
+            deltaTime = maxDeltaSeconds;
         }
         return deltaTime;
     }
@@ -206,9 +206,9 @@ public class TimeManager : MonoBehaviour
 
         if (ticks > 0)
         {
-            DateTime func = new DateTime(ticks);
+            DateTime savedTime = new DateTime(ticks);
 
-            TimeSpan start = new TimeSpan(func.Ticks);
+            TimeSpan start = new TimeSpan(savedTime.Ticks);
             TimeSpan end = new TimeSpan(dateTime.Ticks);
             if (end >= start)
             {

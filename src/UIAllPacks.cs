@@ -98,16 +98,16 @@ public class AllPacksModel : BaseSingleton<AllPacksModel> {
         {
             for (int i = 0; i < 3; i++)
             {
-                int enterTimes = DataManager.Instance.StartTimes;
+                int startCount = DataManager.Instance.StartTimes;
                 int failedTimes = DataManager.Instance.FaildTimes;
-                int enterStoreTimes = DataManager.Instance.EnterStoreTimes;
+                int storeEnterCount = DataManager.Instance.EnterStoreTimes;
                 if (BaseSingleton<LevelDataManager>.Instance.OpenLevelsCount>=openLevels[i]&& BaseSingleton<LevelDataManager>.Instance.OpenLevelsCount < endLevels[i])
                 {
                     // Fires once per start count: e.g. for pack 0, starts 2, 22, 42, and so on.
                     // The PlayerPrefs flag stops a repeat at the same count.
-                    if (enterTimes % 20 == AllPacksModel.enterTimes[i]&&PlayerPrefs.GetInt("pack_enter_"+i+"_"+enterTimes,0)==0)
+                    if (startCount % 20 == AllPacksModel.enterTimes[i]&&PlayerPrefs.GetInt("pack_enter_"+i+"_"+startCount,0)==0)
                     {
-                        PlayerPrefs.SetInt("pack_enter_" + i + "_" + enterTimes, 1);
+                        PlayerPrefs.SetInt("pack_enter_" + i + "_" + startCount, 1);
                         Debug.Log("##########enter ");
 
                         AdPackTime((AllPackType)i);
@@ -123,9 +123,9 @@ public class AllPacksModel : BaseSingleton<AllPacksModel> {
                         open = i;
                         break;
                     }
-                    else if (enterStoreTimes % 20 == AllPacksModel.enterStoreTimes[i] && PlayerPrefs.GetInt("pack_store_" + i + "_" + enterStoreTimes, 0) == 0)
+                    else if (storeEnterCount % 20 == AllPacksModel.enterStoreTimes[i] && PlayerPrefs.GetInt("pack_store_" + i + "_" + storeEnterCount, 0) == 0)
                     {
-                        PlayerPrefs.SetInt("pack_store_" + i + "_" + enterStoreTimes, 1);
+                        PlayerPrefs.SetInt("pack_store_" + i + "_" + storeEnterCount, 1);
                         Debug.Log("##########store ");
 
                         AdPackTime((AllPackType)i);

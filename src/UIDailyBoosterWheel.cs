@@ -17,7 +17,7 @@ public class UIDailyBoosterWheel : UIBasePanel {
     public GameObject objComeBackLater;
 
     private float endAngle;
-    private float startAngle;
+    private float currentAngle;
 
     private int rewardId;
 
@@ -73,8 +73,8 @@ public override void OnEnter()
             // Lerp by a frame-rate-scaled fraction (0.027 per frame at 60 fps) slows down as the
             // wheel nears its target. It never reaches the target exactly, so the spin ends within
             // 1 degree.
-            startAngle = Mathf.Lerp(startAngle, endAngle, 0.027f * Time.deltaTime * 60);
-            if (startAngle + 1 >= endAngle)
+            currentAngle = Mathf.Lerp(currentAngle, endAngle, 0.027f * Time.deltaTime * 60);
+            if (currentAngle + 1 >= endAngle)
             {
                 // Zeroing the end angle stops further Update work until the next spin.
                 endAngle = 0;
@@ -97,7 +97,7 @@ public override void OnEnter()
                 buttonSpin.GetComponent<Animator>().SetTrigger("normal");
 
             }
-            rectTransformWheel.localEulerAngles = new Vector3(0, 0, startAngle);
+            rectTransformWheel.localEulerAngles = new Vector3(0, 0, currentAngle);
 
         }
 	}
@@ -110,7 +110,7 @@ public override void OnEnter()
         // Example: prize 2 gives 90 plus up to ±20 degrees of jitter plus 5400, so every prize
         // slot is 45 degrees wide.
         endAngle = rewardId * 45 + Random.Range(-20, 20) + 360 * 15;
-        startAngle = 0;
+        currentAngle = 0;
         buttonSpin.interactable = false;
 
         buttonSpin.GetComponent<Animator>().enabled = true;

@@ -259,15 +259,15 @@ public class UIGameEnd : UIPanelSingleton<UIGameEnd>
 		// Three coins fly 0.15 s apart; each one is destroyed just after its 1 s tween plus delay,
 		// for example 1.01 + 0.3 s for the third.
 		for (int i = 0; i < 3; i++) {
-			GameObject ob = Instantiate(Resources.Load("RotateCoin")) as GameObject;
-			ob.transform.SetParent(buttonWinWatch.transform);
-			ob.transform.localScale=Vector3.one*20;
-			ob.transform.localPosition = new Vector3(0,0,-50);
-			ob.name = "RotateCoin";
+			GameObject coin = Instantiate(Resources.Load("RotateCoin")) as GameObject;
+			coin.transform.SetParent(buttonWinWatch.transform);
+			coin.transform.localScale=Vector3.one*20;
+			coin.transform.localPosition = new Vector3(0,0,-50);
+			coin.name = "RotateCoin";
 			// Reparenting keeps the world position taken from the watch button, so the tween below
 			// moves the coin from there to the coins icon.
-			ob.transform.SetParent(transformCoinsIcon);
-			ob.transform.DOLocalMove(new Vector3(0,0,-50),1).SetDelay(0.15f*i).SetEase(Ease.InBack).OnComplete(()=>{
+			coin.transform.SetParent(transformCoinsIcon);
+			coin.transform.DOLocalMove(new Vector3(0,0,-50),1).SetDelay(0.15f*i).SetEase(Ease.InBack).OnComplete(()=>{
 				
 				AudioManager.Instance.PlayEffect ("gold_coin_collect");
 				
@@ -282,7 +282,7 @@ public class UIGameEnd : UIPanelSingleton<UIGameEnd>
 				particle.transform.localPosition = Vector3.zero;
 				Destroy(particle,0.5f);
 			});
-			Destroy(ob, 1.01f+0.15f*i);
+			Destroy(coin, 1.01f+0.15f*i);
 		}
 
 		// Points are credited once for the sum of base, time and win bonus, not once per coin.

@@ -66,17 +66,17 @@ public class WareHouseBoosters : MonoBehaviour {
     private void RefreshContent()
     {
         var nums = 0;
-        float boosterTimes = 0;
+        float totalMultiplier = 0;
         totalTimes = 1f;
         for (int i = 0; i < 8; i++)
         {
-            var nPos = (BOOSTER_TYPE)i;
-            var leftTime = BoosterDataManager.Instance.GetBoosterLeftTime(nPos);
+            var boosterType = (BOOSTER_TYPE)i;
+            var leftTime = BoosterDataManager.Instance.GetBoosterLeftTime(boosterType);
             if (leftTime > 0)
             {
                 boosterItems[i].SetActive(true);
                 // Multipliers add rather than multiply: 2x and 4x together show x6.
-                boosterTimes += WareHouseBoosters.boosterTimes[i];
+                totalMultiplier += boosterTimes[i];
                 nums++;
             }
             else
@@ -90,21 +90,21 @@ public class WareHouseBoosters : MonoBehaviour {
         {
             var level = BaseSingleton<ResearchModel>.Instance.GetUpgradeItemLevel(1, 5);
             // Research item (1, 5) raises the video double bonus by its percentage.
-            var time = BaseSingleton<ResearchModel>.Instance.GetUpgradePercentage(1, 5, level) / 100f;
-            if (boosterTimes > 0)
+            var researchBonus = BaseSingleton<ResearchModel>.Instance.GetUpgradePercentage(1, 5, level) / 100f;
+            if (totalMultiplier > 0)
             {
                 // E.g. boosters x6 with a 20% research bonus gives 6 * 2 * 1.2 = 14.4.
-                boosterTimes = boosterTimes * 2 * (1 + time);
+                totalMultiplier = totalMultiplier * 2 * (1 + researchBonus);
             }
             else
             {
-                boosterTimes = 1 * 2 * (1 + time);
+                totalMultiplier = 1 * 2 * (1 + researchBonus);
             }
         }
-        if (boosterTimes > 1)
+        if (totalMultiplier > 1)
         {
             textTotalTimes.gameObject.SetActive(true);
-            totalTimes = boosterTimes;
+            totalTimes = totalMultiplier;
             textTotalTimes.text = "x" + totalTimes;
         }
         else
