@@ -43,18 +43,18 @@ public class GameHost
 	/// <summary>Runs one command and returns what the screen then shows.</summary>
 	public string Do(string line)
 	{
-		string[] w = line.Trim().Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
-		if (w.Length == 0 || w[0].StartsWith("#"))
+		string[] words = line.Trim().Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0 || words[0].StartsWith("#"))
 		{
 			return "";
 		}
 		string problem = null;
 		bool all = false;
-		switch (w[0])
+		switch (words[0])
 		{
 			case "wait":
 				float s;
-				if (w.Length < 2 || !float.TryParse(w[1], NumberStyles.Float, CultureInfo.InvariantCulture, out s))
+				if (words.Length < 2 || !float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out s))
 				{
 					problem = "wait needs seconds";
 					break;
@@ -62,33 +62,33 @@ public class GameHost
 				Engine.Run(s);
 				break;
 			case "tap":
-				problem = w.Length < 3 ? "tap needs an object and a method" : Tap(w[1], w[2], w.Length > 3 ? string.Join(" ", w.Skip(3)) : null);
+				problem = words.Length < 3 ? "tap needs an object and a method" : Tap(words[1], words[2], words.Length > 3 ? string.Join(" ", words.Skip(3)) : null);
 				if (problem == null)
 				{
 					Engine.Run(ActionSettle);
 				}
 				break;
 			case "type":
-				GameObject field = w.Length < 2 ? null : OnTop(w[1], out problem);
-				problem = field == null ? problem ?? "type needs a field and a text" : Engine.EndEdit(field, string.Join(" ", w.Skip(2)));
+				GameObject field = words.Length < 2 ? null : OnTop(words[1], out problem);
+				problem = field == null ? problem ?? "type needs a field and a text" : Engine.EndEdit(field, string.Join(" ", words.Skip(2)));
 				if (problem == null)
 				{
 					Engine.Run(ActionSettle);
 				}
 				break;
 			case "click":
-				GameObject c = w.Length < 2 ? null : FindActive(w[1]);
+				GameObject c = words.Length < 2 ? null : FindActive(words[1]);
 				if (c == null)
 				{
-					problem = "no object " + (w.Length < 2 ? "" : w[1]) + " on the screen";
+					problem = "no object " + (words.Length < 2 ? "" : words[1]) + " on the screen";
 					break;
 				}
 				Engine.Click(c.transform.position);
 				Engine.Run(ActionSettle);
 				break;
 			case "drag":
-				GameObject a = w.Length < 3 ? null : OnTop(w[1], out problem);
-				GameObject b = a == null ? null : OnTop(w[2], out problem);
+				GameObject a = words.Length < 3 ? null : OnTop(words[1], out problem);
+				GameObject b = a == null ? null : OnTop(words[2], out problem);
 				if (b == null)
 				{
 					problem = problem ?? "drag needs two objects";
@@ -99,9 +99,9 @@ public class GameHost
 				break;
 			case "key":
 				KeyCode k;
-				if (w.Length < 2 || !Enum.TryParse(w[1], true, out k))
+				if (words.Length < 2 || !Enum.TryParse(words[1], true, out k))
 				{
-					problem = "no key " + (w.Length < 2 ? "" : w[1]);
+					problem = "no key " + (words.Length < 2 ? "" : words[1]);
 					break;
 				}
 				Engine.PressKey(k);
@@ -114,7 +114,7 @@ public class GameHost
 				Quit = true;
 				return "bye\n";
 			default:
-				problem = "unknown command: " + w[0];
+				problem = "unknown command: " + words[0];
 				break;
 		}
 		if (Engine.QuitRequested)

@@ -7,7 +7,7 @@ using Xunit;
 
 public class CardGameTests
 {
-	const string Match = "BottomViews/ViewSolitaireMatch/";
+	const string MatchView = "BottomViews/ViewSolitaireMatch/";
 
 	// A save with that many open levels, today's login reward taken (and more prefs), past the map pop-ups, in the match of the newest level.
 	static GameRun Level(int open, params string[] more)
@@ -104,7 +104,7 @@ public class CardGameTests
 		string deal = run.Do("tap PlayCurrentItem OnButtonPlayTaped");
 		Assert.Equal(6, Regex.Matches(deal, "/Table/CardMatch#\\d: back").Count);
 		Assert.Equal(3, Regex.Matches(deal, "/Left/CardSolitaireMatch#(198|199|200): back").Count);
-		Assert.Contains(Match + "textLeftTime: 02:00", deal);
+		Assert.Contains(MatchView + "textLeftTime: 02:00", deal);
 		string flipped = run.Do("wait 2");
 		Assert.Matches("Table/CardMatch#5: 1 \\w+\n", flipped);
 		Assert.DoesNotContain("Table/CardMatch#3", flipped);
@@ -119,13 +119,13 @@ public class CardGameTests
 		string first = run.Do("click Reserve0/CardSolitaireMatch#200");
 		Assert.Contains("Matched/CardMatch#5", first);
 		Assert.Contains("Matched/CardSolitaireMatch#200", first);
-		Assert.Contains(Match + "textScore: 5", first);
-		Assert.Contains(Match + "PointsItem/text: 5", run.Do("click CardMatch#3"));
+		Assert.Contains(MatchView + "textScore: 5", first);
+		Assert.Contains(MatchView + "PointsItem/text: 5", run.Do("click CardMatch#3"));
 		string second = run.Do("click CardMatch#4");
-		Assert.Contains(Match + "textScore: 30", second);
-		Assert.Contains(Match + "Combo/Black/Count: x1", second);
-		Assert.Contains(Match + "coinBonus/textCombo: x2", second);
-		Assert.Contains(Match + "PointsItem/text: 35", run.Do("wait 1"));
+		Assert.Contains(MatchView + "textScore: 30", second);
+		Assert.Contains(MatchView + "Combo/Black/Count: x1", second);
+		Assert.Contains(MatchView + "coinBonus/textCombo: x2", second);
+		Assert.Contains(MatchView + "PointsItem/text: 35", run.Do("wait 1"));
 	}
 
 	[Fact]
@@ -293,11 +293,11 @@ public class CardGameTests
 		using (GameRun run = Level(2))
 		{
 			run.Do("click CardMatch#4", "click CardMatch#6", "wait 1");
-			Assert.Contains(Match + "PointsItem/text: 30", run.Screen());
+			Assert.Contains(MatchView + "PointsItem/text: 30", run.Screen());
 			string undone = run.Do("tap BoosterUndo OnButtonBoosterTyped");
 			Assert.Contains("Table/CardMatch#4: 13 spade", undone);
 			Assert.Contains("Table/CardMatch#6: 13 spade", undone);
-			Assert.Contains(Match + "PointsItem/text: 0", undone);
+			Assert.Contains(MatchView + "PointsItem/text: 0", undone);
 			Assert.Contains("BoosterUndo/Have/Count: X2", undone);
 			Assert.Equal("2", run.Pref("booster_count_Undo"));
 		}

@@ -40,16 +40,15 @@ namespace DG.Tweening
 			if (pos >= delay - 1e-4f) Seek(Math.Max(pos - delay, 0));
 		}
 
-		// e: seconds since the tween began (after its delay)
-		internal void Seek(float e)
+		internal void Seek(float elapsed)
 		{
 			if (!started) { started = true; Startup(); DOTween.Call(onStart); }
 			if (!active) return;
-			bool end = loops >= 0 && e >= Length - 1e-4f;
-			if (end) e = Length;
-			int loop = duration > 0 ? (int)(e / duration) : 0;
+			bool end = loops >= 0 && elapsed >= Length - 1e-4f;
+			if (end) elapsed = Length;
+			int loop = duration > 0 ? (int)(elapsed / duration) : 0;
 			if (end) loop = Math.Max(loops, 1) - 1;
-			float t = duration > 0 ? e / duration - loop : 1;
+			float t = duration > 0 ? elapsed / duration - loop : 1;
 			Apply(loopType == LoopType.Yoyo && loop % 2 == 1 ? 1 - t : loopType == LoopType.Incremental ? loop + t : t);
 			DOTween.Call(onUpdate);
 			if (end && active) { active = false; DOTween.Call(onComplete); }

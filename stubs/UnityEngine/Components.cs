@@ -19,7 +19,7 @@ namespace UnityEngine
 
 	public class Behaviour : Component
 	{
-		internal bool _enabled = true, awoken, started, isOn;
+		internal bool _enabled = true, awoken, started, enabledSent;
 		public bool enabled
 		{
 			get => _enabled;

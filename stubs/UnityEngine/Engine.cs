@@ -29,7 +29,7 @@ namespace UnityEngine
 		internal static readonly List<AnimEvent> animEvents = new List<AnimEvent>();
 		static readonly List<Action<float>> updaters = new List<Action<float>>();
 		static readonly HashSet<(Collider2D, Collider2D)> contacts = new HashSet<(Collider2D, Collider2D)>();
-		static System.Random push = new System.Random(1);
+		static System.Random pushRandom = new System.Random(1);
 		const double Eps = 1e-6;
 
 		public static IEnumerable<GameObject> RootObjects => roots.Where(t => !t.destroyed).Select(t => t.gameObject).ToList();
@@ -69,7 +69,7 @@ namespace UnityEngine
 			for (int i = 0, n = behaviours.Count; i < n; i++)
 			{
 				var b = behaviours[i];
-				if (!b.started && b.isOn && !b.destroyed) { b.started = true; Call(b, "Start"); }
+				if (!b.started && b.enabledSent && !b.destroyed) { b.started = true; Call(b, "Start"); }
 			}
 			for (fixedAcc += seconds; fixedAcc >= Time.fixedDeltaTime - Eps; fixedAcc -= Time.fixedDeltaTime) Phase("FixedUpdate");
 			Phase("Update");
@@ -121,7 +121,7 @@ namespace UnityEngine
 			for (int i = 0, n = behaviours.Count; i < n; i++)
 			{
 				var b = behaviours[i];
-				if (b.started && b.isOn && !b.destroyed) Call(b, message);
+				if (b.started && b.enabledSent && !b.destroyed) Call(b, message);
 			}
 		}
 
@@ -201,7 +201,7 @@ namespace UnityEngine
 			var m = b as MonoBehaviour;
 			if (!b.awoken && b.go.activeInHierarchy) { b.awoken = true; if (m != null) Call(m, "Awake"); }
 			bool on = !b.destroyed && b._enabled && b.go.activeInHierarchy;
-			if (on != b.isOn) { b.isOn = on; if (m != null) Call(m, on ? "OnEnable" : "OnDisable"); }
+			if (on != b.enabledSent) { b.enabledSent = on; if (m != null) Call(m, on ? "OnEnable" : "OnDisable"); }
 			if (!b.go.activeInHierarchy) { m?.StopRoutines(); if (b is Animator a) CancelAnim(a); }
 		}
 
@@ -221,7 +221,7 @@ namespace UnityEngine
 		}
 		static void Off(Component c)
 		{
-			if (c is Behaviour b && b.isOn) { b.isOn = false; if (b is MonoBehaviour m) Call(m, "OnDisable"); }
+			if (c is Behaviour b && b.enabledSent) { b.enabledSent = false; if (b is MonoBehaviour m) Call(m, "OnDisable"); }
 		}
 		static void Gone(Component c)
 		{
@@ -352,7 +352,7 @@ namespace UnityEngine
 						else if (solid)
 						{
 							rb.transform.position += new Vector3(0, dy < 0 ? -oy : oy);
-							if (rb.velocity.y * dy < 0) rb.velocity = new Vector2(rb.velocity.x + (float)(push.NextDouble() * 100 - 50), -rb.velocity.y / 2);
+							if (rb.velocity.y * dy < 0) rb.velocity = new Vector2(rb.velocity.x + (float)(pushRandom.NextDouble() * 100 - 50), -rb.velocity.y / 2);
 						}
 						if (contacts.Add(key)) Touch(own, other);
 					}

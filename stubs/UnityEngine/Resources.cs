@@ -21,13 +21,13 @@ namespace UnityEngine
 		{
 			Type t = systemTypeInstance;
 			bool blank = typeof(Texture).IsAssignableFrom(t) || t == typeof(Sprite) || t == typeof(AudioClip) || t == typeof(Material);
-			string key = blank ? t.Name + ":" + path : path, b = Path.Combine(Application.dataPath, "Resources", path);
+			string key = blank ? t.Name + ":" + path : path, basePath = Path.Combine(Application.dataPath, "Resources", path);
 			if (!cache.TryGetValue(key, out var o) || o.destroyed)
 			{
-				string dir = Path.GetDirectoryName(b), name = Path.GetFileName(b);
-				string file = File.Exists(b) ? b : Directory.Exists(dir) ? Directory.GetFiles(dir, name + ".*").OrderBy(f => f, StringComparer.Ordinal).FirstOrDefault() : null;
+				string dir = Path.GetDirectoryName(basePath), name = Path.GetFileName(basePath);
+				string file = File.Exists(basePath) ? basePath : Directory.Exists(dir) ? Directory.GetFiles(dir, name + ".*").OrderBy(f => f, StringComparer.Ordinal).FirstOrDefault() : null;
 				if (blank) o = Prefab.Blank(t, name);
-				else if (File.Exists(b + ".prefab.json")) o = Prefab.Template(b + ".prefab.json", name);
+				else if (File.Exists(basePath + ".prefab.json")) o = Prefab.Template(basePath + ".prefab.json", name);
 				else if (file != null) o = new TextAsset(File.ReadAllBytes(file)) { name = name };
 				else return null;
 				if (o != null) cache[key] = o;
