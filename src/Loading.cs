@@ -41,7 +41,6 @@ public class Loading : MonoBehaviour
         // With activation held back, Unity stops async.progress at 0.9 and isDone stays false.
         // That is why the fill divides by 0.9 and activation waits for .89.
         async.allowSceneActivation = false;
-        float maxValue = 1f;
         DataUtil.GetLayerData();
         int index = 0;
         while (!async.isDone)
@@ -75,7 +74,7 @@ public class Loading : MonoBehaviour
                 }
             }
             index++;
-            fill.fillAmount = Mathf.Min(maxValue, progressValue / 0.9f);
+            fill.fillAmount = Mathf.Min(1f, progressValue / 0.9f);
             if(progressValue >= .89){
                 IsPoolInit = true;
                 async.allowSceneActivation = true;
