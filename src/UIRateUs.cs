@@ -37,7 +37,7 @@ public class UIRateUs : UIBasePanel
 		ItemRateModel.Instance.GoodTaped ();
 		
 		// A good rating also sends message 30 to the Android side.
-		SystemPorting.SendMesseageToAndroid (SystemPorting.ANDROID_MSG_GOTO_RATE);
+		SystemPorting.Open5Star ();
 		
 		OnCloseButtonTaped ();
 	}
