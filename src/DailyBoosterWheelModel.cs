@@ -33,29 +33,29 @@ public class DailyBoosterWheelModel : BaseSingleton<DailyBoosterWheelModel> {
     {
         int time = -1;
         // A value of 0 means no spin yet, so one is free right away.
-        long dt = long.Parse(PlayerPrefs.GetString("booster_wheel_spin_time", "0"));
+        long spinDayTicks = long.Parse(PlayerPrefs.GetString("booster_wheel_spin_time", "0"));
 
         if (IsValid())
         {
-            if (dt == 0)
+            if (spinDayTicks == 0)
             {
                 time = 0;
             }
-            else if (dt > 0)
+            else if (spinDayTicks > 0)
             {
-                DateTime dateTime = new DateTime(dt);
+                DateTime dateTime = new DateTime(spinDayTicks);
                 DateTime now = TimeManager.Instance.dateTime;
                 // A stored time later than now, such as after a clock change, leaves the result at
                 // -1.
                 if (now > dateTime)
                 {
-                    int spendTimes = (int)(now.Subtract(dateTime).TotalSeconds);
-                    if (spendTimes >= 3600*24)
+                    int elapsedSeconds = (int)(now.Subtract(dateTime).TotalSeconds);
+                    if (elapsedSeconds >= 3600*24)
                     {
                         time = 0;
                     }else
                     {
-                        time = 3600*24 - spendTimes;
+                        time = 3600*24 - elapsedSeconds;
                     }
                 }
             }
@@ -78,12 +78,12 @@ public class DailyBoosterWheelModel : BaseSingleton<DailyBoosterWheelModel> {
     {
         if (IsValid())
         {
-            int t = GetNextSpinTime();
+            int nextSpinTime = GetNextSpinTime();
             // Fires the change event only when the seconds value changes, so subscribers refresh
             // once per tick.
-            if (t>=0 && lastNextTime != t)
+            if (nextSpinTime>=0 && lastNextTime != nextSpinTime)
             {
-                lastNextTime = t;
+                lastNextTime = nextSpinTime;
                 if (actioStatusChanged != null)
                 {
                     actioStatusChanged();
