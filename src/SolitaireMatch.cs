@@ -812,6 +812,8 @@ public class SolitaireMatch : MonoSingleton<SolitaireMatch>
 			SolitaireMatchUndo.Clear ();
 		} else {
 			BoosterModel.Instance.ChangeCount (BoosterType.Fireworks, 1, true);
+			canTip = true;
+			CanGameResponse = true;
 		}
 	}
 

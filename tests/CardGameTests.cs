@@ -243,6 +243,18 @@ public class CardGameTests
 	}
 
 	[Fact]
+	public void FireworksWithNothingToBombAreRefundedAndPlayGoesOn()
+	{
+		using GameRun run = Level(41, "booster_count_Fireworks", "5");
+		for (int i = 0; i < 5; i++)
+		{
+			run.Do("tap BoosterFireworks OnButtonBoosterTyped", "wait 4");
+		}
+		Assert.Equal("1", run.Pref("booster_count_Fireworks"));
+		Assert.Contains("Reserve0/CardMatch#199: 1 diamond", run.Do("click Left/CardMatch#199"));
+	}
+
+	[Fact]
 	public void MatchingTheCrownClearsItsVines()
 	{
 		using GameRun run = Level(47);
