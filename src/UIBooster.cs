@@ -288,13 +288,13 @@ public class UIBooster : UIBasePanel
 		}
 		if (index == 103 && oneDayCash != null)
 		{
-			DataManager.Instance.ChangeCash(DataManager.Instance.GetCurrentCashType(), oneDayCash / 24f);
+			DataManager.Instance.ChangeCash(DataManager.Instance.GetCurrentCashType(), oneDayCash / 48f);
 			dataManager.ChangeBooster(BOOSTER_TYPE.BOOSTER_CASH30M, -1, BOOSTER_TIME.BOOSTER_TIME_NONE);
 			RefreshContent();
 		}
 		if (index == 104 && oneDayCash != null)
 		{
-			DataManager.Instance.ChangeCash(DataManager.Instance.GetCurrentCashType(), oneDayCash / 48f);
+			DataManager.Instance.ChangeCash(DataManager.Instance.GetCurrentCashType(), oneDayCash / 24f);
 			dataManager.ChangeBooster(BOOSTER_TYPE.BOOSTER_CASH1H, -1, BOOSTER_TIME.BOOSTER_TIME_NONE);
 			RefreshContent();
 		}

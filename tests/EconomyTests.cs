@@ -109,7 +109,7 @@ public class EconomyTests
 	[Fact]
 	public void FarmMultipliersFirstFreeThenForGemsStartWithCountdownAndCashPackPaysTheFarm()
 	{
-		using GameRun run = Run("gems_count", "200", "open_level_count", "7", "farm_land_opened_00_0_0", "1");
+		using GameRun run = Run("gems_count", "200", "open_level_count", "7", "farm_land_opened_00_0_0", "1", "booster_count_10_4", "1");
 		run.Do("tap WareHouseBoosters OnButtonBoosterTaped");
 		string shown = run.Do("tap UIBooster OnButtonBoosterBuyTaped 0");
 		Assert.Contains("UIBooster/Inventory/2x1h/Text: 1", shown);
@@ -122,6 +122,8 @@ public class EconomyTests
 		Assert.Contains("WareHouseBoosters/textTotalTimes: x12", run.Do("wait 2", "tap UIBooster OnButtonUseTaped 22"));
 		Assert.Contains("UIBooster/Inventory/Cash1d/Text: 1", run.Do("tap UIBooster OnButtonBoosterBuyTaped 6"));
 		Assert.Contains("ItemSeed/textCount: 346K", run.Do("wait 2", "tap UIBooster OnButtonUseTaped 101"));
+		// The half-hour pack pays half an hour of the ten-fold output.
+		Assert.Contains("ItemSeed/textCount: 353K", run.Do("tap UIBooster OnButtonUseTaped 103"));
 		Assert.Equal("40", run.Pref("gems_count"));
 		Assert.Equal("1", run.Pref("use_free_boost"));
 	}
