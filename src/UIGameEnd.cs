@@ -171,7 +171,6 @@ public class UIGameEnd : UIPanelSingleton<UIGameEnd>
 		//每胜利一次关卡就+1,这样就可以解开下一关的关卡了;
 		LevelDataManager.Instance.CurrentLevel ++;
 
-        OnCloseAnimationFinshied();
 		if(LevelDataManager.Instance.CurrentLevel <= 3)
 		{
 			MonoSingleton<BottomViewsManager>.Instance.ChangeView(BottomViewType.ViewMapFarm);
@@ -187,6 +186,7 @@ public class UIGameEnd : UIPanelSingleton<UIGameEnd>
 		{
 			shouldCheckPopUp = true;
 		}
+		OnCloseAnimationFinshied();
 	}
 
 	void ShowPlayPanel()
