@@ -33,7 +33,6 @@ public class LevelMap : MonoSingleton<LevelMap>
     /// </summary>
     void Start()
     {
-        isUnlockLevel = true;
         openedMaxLevel = BaseSingleton<LevelDataManager>.Instance.OpenLevelsCount;
         scrollOriginalPosY = scrollRect.anchoredPosition.y;
         mapSliceHeight = new float[mapSliceRect.Length];
@@ -81,8 +80,8 @@ public class LevelMap : MonoSingleton<LevelMap>
                 }
             }
         } while (!isArrive);
-        // Start sets this to true, so each load plays the unlock walk once, from the previous
-        // level's button to the current one.
+        // Set by the screen that unlocked a level, so that load alone plays the unlock walk, from
+        // the previous level's button to the current one.
         if (isUnlockLevel)
         {
             isUnlockLevel = false;
