@@ -47,15 +47,14 @@ public class ShareButton : MonoBehaviour
     public void OnButtonShareTaped()
     {
         AudioManager.Instance.PlayEffect("button_taped");
+        SystemPorting.SendMesseageToAndroid(SystemPorting.ANDROID_MSG_SHARE);
 
         // The reward flag is saved before refreshing, so a second tap on the same level pays
         // nothing.
         if(shouldShowGems)
         {
+            // Gems are credited on the tap, whether or not the share succeeds.
             DataManager.Instance.ChangeGemsCount(GemsCount);
-            // Gems are credited before the share message goes out, whether or not the share
-            // succeeds.
-            SystemPorting.SendMesseageToAndroid(SystemPorting.ANDROID_MSG_SHARE);
             PlayerPrefs.SetInt("share_reward_" + BaseSingleton<LevelDataManager>.Instance.CurrentLevel, 1);
             RefreshContent();
         }

@@ -145,7 +145,7 @@ public class ProfileTests
 		using GameRun run = new GameRun();
 		Assert.Contains("UISetting/ButtonShare/Gems/Count: 10", run.Do("key Escape"));
 		Assert.Contains("TopGemsItem/text: 110", run.Do("tap ButtonShare OnButtonShareTaped"));
-		Assert.Contains(Android + "1)", run.Log);
+		Assert.Single(run.Log.FindAll(l => l == Android + "1)"));
 		int shared = run.Log.FindAll(l => l == Android + "1)").Count;
 		run.Do("tap ButtonShare OnButtonShareTaped");
 		Assert.Equal(shared + 1, run.Log.FindAll(l => l == Android + "1)").Count);
