@@ -375,6 +375,11 @@ public class CardGameTests
 			Assert.Matches("/Left/CardSolitaireMatch#\\d+: back", won);
 			Assert.NotNull(run.Pref("win_moves_wheel_spin_time"));
 		}
+		// A wheel spun today tells how long until the next free spin, in the player's language (Russian).
+		using (GameRun run = Stuck(15, "lang", "11", "win_moves_wheel_spin_time", DateTime.Now.Date.Ticks.ToString()))
+		{
+			Assert.Matches("UIAddMoves/WinCards/NextFreeSpin: [\\d:]+ до следующего бесплатного вращения!", run.Screen());
+		}
 	}
 
 	[Fact]
